@@ -1,0 +1,7 @@
+namespace MibeNia
+{
+    public interface IDataAware
+    {
+        void DataUpdated();
+    }
+}

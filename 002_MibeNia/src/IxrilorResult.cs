@@ -1,0 +1,13 @@
+namespace MibeNia
+{
+    /// <summary>
+    /// Результат операции с прибором
+    /// </summary>
+    public enum IxrilorResult
+    {
+        SUCCESS = 0,
+        ERROR,
+        TIMEOUT,
+        CONFLICT
+    }
+}

@@ -1,0 +1,395 @@
+using UPSmanager;
+
+namespace MibeNia
+{
+    public class paramsCBI280_R032 : PropTable
+    {
+        public const int PWD_MAX_SLAVE_ADDRESS = 32;
+        public const int INVALID_HR = 255;  /* Note: Not a valid PWD/CBPWD/CBI280W holding register address */
+
+        public paramsCBI280_R032()
+        {
+            HrCount = 124;
+
+            Items = new paramsvalueprop_entry_t[125];
+
+            /* idx =    0 */
+            Items[0] = new paramsvalueprop_entry_t(ParamUnused,
+                1, null, Default_HoldingRegister_Management, 0, param_datatype_e.PAR_DATATYPE_SCALAR, 1, 1, PWD_MAX_SLAVE_ADDRESS, 1);
+            /* idx =    1 */
+            Items[1] = new paramsvalueprop_entry_t(ParamUnused,
+                2, null, PWD_BaudRateManagement, 1, param_datatype_e.PAR_DATATYPE_CUSTOM, 9600, 4800, 38400, 0);
+            /* idx =    2 */
+            Items[2] = new paramsvalueprop_entry_t(ParamUnused,
+                3, null, Default_HoldingRegister_Management, 2, param_datatype_e.PAR_DATATYPE_LIST, 2, 0, 3, 1);
+            /* idx =    3 */
+            Items[3] = new paramsvalueprop_entry_t(ParamUnused,
+                144, null, Default_HoldingRegister_Management, 3, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 1, 0);
+            /* idx =    4 */
+            Items[4] = new paramsvalueprop_entry_t(ParamUsed,
+                64, null, Default_HoldingRegister_Management, 4, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 5, 0);
+            /* idx =    5 */
+            Items[5] = new paramsvalueprop_entry_t(ParamUsed,
+                16, null, Default_HoldingRegister_Management, 5, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 3, 0);
+            /* idx =    6 */
+            Items[6] = new paramsvalueprop_entry_t(ParamUsed,
+                48, null, Default_HoldingRegister_Management, 6, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 48, 0);
+            /* idx =    7 */
+            Items[7] = new paramsvalueprop_entry_t(ParamUsed,
+                80, null, Default_HoldingRegister_Management, 7, param_datatype_e.PAR_DATATYPE_SCALAR, 10000, 7000, 30000, 100);
+            /* idx =    8 */
+            Items[8] = new paramsvalueprop_entry_t(ParamUsed,
+                128, null, Default_HoldingRegister_Management, 8, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 65535, 0);
+            /* idx =    9 */
+            Items[9] = new paramsvalueprop_entry_t(ParamUsed,
+                104, null, Default_HoldingRegister_Management, 9, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 63999, 0);
+            /* idx =    10 */
+            Items[10] = new paramsvalueprop_entry_t(ParamUsed,
+                7, null, Default_HoldingRegister_Management, 10, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 65535, 0);
+            /* idx =    11 */
+            Items[11] = new paramsvalueprop_entry_t(ParamUsed,
+                112, null, Default_HoldingRegister_Management, 11, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 65535, 0);
+            /* idx =    12 */
+            Items[12] = new paramsvalueprop_entry_t(ParamUsed,
+                0, null, Default_HoldingRegister_Management, 12, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 65535, 0);
+            /* idx =    13 */
+            Items[13] = new paramsvalueprop_entry_t(ParamUsed,
+                96, null, Default_HoldingRegister_Management, 13, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 65535, 0);
+            /* idx =    14 */
+            Items[14] = new paramsvalueprop_entry_t(ParamUsedBattSenseHw,
+                76, null, Default_HoldingRegister_Management, 14, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 65535, 1);
+            /* idx =    15 */
+            Items[15] = new paramsvalueprop_entry_t(ParamUsed,
+                68, null, Default_HoldingRegister_Management, 15, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 65535, 1);
+            /* idx =    16 */
+            Items[16] = new paramsvalueprop_entry_t(ParamUsed,
+                112, null, Default_HoldingRegister_Management, 16, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 65535, 0);
+            /* idx =    17 */
+            Items[17] = new paramsvalueprop_entry_t(ParamUnused,
+                74, null, Default_HoldingRegister_Management, 17, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 65535, 0);
+            /* idx =    18 */
+            Items[18] = new paramsvalueprop_entry_t(ParamUnused,
+                72, null, Default_HoldingRegister_Management, 18, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 95, 100, 0);
+            /* idx =    19 */
+            Items[19] = new paramsvalueprop_entry_t(ParamUsed,
+                8, null, Default_HoldingRegister_Management, 19, param_datatype_e.PAR_DATATYPE_SCALAR, 8000, 0, 20000, 100);
+            /* idx =    20 */
+            Items[20] = new paramsvalueprop_entry_t(ParamUsedBattSenseHw,
+                70, null, Default_HoldingRegister_Management, 20, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 100, 100, 0);
+            /* idx =    21 */
+            Items[21] = new paramsvalueprop_entry_t(ParamUsed,
+                56, null, Default_HoldingRegister_Management, 21, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 65535, 0);
+            /* idx =    22 */
+            Items[22] = new paramsvalueprop_entry_t(ParamUsed,
+                48, null, Default_HoldingRegister_Management, 22, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 1000, 0);
+            /* idx =    23 */
+            Items[23] = new paramsvalueprop_entry_t(ParamUsed,
+                16, null, Default_HoldingRegister_Management, 23, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 5, 0);
+            /* idx =    24 */
+            Items[24] = new paramsvalueprop_entry_t(ParamUsed,
+                240, null, Default_HoldingRegister_Management, 24, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 65535, 0);
+            /* idx =    25 */
+            Items[25] = new paramsvalueprop_entry_t(ParamUsed,
+                128, null, Default_HoldingRegister_Management, 25, param_datatype_e.PAR_DATATYPE_SCALAR, 273, 253, 333, 1);
+            /* idx =    26 */
+            Items[26] = new paramsvalueprop_entry_t(ParamUsed,
+                64, null, Default_HoldingRegister_Management, 26, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 1, 0);
+            /* idx =    27 */
+            Items[27] = new paramsvalueprop_entry_t(ParamUsedBattSenseHw,
+                75, null, CBI280W_HR_RIntManagement, 27, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 65535, 1);
+            /* idx =    28 */
+            Items[28] = new paramsvalueprop_entry_t(ParamUsed,
+                PWD_MAX_SLAVE_ADDRESS, null, Default_HoldingRegister_Management, 28, param_datatype_e.PAR_DATATYPE_SCALAR, 273, 253, 333, 1);
+            /* idx =    29 */
+            Items[29] = new paramsvalueprop_entry_t(ParamUsed,
+                12, null, Default_HoldingRegister_Management, 29, param_datatype_e.PAR_DATATYPE_SCALAR, 200, 70, 300, 1);
+            /* idx =    30 */
+            Items[30] = new paramsvalueprop_entry_t(ParamUnused,
+                0, null, Default_HoldingRegister_Management, 30, param_datatype_e.PAR_DATATYPE_NONE, 0, 0, 0, 0);
+            /* idx =    31 */
+            Items[31] = new paramsvalueprop_entry_t(ParamUsed,
+                9, null, CBI280W_Virtual_OutputLoadPowerManagement, INVALID_HR, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 65535, 0);
+            /* idx =    32 */
+            Items[32] = new paramsvalueprop_entry_t(ParamUsed,
+                0, null, Default_HoldingRegister_Management, 31, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, INVALID_HR, 0);
+            /* idx =    33 */
+            Items[33] = new paramsvalueprop_entry_t(ParamUsed,
+                0, null, Default_HoldingRegister_Management, PWD_MAX_SLAVE_ADDRESS, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 8191, 0);
+            /* idx =    34 */
+            Items[34] = new paramsvalueprop_entry_t(ParamUsedShutdown,
+                48, null, PWD_PcPowerOffDurationManagement, 33, param_datatype_e.PAR_DATATYPE_CUSTOM, 20, 2, 300, 1);
+            /* idx =    35 */
+            Items[35] = new paramsvalueprop_entry_t(ParamUsed,
+                0, null, Default_HoldingRegister_Management, 34, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 7, 0);
+            /* idx =    36 */
+            Items[36] = new paramsvalueprop_entry_t(ParamUsed,
+                0, null, CBI280W_HR_VacLowVoltageThresholdManagement, 35, param_datatype_e.PAR_DATATYPE_SCALAR, 100, 90, 305, 1);
+            /* idx =    37 */
+            Items[37] = new paramsvalueprop_entry_t(ParamUsed,
+                0, null, CBI280W_HR_VacHighVoltageThresholdManagement, 36, param_datatype_e.PAR_DATATYPE_SCALAR, 277, 90, 305, 1);
+            /* idx =    38 */
+            Items[38] = new paramsvalueprop_entry_t(ParamUsed,
+                0, null, Default_HoldingRegister_Management, 37, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 1, 0);
+            /* idx =    39 */
+            Items[39] = new paramsvalueprop_entry_t(ParamUsed,
+                144, null, Default_HoldingRegister_Management, 38, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 65535, 1);
+            /* idx =    40 */
+            Items[40] = new paramsvalueprop_entry_t(ParamUnused,
+                144, null, CBI280W_HR_BatteryCableResMeasManagement, 39, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 1, 1);
+            /* idx =    41 */
+            Items[41] = new paramsvalueprop_entry_t(ParamUsedShutdown,
+                56, null, PWD_ForcePCshutdownManagement, 40, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 1, 1);
+            /* idx =    42 */
+            Items[42] = new paramsvalueprop_entry_t(ParamUnused,
+                0, null, Default_HoldingRegister_Management, 41, param_datatype_e.PAR_DATATYPE_NONE, 0, 0, 0, 0);
+            /* idx =    43 */
+            Items[43] = new paramsvalueprop_entry_t(ParamUsed,
+                0, null, Default_HoldingRegister_Management, 42, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 9, 0);
+            /* idx =    44 */
+            Items[44] = new paramsvalueprop_entry_t(ParamUsed,
+                0, null, Default_HoldingRegister_Management, 43, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 1, 0);
+            /* idx =    45 */
+            Items[45] = new paramsvalueprop_entry_t(ParamUsed,
+                0, null, Default_HoldingRegister_Management, 44, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 3, 0);
+            /* idx =    46 */
+            Items[46] = new paramsvalueprop_entry_t(ParamUsed,
+                0, null, Default_HoldingRegister_Management, 45, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 1, 0);
+            /* idx =    47 */
+            Items[47] = new paramsvalueprop_entry_t(ParamUsed,
+                0, null, Default_HoldingRegister_Management, 46, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 1, 0);
+            /* idx =    48 */
+            Items[48] = new paramsvalueprop_entry_t(ParamUsed,
+                64, null, PWD_HistoryManagement, 47, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 65535, 0);
+            /* idx =    49 */
+            Items[49] = new paramsvalueprop_entry_t(ParamUsed,
+                68, null, PWD_HistoryManagement, 48, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 65535, 0);
+            /* idx =    50 */
+            Items[50] = new paramsvalueprop_entry_t(ParamUsed,
+                76, null, PWD_HistoryManagement, 49, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 65535, 0);
+            /* idx =    51 */
+            Items[51] = new paramsvalueprop_entry_t(ParamUsed,
+                72, null, PWD_HistoryManagement, 50, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 65535, 0);
+            /* idx =    52 */
+            Items[52] = new paramsvalueprop_entry_t(ParamUsed,
+                96, null, PWD_HistoryManagement, 51, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 65535, 0);
+            /* idx =    53 */
+            Items[53] = new paramsvalueprop_entry_t(ParamUsed,
+                92, null, PWD_HistoryManagement, 52, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 65535, 0);
+            /* idx =    54 */
+            Items[54] = new paramsvalueprop_entry_t(ParamUsed,
+                48, null, PWD_HistoryManagement, 53, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 65535, 0);
+            /* idx =    55 */
+            Items[55] = new paramsvalueprop_entry_t(ParamUsed,
+                PWD_MAX_SLAVE_ADDRESS, null, PWD_HistoryManagement, 54, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 65535, 0);
+            /* idx =    56 */
+            Items[56] = new paramsvalueprop_entry_t(ParamUsed,
+                1, null, PWD_HistoryManagement, 55, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 65535, 0);
+            /* idx =    57 */
+            Items[57] = new paramsvalueprop_entry_t(ParamUsed,
+                16, null, PWD_HistoryManagement, 56, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 65535, 0);
+            /* idx =    58 */
+            Items[58] = new paramsvalueprop_entry_t(ParamUsed,
+                80, null, PWD_HistoryManagement, 57, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 65535, 0);
+            /* idx =    59 */
+            Items[59] = new paramsvalueprop_entry_t(ParamUsed,
+                84, null, PWD_HistoryManagement, 58, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 65535, 0);
+            /* idx =    60 */
+            Items[60] = new paramsvalueprop_entry_t(ParamUsed,
+                1, null, PWD_HistoryManagement, 59, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 65535, 0);
+            /* idx =    61 */
+            Items[61] = new paramsvalueprop_entry_t(ParamUsed,
+                40, null, PWD_HistoryManagement, 60, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 1000, 0);
+            /* idx =    62 */
+            Items[62] = new paramsvalueprop_entry_t(ParamUsed,
+                88, null, PWD_HistoryManagement, 61, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 65535, 0);
+            /* idx =    63 */
+            Items[63] = new paramsvalueprop_entry_t(ParamUsed,
+                2, null, PWD_HistoryManagement, 62, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 65535, 0);
+            /* idx =    64 */
+            Items[64] = new paramsvalueprop_entry_t(ParamUsed,
+                36, null, PWD_HistoryManagement, 63, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 1000, 0);
+            /* idx =    65 */
+            Items[65] = new paramsvalueprop_entry_t(ParamUsed,
+                0, null, PWD_ClearAllHistoryManagement, 64, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 1, 1);
+            /* idx =    66 */
+            Items[66] = new paramsvalueprop_entry_t(ParamUsed,
+                128, null, PWD_FactorySettingsManagement, 65, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 1, 1);
+            /* idx =    67 */
+            Items[67] = new paramsvalueprop_entry_t(ParamUsed,
+                0, null, Default_HoldingRegister_Management, 66, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 65535, 0);
+            /* idx =    68 */
+            Items[68] = new paramsvalueprop_entry_t(ParamUnused,
+                80, null, Default_HoldingRegister_Management, 67, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 1, 0);
+            /* idx =    69 */
+            Items[69] = new paramsvalueprop_entry_t(ParamUsed,
+                160, null, CBI280W_HR_BatteryStatResetManagement, 68, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 1, 1);
+            /* idx =    70 */
+            Items[70] = new paramsvalueprop_entry_t(ParamUnused,
+                0, null, Default_HoldingRegister_Management, 69, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 0, 0);
+            /* idx =    71 */
+            Items[71] = new paramsvalueprop_entry_t(ParamUnusedCBL31orUPSoff,
+                112, PWD_HR40071_EndOfDischargeVoltage_GetConfigDependentValueFunc, CBPWD_HR_EndOfDischargeVoltageManagement, 70, param_datatype_e.PAR_DATATYPE_SCALAR, 1500, 1400, 2180, 10);
+            /* idx =    72 */
+            Items[72] = new paramsvalueprop_entry_t(ParamUsed,
+                40, CBI280W_HR40072_ChargeCurrentLimit_GetConfigDependentValueFunc, Default_Config_HoldingRegister_Management, 71, param_datatype_e.PAR_DATATYPE_SCALAR, 10000, 0, 15000, 10);
+            /* idx =    73 */
+            Items[73] = new paramsvalueprop_entry_t(ParamUsed,
+                48, PWD_HR40073_BulkVoltage_GetConfigDependentValueFunc, PWD_HR_BulkVoltageManagement, 72, param_datatype_e.PAR_DATATYPE_SCALAR, 2400, 1400, 2500, 5);
+            /* idx =    74 */
+            Items[74] = new paramsvalueprop_entry_t(ParamUsed,
+                52, null, Default_Config_HoldingRegister_Management, 73, param_datatype_e.PAR_DATATYPE_SCALAR, 8, 1, 24, 1);
+            /* idx =    75 */
+            Items[75] = new paramsvalueprop_entry_t(ParamUsed,
+                54, null, Default_Config_HoldingRegister_Management, 74, param_datatype_e.PAR_DATATYPE_SCALAR, 2, 1, 5, 1);
+            /* idx =    76 */
+            Items[76] = new paramsvalueprop_entry_t(ParamUsed,
+                72, null, PWD_HR_TurnOffSocManagement, 75, param_datatype_e.PAR_DATATYPE_SCALAR, 65535, 0, 65535, 10);
+            /* idx =    77 */
+            Items[77] = new paramsvalueprop_entry_t(ParamUnusedNiMH,
+                64, PWD_HR40077_AbsorptionVoltage_GetConfigDependentValueFunc, PWD_AbsorptionVoltageManagement, 76, param_datatype_e.PAR_DATATYPE_SCALAR, 2375, 1300, 2500, 5);
+            /* idx =    78 */
+            Items[78] = new paramsvalueprop_entry_t(ParamUnusedNiMH,
+                68, PWD_HR40078_MaxAbsorptionTimer_GetConfigDependentValueFunc, Default_Config_HoldingRegister_Management, 77, param_datatype_e.PAR_DATATYPE_SCALAR, 4, 1, 24, 1);
+            /* idx =    79 */
+            Items[79] = new paramsvalueprop_entry_t(ParamUnusedNiMH,
+                70, null, Default_Config_HoldingRegister_Management, 78, param_datatype_e.PAR_DATATYPE_SCALAR, 15, 1, 240, 1);
+            /* idx =    80 */
+            Items[80] = new paramsvalueprop_entry_t(ParamUnusedNiMH,
+                72, null, Default_Config_HoldingRegister_Management, 79, param_datatype_e.PAR_DATATYPE_SCALAR, 6, 1, 100, 1);
+            /* idx =    81 */
+            Items[81] = new paramsvalueprop_entry_t(ParamUnusedNiMH,
+                76, null, PWD_ReturnAmpsDelayManagement, 80, param_datatype_e.PAR_DATATYPE_CUSTOM, 30, 1, 240, 1);
+            /* idx =    82 */
+            Items[82] = new paramsvalueprop_entry_t(ParamUsed,
+                80, PWD_HR40082_FloatVoltage_GetConfigDependentValueFunc, PWD_HR_FloatVoltageManagement, 81, param_datatype_e.PAR_DATATYPE_SCALAR, 2230, 1300, 2450, 5);
+            /* idx =    83 */
+            Items[83] = new paramsvalueprop_entry_t(ParamUsed,
+                144, null, PWD_ForceBulkChargeManagement, 82, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 1, 1);
+            /* idx =    84 */
+            Items[84] = new paramsvalueprop_entry_t(ParamUsed,
+                84, PWD_HR40084_ReturnToBulkNoOverlap_GetConfigDependentValueFunc, PWD_HR_ReturnVoltageToBulkManagement, 83, param_datatype_e.PAR_DATATYPE_SCALAR, 2130, 0, 2200, 5);
+            /* idx =    85 */
+            Items[85] = new paramsvalueprop_entry_t(ParamUsed,
+                86, null, PWD_ReturnToBulkDelayManagement, 84, param_datatype_e.PAR_DATATYPE_CUSTOM, 30, 1, 240, 1);
+            /* idx =    86 */
+            Items[86] = new paramsvalueprop_entry_t(ParamUnused,
+                0, null, Default_HoldingRegister_Management, 85, param_datatype_e.PAR_DATATYPE_SCALAR, 50, 0, 65535, 0);
+            /* idx =    87 */
+            Items[87] = new paramsvalueprop_entry_t(ParamUsedCBMapRevL31,
+                120, PWD_HR40087_SwitchoffNoMains_GetConfigDependentValueFunc, Default_Config_HoldingRegister_Management, 86, param_datatype_e.PAR_DATATYPE_SCALAR, 2183, 2000, 2208, 0);
+            /* idx =    88 */
+            Items[88] = new paramsvalueprop_entry_t(ParamUsed,
+                96, null, Default_Config_HoldingRegister_Management, 87, param_datatype_e.PAR_DATATYPE_ONOFF, 0, 0, 1, 1);
+            /* idx =    89 */
+            Items[89] = new paramsvalueprop_entry_t(ParamUsed,
+                PWD_MAX_SLAVE_ADDRESS, null, Default_HoldingRegister_Management, 88, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 65535, 1);
+            /* idx =    90 */
+            Items[90] = new paramsvalueprop_entry_t(ParamUsed,
+                128, PWD_HR40090_VoltageTempComp_GetConfigDependentValueFunc, Default_Config_HoldingRegister_Management, 89, param_datatype_e.PAR_DATATYPE_SCALAR, 30, 0, 100, 1);
+            /* idx =    91 */
+            Items[91] = new paramsvalueprop_entry_t(ParamUnused,
+                1, null, CBI280W_HR_BatteryTypeManagement, 90, param_datatype_e.PAR_DATATYPE_LIST, 0, 0, 4, 1);
+            /* idx =    92 */
+            Items[92] = new paramsvalueprop_entry_t(ParamUnusedNiMH,
+                152, null, Default_Config_HoldingRegister_Management, 91, param_datatype_e.PAR_DATATYPE_ONOFF, 0, 0, 1, 1);
+            /* idx =    93 */
+            Items[93] = new paramsvalueprop_entry_t(ParamUsed,
+                96, null, PWD_BatteryTemperatureThresholdsManagement, 92, param_datatype_e.PAR_DATATYPE_CUSTOM, 333, 293, 333, 1);
+            /* idx =    94 */
+            Items[94] = new paramsvalueprop_entry_t(ParamUsed,
+                98, null, PWD_BatteryTemperatureThresholdsManagement, 93, param_datatype_e.PAR_DATATYPE_CUSTOM, 253, 253, 293, 1);
+            /* idx =    95 */
+            Items[95] = new paramsvalueprop_entry_t(ParamUnused,
+                0, null, BattOff_Config_HoldingRegister_Management, 94, param_datatype_e.PAR_DATATYPE_ONOFF, 0, 0, 1, 1);
+            /* idx =    96 */
+            Items[96] = new paramsvalueprop_entry_t(ParamUnused,
+                0, null, CBI280W_HR_NominalOutputVoltageManagement, 95, param_datatype_e.PAR_DATATYPE_SCALAR, 12, 12, 24, 12);
+            /* idx =    97 */
+            Items[97] = new paramsvalueprop_entry_t(ParamUnusedCBL31orUPSoff,
+                114, PWD_HR40097_LowBatteryThreshold_GetConfigDependentValueFunc, PWD_HR_LowBatteryThresholdManagement, 96, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 0, 0);
+            /* idx =    98 */
+            Items[98] = new paramsvalueprop_entry_t(ParamUsed,
+                36, null, CBCBI280W_HR_SohPeriodManagement, 97, param_datatype_e.PAR_DATATYPE_CUSTOM, 0, 0, 18000, 1);
+            /* idx =    99 */
+            Items[99] = new paramsvalueprop_entry_t(ParamUsedBattSenseHwNoNiMH,
+                PWD_MAX_SLAVE_ADDRESS, null, CBI280W_HR_SohManualRequestManagement, 98, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 1, 1);
+            /* idx =    100 */
+            Items[100] = new paramsvalueprop_entry_t(ParamUsedBattSenseHw,
+                78, null, Default_HoldingRegister_Management, 99, param_datatype_e.PAR_DATATYPE_ONOFF, 0, 0, 1, 1);
+            /* idx =    101 */
+            Items[101] = new paramsvalueprop_entry_t(ParamUsedBattSenseHw,
+                138, null, AlwaysOk_Config_HoldingRegister_Management, 100, param_datatype_e.PAR_DATATYPE_CUSTOM, 0, 0, 20000, 1);
+            /* idx =    102 */
+            Items[102] = new paramsvalueprop_entry_t(ParamUnused,
+                140, null, AlwaysOk_Config_HoldingRegister_Management, 101, param_datatype_e.PAR_DATATYPE_CUSTOM, 0, 0, 20000, 1);
+            /* idx =    103 */
+            Items[103] = new paramsvalueprop_entry_t(ParamUsed,
+                96, null, Default_HoldingRegister_Management, 102, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 65535, 1);
+            /* idx =    104 */
+            Items[104] = new paramsvalueprop_entry_t(ParamUsedTimeBuffering,
+                16, null, PWD_TimeBufferingManagement, 103, param_datatype_e.PAR_DATATYPE_CUSTOM, 0, 0, 65000, 1);
+            /* idx =    105 */
+            Items[105] = new paramsvalueprop_entry_t(ParamUsed,
+                96, null, BattOff_NoConfig_HoldingRegister_Management, 104, param_datatype_e.PAR_DATATYPE_CUSTOM, 1000, 0, 10000, 1);
+            /* idx =    106 */
+            Items[106] = new paramsvalueprop_entry_t(ParamUsed,
+                98, null, BattOff_NoConfig_HoldingRegister_Management, 105, param_datatype_e.PAR_DATATYPE_CUSTOM, 1000, 0, 10000, 1);
+            /* idx =    107 */
+            Items[107] = new paramsvalueprop_entry_t(ParamUsed,
+                1, null, PWD_DeviceSwitchoffDelayManagement, 106, param_datatype_e.PAR_DATATYPE_CUSTOM, 10, 1, 240, 1);
+            /* idx =    108 */
+            Items[108] = new paramsvalueprop_entry_t(ParamUsed,
+                100, null, BattOff_NoConfig_HoldingRegister_Management, 107, param_datatype_e.PAR_DATATYPE_CUSTOM, 1000, 0, 10000, 1);
+            /* idx =    109 */
+            Items[109] = new paramsvalueprop_entry_t(ParamUsed,
+                102, null, BattOff_NoConfig_HoldingRegister_Management, 108, param_datatype_e.PAR_DATATYPE_CUSTOM, 1000, 0, 10000, 1);
+            /* idx =    110 */
+            Items[110] = new paramsvalueprop_entry_t(ParamUnused,
+                0, null, Default_HoldingRegister_Management, 109, param_datatype_e.PAR_DATATYPE_NONE, 0, 0, 0, 0);
+            /* idx =    111 */
+            Items[111] = new paramsvalueprop_entry_t(ParamUsedShutdown,
+                PWD_MAX_SLAVE_ADDRESS, null, PWD_PcPowerRemovalDelayManagement, 110, param_datatype_e.PAR_DATATYPE_CUSTOM, 60, 0, 65535, 1);
+            /* idx =    112 */
+            Items[112] = new paramsvalueprop_entry_t(ParamUsed,
+                104, null, BattOff_NoConfig_HoldingRegister_Management, 111, param_datatype_e.PAR_DATATYPE_CUSTOM, 1000, 0, 10000, 1);
+            /* idx =    113 */
+            Items[113] = new paramsvalueprop_entry_t(ParamUsed,
+                64, null, PWD_HR40113_Management, 112, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 900, 10);
+            /* idx =    114 */
+            Items[114] = new paramsvalueprop_entry_t(ParamUsed,
+                0, null, Default_HoldingRegister_Management, 113, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 1, 1);
+            /* idx =    115 */
+            Items[115] = new paramsvalueprop_entry_t(ParamUsedBattSenseHw,
+                77, null, Default_HoldingRegister_Management, 114, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 0, 65535, 1);
+            /* idx =    116 */
+            Items[116] = new paramsvalueprop_entry_t(ParamUsedBattSenseHw,
+                78, null, Default_HoldingRegister_Management, 115, param_datatype_e.PAR_DATATYPE_SCALAR, 0, 100, 100, 0);
+            /* idx =    117 */
+            Items[117] = new paramsvalueprop_entry_t(ParamUsed,
+                78, null, Default_HoldingRegister_Management, 116, param_datatype_e.PAR_DATATYPE_CUSTOM, 0, 0, 2, 1);
+            /* idx =    118 */
+            Items[118] = new paramsvalueprop_entry_t(ParamUsed,
+                78, null, PWD_AcVoltageAlarmDelayManagement, 117, param_datatype_e.PAR_DATATYPE_CUSTOM, 15, 5, 600, 1);
+            /* idx =    119 */
+            Items[119] = new paramsvalueprop_entry_t(ParamUsed,
+                112, null, AlwaysOk_Config_HoldingRegister_Management, 118, param_datatype_e.PAR_DATATYPE_LIST, 0, 0, 1, 1);
+            /* idx =    120 */
+            Items[120] = new paramsvalueprop_entry_t(ParamUnused,
+                0, null, Unmanaged_SpecificPowerDevParameter_Management, INVALID_HR, param_datatype_e.PAR_DATATYPE_NONE, 0, 0, 0, 0);
+            /* idx =    121 */
+            Items[121] = new paramsvalueprop_entry_t(ParamUsed,
+                64, null, PWD_HistoryManagement, 120, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 65535, 0);
+            /* idx =    122 */
+            Items[122] = new paramsvalueprop_entry_t(ParamUsed,
+                72, null, PWD_HistoryManagement, 121, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 65535, 0);
+            /* idx =    123 */
+            Items[123] = new paramsvalueprop_entry_t(ParamUsed,
+                40, null, NoPurifCharge_NoConfig_HoldingRegister_Management, 122, param_datatype_e.PAR_DATATYPE_SCALAR, 480, 5, 1800, 1);
+            /* idx =    124 */
+            Items[124] = new paramsvalueprop_entry_t(ParamUsed,
+                44, null, NoPurifCharge_NoConfig_HoldingRegister_Management, 123, param_datatype_e.PAR_DATATYPE_SCALAR, 500, 300, 900, 10);
+
+
+        }
+    }
+}
