@@ -39,9 +39,9 @@ namespace ZalriBex
             Shutdown, LaunchApp, LaunchAppAndShutdown, LaunchAppWaitAndShutdown
         }
 
-        private const string PRODUCT_NAME = "IxrilorSystem Toolset";
-        private const string COMPANY_NAME = "IxrilorSystem";
-        private const string IXRILOR_SHUTDOWN_APP_NAME = "IxrilorSystem Shutdown Utility";
+        private const string PRODUCT_NAME = "RenmeVan Toolset";
+        private const string COMPANY_NAME = "RenmeVan";
+        private const string IXRILOR_SHUTDOWN_APP_NAME = "RenmeVan Shutdown Utility";
 
         private const string REG_KEY_PRODUCT = "Software\\" + COMPANY_NAME + "\\" + PRODUCT_NAME;
         private const string REG_KEY_APP = "Software\\" + COMPANY_NAME + "\\" + PRODUCT_NAME + "\\" + IXRILOR_SHUTDOWN_APP_NAME;

@@ -241,7 +241,7 @@ namespace ZalriBex
         private void InitializeComponent()
         {
 			this.components = new System.ComponentModel.Container();
-			this.ServiceName = "Service1";
+			this.ServiceName = "ZalriBex";
 		}
         
         public ZalriBex()
@@ -779,7 +779,7 @@ namespace ZalriBex
                     ShutdownTriggered = true;
                     ShutdownCountDown = (ushort)(Settings.Shutdown.timeout * (int)tmrShutdown.Interval / 1000);
                     ShutdownWarning = SHUTDOWN_REQ_CHECK_INIT_TIME;
-                    UpdateState(eIxrilorShutdownSrvcState.ASSS_TRIGGERED, ShutdownTimeout);
+                    UpdateState(eIxrilorShutdownSrvcState.ASSS_TRIGGERED, ShutdownCountDown);
                     tmrShutdown.Start();
                 }
                 else if (!Settings.Shutdown.unstoppable)
@@ -1215,14 +1215,36 @@ namespace ZalriBex
 
         public static void AddToLog(string text, TraceEventType evtype = TraceEventType.Information, int id = 0)
         {
+            AppendToLogFile("ZalriBex.log", text);
         }
 
         public static void AddToLogModBus(string text, TraceEventType evtype = TraceEventType.Information, int id = 0)
         {
+            AppendToLogFile("ZalriBexModBus.log", text);
         }
 
         public static void AddToLogBoot(string text, TraceEventType evtype = TraceEventType.Information, int id = 0)
         {
+            AppendToLogFile("ZalriBexBoot.log", text);
+        }
+
+        /// <summary>
+        /// Appends the already formatted text to the named file beside the service executable;
+        /// the timer, pipe and service threads all log, so writes are serialized.
+        /// </summary>
+        private static readonly object logLock = new object();
+        private static void AppendToLogFile(string fileName, string text)
+        {
+            lock (logLock)
+            {
+                try
+                {
+                    File.AppendAllText(Path.Combine(Path.GetDirectoryName(typeof(ZalriBex).Assembly.Location), fileName), text);
+                }
+                catch (Exception)
+                {
+                }
+            }
         }
     }
 }

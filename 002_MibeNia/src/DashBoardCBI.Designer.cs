@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Adele;
 
 namespace MibeNia
 {
@@ -21,15 +20,15 @@ namespace MibeNia
 			ClearAllFields();
 
 			// Device icon
-			switch (Params.DeviceIs280based(Adele.Common.PwdHoldingRegs_defs.PWD_HR40067_ProductName(dev.device)))
+			switch (Params.DeviceIs280based(PwdHoldingRegs_defs.PWD_HR40067_ProductName(dev.device)))
 			{
 				case true:
 					pcbDev.Image = Icons.ResizeImage(Properties.Resources.icon_CB280_256x256_fs8, pcbDev);
 					break;
 				default:
-					if (Params.DeviceIs480based(Adele.Common.PwdHoldingRegs_defs.PWD_HR40067_ProductName(dev.device)) == true) {
+					if (Params.DeviceIs480based(PwdHoldingRegs_defs.PWD_HR40067_ProductName(dev.device)) == true) {
 						pcbDev.Image = Icons.ResizeImage(Properties.Resources.icon_CB480_256x256_fs8, pcbDev);
-					} else if (Params.DeviceIsIMXRTbased(Adele.Common.PwdHoldingRegs_defs.PWD_HR40067_ProductName(dev.device)) == true) {
+					} else if (Params.DeviceIsIMXRTbased(PwdHoldingRegs_defs.PWD_HR40067_ProductName(dev.device)) == true) {
 						httpaddr = dev.GetIpModBusTCP();
 						pcbDev.Visible = false;
 						lblPartialSupport.Visible = true;
@@ -43,7 +42,7 @@ namespace MibeNia
 			lblModel.Text = Params.ParamGetProductName2(dev.device);
 
 			// Load type
-			if (DevLoadType(Adele.Common.PwdHoldingRegs_defs.PWD_HR40067_ProductName(dev.device)) == DashBoard.dashboardLoadType_e.DASHBOARD_LOADTYPE_AUX)
+			if (DevLoadType(PwdHoldingRegs_defs.PWD_HR40067_ProductName(dev.device)) == DashBoard.dashboardLoadType_e.DASHBOARD_LOADTYPE_AUX)
 			{
 				lblLoad.Text = "AUX LOAD";
 			}
@@ -798,24 +797,24 @@ namespace MibeNia
 
 				tempUnit = PropTable.PWD_GetTempUnit(dev.device);
 
-				dashboardCurrentValues.cbi.regs.HR40005_ChargeState = Adele.Common.PwdHoldingRegs_defs.PWD_HR40005_ChargeState(dev.device);
-				dashboardCurrentValues.cbi.regs.HR40006_StateDcups = Adele.Common.PwdHoldingRegs_defs.PWD_HR40006_StateDcups(dev.device);
-				dashboardCurrentValues.cbi.regs.HR40007_NominalVOutput = Adele.Common.PwdHoldingRegs_defs.PWD_HR40007_NominalVOutput(dev.device);
-				dashboardCurrentValues.cbi.regs.HR40008_OutputBattery1 = Adele.Common.PwdHoldingRegs_defs.PWD_HR40008_OutputBattery1(dev.device);
-				dashboardCurrentValues.cbi.regs.HR40011_LoadVoltage = Adele.Common.PwdHoldingRegs_defs.PWD_HR40011_LoadVoltage(dev.device);
-				dashboardCurrentValues.cbi.regs.HR40014_ChargeCurrentBattery1 = Adele.Common.PwdHoldingRegs_defs.PWD_HR40014_ChargeCurrentBattery1(dev.device);
-				dashboardCurrentValues.cbi.regs.HR40017_DischargeCurrentBattery1 = Adele.Common.PwdHoldingRegs_defs.PWD_HR40017_DischargeCurrentBattery1(dev.device);
-				dashboardCurrentValues.cbi.regs.HR40020_LoadCurrent = Adele.Common.PwdHoldingRegs_defs.PWD_HR40020_LoadCurrent(dev.device);
-				dashboardCurrentValues.cbi.regs.HR40021_StateOfHealth = Adele.Common.PwdHoldingRegs_defs.PWD_HR40021_StateOfHealth(dev.device);
-				dashboardCurrentValues.cbi.regs.HR40022_RemainingRuntime = Adele.Common.PwdHoldingRegs_defs.PWD_HR40022_RemainingRuntime(dev.device);
-				dashboardCurrentValues.cbi.regs.HR40023_ChargeLevelBattery1 = Adele.Common.PwdHoldingRegs_defs.PWD_HR40023_ChargeLevelBattery1(dev.device);
-				dashboardCurrentValues.cbi.regs.HR40026_TempBattery1 = Adele.Common.PwdHoldingRegs_defs.PWD_HR40026_TempBattery1(dev.device);
-				dashboardCurrentValues.cbi.regs.HR40030_VACInput = Adele.Common.PwdHoldingRegs_defs.PWD_HR40030_VACInput(dev.device);
-				dashboardCurrentValues.cbi.regs.HR40032_BatteryAlarm1 = Adele.Common.PwdHoldingRegs_defs.PWD_HR40032_BatteryAlarm1(dev.device);
-				dashboardCurrentValues.cbi.regs.HR40038_LoadAlarm1 = Adele.Common.PwdHoldingRegs_defs.PWD_HR40038_LoadAlarm1(dev.device);
-				dashboardCurrentValues.cbi.regs.HR40046_AcPowerInput = Adele.Common.PwdHoldingRegs_defs.PWD_HR40046_AcPowerInput(dev.device);
-				dashboardCurrentValues.cbi.regs.HR40067_ProductName = Adele.Common.PwdHoldingRegs_defs.PWD_HR40067_ProductName(dev.device);
-				dashboardCurrentValues.cbi.regs.HR40104_TimeBuffering = Adele.Common.PwdHoldingRegs_defs.PWD_HR40104_TimeBuffering(dev.device);
+				dashboardCurrentValues.cbi.regs.HR40005_ChargeState = PwdHoldingRegs_defs.PWD_HR40005_ChargeState(dev.device);
+				dashboardCurrentValues.cbi.regs.HR40006_StateDcups = PwdHoldingRegs_defs.PWD_HR40006_StateDcups(dev.device);
+				dashboardCurrentValues.cbi.regs.HR40007_NominalVOutput = PwdHoldingRegs_defs.PWD_HR40007_NominalVOutput(dev.device);
+				dashboardCurrentValues.cbi.regs.HR40008_OutputBattery1 = PwdHoldingRegs_defs.PWD_HR40008_OutputBattery1(dev.device);
+				dashboardCurrentValues.cbi.regs.HR40011_LoadVoltage = PwdHoldingRegs_defs.PWD_HR40011_LoadVoltage(dev.device);
+				dashboardCurrentValues.cbi.regs.HR40014_ChargeCurrentBattery1 = PwdHoldingRegs_defs.PWD_HR40014_ChargeCurrentBattery1(dev.device);
+				dashboardCurrentValues.cbi.regs.HR40017_DischargeCurrentBattery1 = PwdHoldingRegs_defs.PWD_HR40017_DischargeCurrentBattery1(dev.device);
+				dashboardCurrentValues.cbi.regs.HR40020_LoadCurrent = PwdHoldingRegs_defs.PWD_HR40020_LoadCurrent(dev.device);
+				dashboardCurrentValues.cbi.regs.HR40021_StateOfHealth = PwdHoldingRegs_defs.PWD_HR40021_StateOfHealth(dev.device);
+				dashboardCurrentValues.cbi.regs.HR40022_RemainingRuntime = PwdHoldingRegs_defs.PWD_HR40022_RemainingRuntime(dev.device);
+				dashboardCurrentValues.cbi.regs.HR40023_ChargeLevelBattery1 = PwdHoldingRegs_defs.PWD_HR40023_ChargeLevelBattery1(dev.device);
+				dashboardCurrentValues.cbi.regs.HR40026_TempBattery1 = PwdHoldingRegs_defs.PWD_HR40026_TempBattery1(dev.device);
+				dashboardCurrentValues.cbi.regs.HR40030_VACInput = PwdHoldingRegs_defs.PWD_HR40030_VACInput(dev.device);
+				dashboardCurrentValues.cbi.regs.HR40032_BatteryAlarm1 = PwdHoldingRegs_defs.PWD_HR40032_BatteryAlarm1(dev.device);
+				dashboardCurrentValues.cbi.regs.HR40038_LoadAlarm1 = PwdHoldingRegs_defs.PWD_HR40038_LoadAlarm1(dev.device);
+				dashboardCurrentValues.cbi.regs.HR40046_AcPowerInput = PwdHoldingRegs_defs.PWD_HR40046_AcPowerInput(dev.device);
+				dashboardCurrentValues.cbi.regs.HR40067_ProductName = PwdHoldingRegs_defs.PWD_HR40067_ProductName(dev.device);
+				dashboardCurrentValues.cbi.regs.HR40104_TimeBuffering = PwdHoldingRegs_defs.PWD_HR40104_TimeBuffering(dev.device);
 
 				dashboardCurrentValues.cbi.state.BatteryType = Params.PWD_GetBatteryType(dev.device);
 
@@ -824,7 +823,7 @@ namespace MibeNia
 				dashboardCurrentValues.cbi.state.configMode = Params.PWD_IsConfigurationEnabled(dev.device);
 
 				// There's only one revision of Class-C 480, which doesn't have ConfigMode bit
-				if ((Adele.Common.PwdHoldingRegs_defs.PWD_HR40009_TableRevision(dev.device) < 5) && (Params.DeviceIs480based(dashboardCurrentValues.cbi.regs.HR40067_ProductName))) {
+				if ((PwdHoldingRegs_defs.PWD_HR40009_TableRevision(dev.device) < 5) && (Params.DeviceIs480based(dashboardCurrentValues.cbi.regs.HR40067_ProductName))) {
 					dashboardCurrentValues.cbi.state.configMode = false;
 				}
 				
@@ -836,7 +835,7 @@ namespace MibeNia
 					= dashboardPreviousValues.cbi.regs.HR40007_NominalVOutput;
 
 				dashboardCurrentValues.cbi.regs.HR40067_ProductName
-					= Adele.Common.PwdHoldingRegs_defs.PWD_HR40067_ProductName(dev.device);
+					= PwdHoldingRegs_defs.PWD_HR40067_ProductName(dev.device);
 			}
 			
 			//*********************************** AC INPUT presence update
@@ -890,7 +889,7 @@ namespace MibeNia
 
 			//********************************** NOMINAL VOLTAGE
 
-			lblNominalVoltage.Text = (Adele.Common.PwdHoldingRegs_defs.PWD_HR40007_NominalVOutput(dev.device)).ToString() + "V";
+			lblNominalVoltage.Text = (PwdHoldingRegs_defs.PWD_HR40007_NominalVOutput(dev.device)).ToString() + "V";
 
 			//************************** DC OUTPUT LOAD READINGS
 
@@ -915,8 +914,8 @@ namespace MibeNia
 				if ((dev.device.propTable != null)
 					&& dev.device.propTable.Items[(int)Params.ParamCatalog2ParamTable(Params.par_supercatalog_indexes_e.SCAT_LOAD_CURRENT, dev.device)].Used(dev.device, 19) == true) {
 					value = "";
-					Adele.UiGraphics.RawValToText(ref value, Params.ParametersSuperCatalogTable[19], (ushort)(dashboardCurrentValues.cbi.regs.HR40020_LoadCurrent),
-		(byte)(Adele.UiGraphics.TabulatedNumDecDigits(Params.par_supercatalog_indexes_e.SCAT_LOAD_CURRENT) | 16));
+					UiGraphics.RawValToText(ref value, Params.ParametersSuperCatalogTable[19], (ushort)(dashboardCurrentValues.cbi.regs.HR40020_LoadCurrent),
+		(byte)(UiGraphics.TabulatedNumDecDigits(Params.par_supercatalog_indexes_e.SCAT_LOAD_CURRENT) | 16));
 					lblLoadCurrent.Text = value;
 				}
 				else {
@@ -932,7 +931,7 @@ namespace MibeNia
 						valu32 = 9999; // Valor máximo el admitido en la tabla de propiedades.  
 
 					string valu16 = "";
-					Adele.UiGraphics.RawValToText(ref valu16, Params.ParametersSuperCatalogTable[31], (ushort)(valu32),
+					UiGraphics.RawValToText(ref valu16, Params.ParametersSuperCatalogTable[31], (ushort)(valu32),
 		(byte)(UiGraphics.TabulatedNumDecDigits(Params.par_supercatalog_indexes_e.SCAT_LOAD_POWER) | 16));
 					lblLoadPower.Text = valu16;
 				}
@@ -1031,11 +1030,11 @@ namespace MibeNia
 			if (dashboardCurrentValues.cbi.state.PdBatteryPwrFlow == pdbatterypwrflow_e.CHARGING
 				|| dashboardCurrentValues.cbi.state.PdBatteryPwrFlow == pdbatterypwrflow_e.PSUPFUNC) //RGL: cambio para cuando EnergyMgmt = ON
 				// aunque esté cargando a través de PS
-				Adele.UiGraphics.RawValToText(ref value, Params.ParametersSuperCatalogTable[13], (ushort)(dashboardCurrentValues.cbi.regs.HR40014_ChargeCurrentBattery1),
-					(byte)(Adele.UiGraphics.TabulatedNumDecDigits(Params.par_supercatalog_indexes_e.SCAT_BATT_CHARGE_CURRENT) | 16));
+				UiGraphics.RawValToText(ref value, Params.ParametersSuperCatalogTable[13], (ushort)(dashboardCurrentValues.cbi.regs.HR40014_ChargeCurrentBattery1),
+					(byte)(UiGraphics.TabulatedNumDecDigits(Params.par_supercatalog_indexes_e.SCAT_BATT_CHARGE_CURRENT) | 16));
 			else if (dashboardCurrentValues.cbi.state.PdBatteryPwrFlow == pdbatterypwrflow_e.DISCHARGING)
-				Adele.UiGraphics.RawValToText(ref value, Params.ParametersSuperCatalogTable[16], (ushort)(dashboardCurrentValues.cbi.regs.HR40017_DischargeCurrentBattery1),
-					(byte)(Adele.UiGraphics.TabulatedNumDecDigits(Params.par_supercatalog_indexes_e.SCAT_BATT_DISCHARGE_CURRENT) | 16));
+				UiGraphics.RawValToText(ref value, Params.ParametersSuperCatalogTable[16], (ushort)(dashboardCurrentValues.cbi.regs.HR40017_DischargeCurrentBattery1),
+					(byte)(UiGraphics.TabulatedNumDecDigits(Params.par_supercatalog_indexes_e.SCAT_BATT_DISCHARGE_CURRENT) | 16));
 			else
 				value = "";
 
@@ -1047,8 +1046,8 @@ namespace MibeNia
 				lblInfoI.Visible = true;
 
 			// Battery Voltage (or PS current)
-			Adele.UiGraphics.RawValToText(ref value, Params.ParametersSuperCatalogTable[7], (ushort)(dashboardCurrentValues.cbi.regs.HR40008_OutputBattery1),
-				(byte)(Adele.UiGraphics.TabulatedNumDecDigits(Params.par_supercatalog_indexes_e.SCAT_BATT_VOLTAGE) | 16));
+			UiGraphics.RawValToText(ref value, Params.ParametersSuperCatalogTable[7], (ushort)(dashboardCurrentValues.cbi.regs.HR40008_OutputBattery1),
+				(byte)(UiGraphics.TabulatedNumDecDigits(Params.par_supercatalog_indexes_e.SCAT_BATT_VOLTAGE) | 16));
 
 			if (dashboardCurrentValues.cbi.state.PdBatteryPwrFlow != pdbatterypwrflow_e.PSUPFUNC) {
 				lblBattV.Text = value;
@@ -1076,10 +1075,10 @@ namespace MibeNia
 			}
 
 
-			if ((Params.DeviceIs280based(dev.deviceType) && Adele.Common.PwdHoldingRegs_defs.PWD_HR40009_TableRevision(dev.device) >= 14
+			if ((Params.DeviceIs280based(dev.deviceType) && PwdHoldingRegs_defs.PWD_HR40009_TableRevision(dev.device) >= 14
 				|| Params.DeviceIs480based(dev.deviceType)) || Params.DeviceIsIMXRTbased(dev.deviceType) || !dashboardCurrentValues.cbi.state.illegalChemistry) {
-				if (dev.device.propTable.HrCount > 118 && Adele.Common.PwdHoldingRegs_defs.PWD_HR40119_BatteryBrand(dev.device) != 0) {
-					lblBattChemistry.Text = Params.ParametersSuperCatalogTable[119 /* PAR_BATTERY_BRAND*/].ptrGetLabelFunction(dev.device, Adele.Common.PwdHoldingRegs_defs.PWD_HR40119_BatteryBrand(dev.device));
+				if (dev.device.propTable.HrCount > 118 && PwdHoldingRegs_defs.PWD_HR40119_BatteryBrand(dev.device) != 0) {
+					lblBattChemistry.Text = Params.ParametersSuperCatalogTable[119 /* PAR_BATTERY_BRAND*/].ptrGetLabelFunction(dev.device, PwdHoldingRegs_defs.PWD_HR40119_BatteryBrand(dev.device));
 				}
 				else {
 					lblBattChemistry.Text = Params.PWD_GetBatteryTypeLabel(dev.device);
@@ -1190,7 +1189,7 @@ namespace MibeNia
 		/// IMXRT devices can be accesed by WebServer for support
 		/// </summary>
 		private void pcbDev_Paint(object sender, PaintEventArgs e) {
-			if (Params.DeviceIsIMXRTbased(Adele.Common.PwdHoldingRegs_defs.PWD_HR40067_ProductName(dev.device))) {
+			if (Params.DeviceIsIMXRTbased(PwdHoldingRegs_defs.PWD_HR40067_ProductName(dev.device))) {
 				DrawStringWithOutline(e.Graphics, "PARTIAL",
 					18);
 				DrawStringWithOutline(e.Graphics, "SUPPORT",

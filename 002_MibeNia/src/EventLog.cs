@@ -6,6 +6,9 @@ namespace MibeNia
 {
     public class EventLog
     {   
+        // Filter slots, one per list column (date, UID, device name, event, details)
+        public enum Indici { dateFiltering, dev, dev_cont, events, details }
+
         //Lists
         public List<Device> dev;
         public List<string> events;

@@ -11,7 +11,6 @@
  */
 using System;
 using System.Windows.Forms;
-using NordeTiaCfg;
 
 namespace MibeNia
 {
@@ -146,7 +145,7 @@ namespace MibeNia
         /// itself to fail. A file from a different but compatible device is accepted only after the
         /// user confirms with OK.
         /// </summary>
-        public FrmImporting(Device dev, string filename)
+        public FrmImporting(NordeTiaCfg.Device dev, string filename)
         {
             InitializeComponent();
             this.dev = dev;
@@ -207,13 +206,13 @@ namespace MibeNia
             hrCount = 49;
             ret = false;
 
-            if ((bool)propTableArray[(int)Params.par_catalog_indexes_e.PAR_POWER_SUPPLY_ENABLE].Used.Invoke(d, (byte)Params.par_catalog_indexes_e.PAR_POWER_SUPPLY_ENABLE) == false)
+            if ((bool)propTableArray[(int)Params.par_supercatalog_indexes_e.SCAT_POWER_SUPPLY_FUNC_ENABLED].Used.Invoke(d, (byte)Params.par_supercatalog_indexes_e.SCAT_POWER_SUPPLY_FUNC_ENABLED) == false)
                 skipstep |= skipstep_e.SKIPSTEP_PWRSUPFUNC_ENABLED;
-            if ((bool)propTableArray[(int)Params.par_catalog_indexes_e.PAR_POWER_SUPPLY_FUNCTION].Used.Invoke(d, (byte)Params.par_catalog_indexes_e.PAR_POWER_SUPPLY_FUNCTION) == false)
+            if ((bool)propTableArray[(int)Params.par_supercatalog_indexes_e.SCAT_POWER_SUPPLY_FUNC_CONF].Used.Invoke(d, (byte)Params.par_supercatalog_indexes_e.SCAT_POWER_SUPPLY_FUNC_CONF) == false)
                 skipstep |= skipstep_e.SKIPSTEP_POWERSUPPLY_FUNCTION;
-            if ((bool)propTableArray[(int)Params.par_catalog_indexes_e.PAR_BATTERY_TYPE].Used.Invoke(d, (byte)Params.par_catalog_indexes_e.PAR_BATTERY_TYPE) == false)
+            if ((bool)propTableArray[(int)Params.par_supercatalog_indexes_e.SCAT_BATT_CHEMISTRY_CONF].Used.Invoke(d, (byte)Params.par_supercatalog_indexes_e.SCAT_BATT_CHEMISTRY_CONF) == false)
                 skipstep |= skipstep_e.SKIPSTEP_BATTERY_TYPE;
-            if ((bool)propTableArray[(int)Params.par_catalog_indexes_e.PAR_BACKUP_INHIBIT].Used.Invoke(d, (byte)Params.par_catalog_indexes_e.PAR_BACKUP_INHIBIT) == false)
+            if ((bool)propTableArray[(int)Params.par_supercatalog_indexes_e.SCAT_BACKUP_INHIBITED].Used.Invoke(d, (byte)Params.par_supercatalog_indexes_e.SCAT_BACKUP_INHIBITED) == false)
                 skipstep |= skipstep_e.SKIPSTEP_BACKUP_INHIBIT;
 
             // Caps stage 18 at the number of holding registers the device's table declares.
@@ -365,7 +364,7 @@ namespace MibeNia
 
                         // This skip flag is decided here, after stages 0 to 2 have been written,
                         // rather than in Initialize.
-                        if (propTableArray[(int)Params.par_catalog_indexes_e.PAR_TIME_BUFFERING].Used(d, (byte)Params.par_catalog_indexes_e.PAR_TIME_BUFFERING) == false)
+                        if (propTableArray[(int)Params.par_supercatalog_indexes_e.SCAT_TIME_BUFFERING].Used(d, (byte)Params.par_supercatalog_indexes_e.SCAT_TIME_BUFFERING) == false)
                             skipstep |= skipstep_e.SKIPSTEP_TIME_BUFFERING;
                         if ((skipstep & skipstep_e.SKIPSTEP_TIME_BUFFERING) == 0)
                             UISTATE_CLONING_COPY(PwdHoldingRegs_defs.pwd_holding_registers_e.PWD_HOLDING_REG_TIME_BUFFERING);
@@ -384,29 +383,29 @@ namespace MibeNia
                         // Decides the skip flags for every remaining battery, alarm, reset,
                         // factory and save stage. Saving is skipped also when the device does not
                         // need an explicit save.
-                        if (propTableArray[(int)Params.par_catalog_indexes_e.LIFETEST_THRESHOLD].Used(d, (byte)Params.par_catalog_indexes_e.LIFETEST_THRESHOLD) == false)
+                        if (propTableArray[(int)Params.par_supercatalog_indexes_e.SCAT_BATT_LOW_THRESH].Used(d, (byte)Params.par_supercatalog_indexes_e.SCAT_BATT_LOW_THRESH) == false)
                             skipstep |= skipstep_e.SKIPSTEP_LOW_BATTERY_THRESHOLD;
-                        if (propTableArray[(int)Params.par_catalog_indexes_e.PAR_END_OF_DISCHARGE_VOLTAGE].Used(d, (byte)Params.par_catalog_indexes_e.PAR_END_OF_DISCHARGE_VOLTAGE) == false)
+                        if (propTableArray[(int)Params.par_supercatalog_indexes_e.SCAT_END_OF_DISCHARGE_VOLTAGE].Used(d, (byte)Params.par_supercatalog_indexes_e.SCAT_END_OF_DISCHARGE_VOLTAGE) == false)
                             skipstep |= skipstep_e.SKIPSTEP_END_OF_DISCHARGE;
-                        if (propTableArray[(int)Params.par_catalog_indexes_e.PAR_RETURN_TO_BULK_VOLTAGE].Used(d, (byte)Params.par_catalog_indexes_e.PAR_RETURN_TO_BULK_VOLTAGE) == false)
+                        if (propTableArray[(int)Params.par_supercatalog_indexes_e.SCAT_RETURN_TO_BULK_VOLTAGE].Used(d, (byte)Params.par_supercatalog_indexes_e.SCAT_RETURN_TO_BULK_VOLTAGE) == false)
                             skipstep |= skipstep_e.SKIPSTEP_RETURN_BULK_VOLTAGE;
-                        if (propTableArray[(int)Params.par_catalog_indexes_e.PAR_FLOAT_VOLTAGE].Used(d, (byte)Params.par_catalog_indexes_e.PAR_FLOAT_VOLTAGE) == false)
+                        if (propTableArray[(int)Params.par_supercatalog_indexes_e.SCAT_FLOAT_VOLTAGE].Used(d, (byte)Params.par_supercatalog_indexes_e.SCAT_FLOAT_VOLTAGE) == false)
                             skipstep |= skipstep_e.SKIPSTEP_FLOAT_VOLTAGE;
-                        if (propTableArray[(int)Params.par_catalog_indexes_e.PAR_ABSORPTION_VOLTAGE].Used(d, (byte)Params.par_catalog_indexes_e.PAR_ABSORPTION_VOLTAGE) == false)
+                        if (propTableArray[(int)Params.par_supercatalog_indexes_e.SCAT_ABSORPTION_VOLTAGE].Used(d, (byte)Params.par_supercatalog_indexes_e.SCAT_ABSORPTION_VOLTAGE) == false)
                             skipstep |= skipstep_e.SKIPSTEP_ABSORPTION_VOLTAGE;
-                        if (propTableArray[(int)Params.par_catalog_indexes_e.PAR_BULK_VOLTAGE].Used(d, (byte)Params.par_catalog_indexes_e.PAR_BULK_VOLTAGE) == false)
+                        if (propTableArray[(int)Params.par_supercatalog_indexes_e.SCAT_BULK_VOLTAGE].Used(d, (byte)Params.par_supercatalog_indexes_e.SCAT_BULK_VOLTAGE) == false)
                             skipstep |= skipstep_e.SKIPSTEP_BULK_VOLTAGE;
-                        if (propTableArray[(int)Params.par_catalog_indexes_e.PAR_BATTERY_TURN_OFF_SOC].Used(d, (byte)Params.par_catalog_indexes_e.PAR_BATTERY_TURN_OFF_SOC) == false)
+                        if (propTableArray[(int)Params.par_supercatalog_indexes_e.SCAT_TURN_OFF_SOC].Used(d, (byte)Params.par_supercatalog_indexes_e.SCAT_TURN_OFF_SOC) == false)
                             skipstep |= skipstep_e.SKIPSTEP_TURN_OFF_SOC;
-                        if (propTableArray[(int)Params.par_catalog_indexes_e.PAR_BATTERY_LOW_ALARM_THRESHOLD].Used(d, (byte)Params.par_catalog_indexes_e.PAR_BATTERY_LOW_ALARM_THRESHOLD) == false)
+                        if (propTableArray[(int)Params.par_supercatalog_indexes_e.SCAT_LOW_SOC_ALARM_THRESHOLD].Used(d, (byte)Params.par_supercatalog_indexes_e.SCAT_LOW_SOC_ALARM_THRESHOLD) == false)
                             skipstep |= skipstep_e.SKIPSTEP_LOW_SOC_ALARM_THRESHOLD;
-                        if (propTableArray[(int)Params.par_catalog_indexes_e.PAR_HIGH_AC_V_ALARM_THRESH].Used(d, (byte)Params.par_catalog_indexes_e.PAR_HIGH_AC_V_ALARM_THRESH) == false)
+                        if (propTableArray[(int)Params.par_supercatalog_indexes_e.SCAT_HIGH_AC_V_ALARM_THRESH].Used(d, (byte)Params.par_supercatalog_indexes_e.SCAT_HIGH_AC_V_ALARM_THRESH) == false)
                             skipstep |= skipstep_e.SKIPSTEP_HIGH_AC_V_ALARM_THRESH;
-                        if (propTableArray[(int)Params.par_catalog_indexes_e.PAR_BATTERY_MONITORING_MENU].Used(d, (byte)Params.par_catalog_indexes_e.PAR_BATTERY_MONITORING_MENU) == false)
+                        if (propTableArray[(int)Params.par_supercatalog_indexes_e.SCAT_RESET_INTERNAL_BATT_MODEL].Used(d, (byte)Params.par_supercatalog_indexes_e.SCAT_RESET_INTERNAL_BATT_MODEL) == false)
                             skipstep |= skipstep_e.SKIPSTEP_BATT_STAT_RESET;
-                        if (propTableArray[(int)Params.par_catalog_indexes_e.PAR_RESTORE_FACTORY_VALUES].Used(d, (byte)Params.par_catalog_indexes_e.PAR_RESTORE_FACTORY_VALUES) == false)
+                        if (propTableArray[(int)Params.par_supercatalog_indexes_e.SCAT_FACTORY_SETTINGS].Used(d, (byte)Params.par_supercatalog_indexes_e.SCAT_FACTORY_SETTINGS) == false)
                             skipstep |= skipstep_e.SKIPSTEP_FACTORY_SETTINGS;
-                        if (propTableArray[(int)Params.par_catalog_indexes_e.PAR_SAVE_PARAMETERS].Used(d, (byte)Params.par_catalog_indexes_e.PAR_SAVE_PARAMETERS) == false ||
+                        if (propTableArray[(int)Params.par_supercatalog_indexes_e.SCAT_SAVE_TO_FLASH].Used(d, (byte)Params.par_supercatalog_indexes_e.SCAT_SAVE_TO_FLASH) == false ||
                             Params.PWD_NeedsExternalSaving(d) == false)
                             skipstep |= skipstep_e.SKIPSTEP_SAVE_NVM;
 
@@ -455,17 +454,17 @@ namespace MibeNia
 
                             switch (i)
                             {
-                                case (ushort)Params.par_catalog_indexes_e.PAR_BATTERY_TYPE:
-                                case (ushort)Params.par_catalog_indexes_e.LIFETEST_THRESHOLD:
-                                case (ushort)Params.par_catalog_indexes_e.PAR_END_OF_DISCHARGE_VOLTAGE:
-                                case (ushort)Params.par_catalog_indexes_e.PAR_BULK_VOLTAGE:
-                                case (ushort)Params.par_catalog_indexes_e.PAR_ABSORPTION_VOLTAGE:
-                                case (ushort)Params.par_catalog_indexes_e.PAR_FLOAT_VOLTAGE:
-                                case (ushort)Params.par_catalog_indexes_e.PAR_RETURN_TO_BULK_VOLTAGE:
-                                case (ushort)Params.par_catalog_indexes_e.PAR_BACKUP_INHIBIT:
-                                case (ushort)Params.par_catalog_indexes_e.PAR_TIME_BUFFERING:
-                                case (ushort)Params.par_catalog_indexes_e.PAR_BATTERY_TURN_OFF_SOC:
-                                case (ushort)Params.par_catalog_indexes_e.PAR_BATTERY_LOW_ALARM_THRESHOLD:
+                                case (ushort)Params.par_supercatalog_indexes_e.SCAT_BATT_CHEMISTRY_CONF:
+                                case (ushort)Params.par_supercatalog_indexes_e.SCAT_BATT_LOW_THRESH:
+                                case (ushort)Params.par_supercatalog_indexes_e.SCAT_END_OF_DISCHARGE_VOLTAGE:
+                                case (ushort)Params.par_supercatalog_indexes_e.SCAT_BULK_VOLTAGE:
+                                case (ushort)Params.par_supercatalog_indexes_e.SCAT_ABSORPTION_VOLTAGE:
+                                case (ushort)Params.par_supercatalog_indexes_e.SCAT_FLOAT_VOLTAGE:
+                                case (ushort)Params.par_supercatalog_indexes_e.SCAT_RETURN_TO_BULK_VOLTAGE:
+                                case (ushort)Params.par_supercatalog_indexes_e.SCAT_BACKUP_INHIBITED:
+                                case (ushort)Params.par_supercatalog_indexes_e.SCAT_TIME_BUFFERING:
+                                case (ushort)Params.par_supercatalog_indexes_e.SCAT_TURN_OFF_SOC:
+                                case (ushort)Params.par_supercatalog_indexes_e.SCAT_LOW_SOC_ALARM_THRESHOLD:
                                     continue; // share actions with other parameters
                                 default:
                                     break;
@@ -482,7 +481,7 @@ namespace MibeNia
 
                             foreach (ExportedParams.Parameter p in ep.parameters)
                             {
-                                if (p.scat == (Params.par_supercatalog_indexes_e)i)
+                                if (p.scat == (ushort)i)
                                 {
                                     importedValue = p.value;
                                     break;
@@ -497,7 +496,7 @@ namespace MibeNia
                             // puts the file value back. Example: device 250, file 250, max 270
                             // gives a listed register, so stage 18 restores 250 after stage 13
                             // wrote 270.
-                            if (currentValue != importedValue || (i == (int)Params.par_catalog_indexes_e.PAR_HIGH_AC_V_ALARM_THRESH && currentValue != maxHVT))
+                            if (currentValue != importedValue || (i == (int)Params.par_supercatalog_indexes_e.SCAT_HIGH_AC_V_ALARM_THRESH && currentValue != maxHVT))
                             {
                                 hrToClone[hrCount] = hrnum;
                                 hrCount++;
@@ -513,7 +512,7 @@ namespace MibeNia
                         ushort n_eodv = 0x7ffd;
                         foreach (ExportedParams.Parameter p in ep.parameters)
                         {
-                            if (p.scat == (Params.par_supercatalog_indexes_e)Params.par_catalog_indexes_e.PAR_END_OF_DISCHARGE_VOLTAGE)
+                            if (p.scat == (ushort)Params.par_supercatalog_indexes_e.SCAT_END_OF_DISCHARGE_VOLTAGE)
                             {
                                 n_eodv = p.value;
                                 break;
@@ -530,7 +529,7 @@ namespace MibeNia
                         ushort n_eodv2 = 0x7ffd;
                         foreach (ExportedParams.Parameter p in ep.parameters)
                         {
-                            if (p.scat == (Params.par_supercatalog_indexes_e)Params.par_catalog_indexes_e.PAR_BATTERY_TURN_OFF_SOC)
+                            if (p.scat == (ushort)Params.par_supercatalog_indexes_e.SCAT_TURN_OFF_SOC)
                             {
                                 n_eodv2 = p.value;
                                 break;
@@ -843,7 +842,7 @@ namespace MibeNia
         /// </summary>
         private void wrCb(Comm.Action action)
         {
-            if ((Comm.Action.actionresult_t)((Comm.ActionWrite)action).result == Comm.Action.actionresult_t.SUCCESS)
+            if (((Comm.ActionWrite)action).result == IxrilorResult.SUCCESS)
             {
                 retry = 0;
                 if (step == UISTATE_CLONING_REGS_STEP)
@@ -862,7 +861,7 @@ namespace MibeNia
         /// </summary>
         private void pollCb(Comm.Action action)
         {
-            if ((Comm.Action.actionresult_t)((Comm.ActionPoll)action).result == Comm.Action.actionresult_t.SUCCESS)
+            if (((Comm.ActionPoll)action).result == IxrilorResult.SUCCESS)
             {
                 retry = 0;
                 if (step == UISTATE_CLONING_REGS_STEP)

@@ -264,7 +264,7 @@ namespace MibeNia
             | System.Windows.Forms.AnchorStyles.Right)));
             this.pcbLogo.BackColor = global::MibeNia.Customization.COLOR_LOGO_BG;
             this.pcbLogo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pcbLogo.Image = global::MibeNia.Properties.Resources.logo_adelsystem;
+            this.pcbLogo.Image = global::MibeNia.Properties.Resources.logo_renmevan;
             this.pcbLogo.Location = new System.Drawing.Point(12, 12);
             this.pcbLogo.Name = "pcbLogo";
             this.pcbLogo.Padding = new System.Windows.Forms.Padding(7, 0, 7, 0);

@@ -859,7 +859,7 @@ namespace MibeNia
         void PollingCycleCompleted(Comm.Action actionReported)
         {
             UpdatePollStatusInfo();
-            Logs.Act(new Logs.ActionLogData()); // trigger log
+            Logs.Act(new Logs.ActionLogData(null, null)); // trigger log
             UpdateLogStatusInfo();
             UpdatePollResultStatusInfo();
             DateTime poll = PollingCycleGetNextPollTimeAndClearFlags();
@@ -1308,7 +1308,7 @@ namespace MibeNia
 
             // trigger data log
             closing_pause.Reset();
-            Logs.Act(new Logs.ActionLogTurnOff(ClosingCallback));
+            Logs.Act(new Logs.ActionLogTurnOff(ClosingCallback, null));
             closing_pause.WaitOne();
         }
 

@@ -521,14 +521,14 @@ namespace MibeNia {
                 else if(dev != null)
                 {
                     // parameter in hold registers
-                    byte noOfPar = Params.ParamCatalog2ParamTable(scat, dev_entry); //Misra C
+                    int noOfPar = Params.ParamCatalog2ParamTable(scat, dev_entry); //Misra C
                     // A missing property table ends the dialog as a failed write.
                     PropTable pt = PropTable.Get(dev);
                     if (pt != null)
                     {
 
                         // double-check that the new address is not in the current list
-                        if (scat == Params.par_supercatalog_indexes_e.SCAT_INDEXES_ADDRESS_NUMBER)
+                        if (scat == Params.par_supercatalog_indexes_e.SCAT_SLAVE_ADDRESS)
                         {
 
                             // Runs only when the slave address is being edited; the first clash

@@ -150,7 +150,7 @@ namespace MibeNia
             relayDev.device.supported = true;
             relayDev.device.hasValidRegs = true;
             relayDev.device.connected = true;
-            relayDev.device.ChangeParam(Params.par_supercatalog_indexes_e.SCAT_PRODUCT_NAME, (UInt16)Params.par_product_name_e.CBI_280_R032);
+            relayDev.device.ChangeParam(Params.par_supercatalog_indexes_e.SCAT_PRODUCT_NAME, (UInt16)Params.POWERDEVICE_CBI2801224A);
             relayDev.device.ChangeParam(Params.par_supercatalog_indexes_e.SCAT_PARAM_TABLE_ID, (UInt16)Params.par_table_id_e.TAB_CBI_280_R032_CSDS);
             relayDev.device.ChangeParam(Params.par_supercatalog_indexes_e.SCAT_CONFIGURATION_MODE, (UInt16)Params.par_configuration_mode_CBI_e.CFGCBI_GENERIC_VP_OP);
             // settings.timeBuffering is in seconds, as btnOK_Click stores it. Values from 0 to

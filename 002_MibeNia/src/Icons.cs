@@ -63,7 +63,7 @@ namespace MibeNia
               { retindex = indexCB480; }
               else if (Params.DeviceIsIMXRTbased(PwdHoldingRegs_defs.PWD_HR40067_ProductName(dev.device)))
               { retindex = indexCBI60; }
-              else if (PwdHoldingRegs_defs.PWD_HR40067_ProductName(dev.device) == (int)Params.par_productname.PRODNAME_DPY_351)
+              else if (PwdHoldingRegs_defs.PWD_HR40067_ProductName(dev.device) == Params.POWERDEVICE_DPY351)
               { retindex = indexDPY351; }
 
               // This index alone signals that its connected, no signaling of an alarm

@@ -23,7 +23,7 @@ namespace MibeNia
         private const String LFS_FN_EVENTLOG = "EvLog_1_03_";
         private const int LOG_EVENT_FILE_COUNT = 24;
 
-        private static bool LOG_EVENT_PARAM_TO_EVENTLOG(int i) { return ((Params.ParametersSuperCatalogTable[i].logType & Params.par_log_event_type_e.LOG) != 0); }
+        private static bool LOG_EVENT_PARAM_TO_EVENTLOG(int i) { return ((Params.ParametersSuperCatalogTable[i].logType & Params.par_log_type_bm.PAR_LOG_TYPE_EVENT) != 0); }
 
         private static bool logEventInitialized = false;
         private static Logs.TrackingInfo logEventTrk
@@ -576,7 +576,7 @@ namespace MibeNia
                 case Logs.log_entry_type_e.EVENT_BOOT: sb.Append(Params.lang[(int)Params.LANG_INDEX.LOG_EVENT_SYSTEM_START].Replace("NordeTia", Globals.AppName)); break;
                 case Logs.log_entry_type_e.EVENT_TURNOFF: sb.Append(Params.lang[(int)Params.LANG_INDEX.LOG_EVENT_SYSTEM_STOP_BLOCK].Replace("NordeTia", Globals.AppName)); break;
                 default:
-                    if (cmn.entrytype < Logs.log_entry_type_e.EVENT_UNDEFINED)
+                    if (cmn.entrytype < Logs.log_entry_type_e.EVENT_NUMBER)
                         sb.Append(Params.lang[(int)Params.LANG_INDEX.LOG_EVENT_ENTRY_LABEL_CONNECTION_TURNED_ON + (int)cmn.entrytype]);
                     else
                         sb.Append(Params.lang[(int)Params.LANG_INDEX.LOG_EVENT_UNSET]);

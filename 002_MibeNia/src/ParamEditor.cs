@@ -606,9 +606,9 @@ namespace MibeNia {
                         // The entry's own functions decide the next value; getting the same value
                         // back means the end of the range was reached.
                         if (amount > 0) {
-                            idx = pe.ptrParamManagement.IncreaseParameterValueFunction(devEntry, value);
+                            idx = (int)pe.ptrParamManagement.IncreaseParameterValueFunction(devEntry, value);
                         } else {
-                            idx = pe.ptrParamManagement.DecreaseParameterValueFunction(devEntry, value);
+                            idx = (int)pe.ptrParamManagement.DecreaseParameterValueFunction(devEntry, value);
                         }
                         if (idx != value) {
                             value = (ushort)idx;

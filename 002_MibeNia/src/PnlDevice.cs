@@ -992,7 +992,7 @@ namespace MibeNia
                 Comm.Do(new Comm.ActionChangeParams(info.baudrate, info.parity, info.stopbits), true);
                 Comm.Do(new Comm.ActionWrite(dev, dev.device.propTable.Items[pti].HRNumber, cb), true);
                 DateTime dt = DateTime.Now;
-                Comm.Do(new Comm.ActionWait(until: dt.AddMilliseconds(dev.WriteProsecutionDelay)), true);
+                Comm.Do(new Comm.ActionWait(null, null, dt.AddMilliseconds(dev.WriteProsecutionDelay)), true);
             }
             if (info.baudrate != Globals.cfg.configuration.modBusRTU.baudrate)
             {
@@ -1000,7 +1000,7 @@ namespace MibeNia
                 pti = Params.ParamCatalog2ParamTable(Params.par_supercatalog_indexes_e.SCAT_BAUDRATE, dev.device);
                 Comm.Do(new Comm.ActionChangeParams(info.baudrate, Globals.cfg.configuration.modBusRTU.parity, Globals.cfg.configuration.modBusRTU.stopbits), true);
                 Comm.Do(new Comm.ActionWrite(dev, dev.device.propTable.Items[pti].HRNumber, (ushort)Globals.cfg.configuration.modBusRTU.baudrate), true);
-                Comm.Do(new Comm.ActionWait(until: DateTime.Now.AddMilliseconds(dev.WriteProsecutionDelay)), true);
+                Comm.Do(new Comm.ActionWait(null, null, DateTime.Now.AddMilliseconds(dev.WriteProsecutionDelay)), true);
             }
             Comm.Do(new Comm.ActionChangeParams(Globals.cfg.configuration.modBusRTU.baudrate, Globals.cfg.configuration.modBusRTU.parity, Globals.cfg.configuration.modBusRTU.stopbits), true);
             if(Params.PWD_NeedsExternalSaving(dev.device)) Comm.Do(new Comm.ActionWrite(dev, 113, 1), true);
@@ -1029,7 +1029,7 @@ namespace MibeNia
                 Comm.Do(new Comm.ActionWrite(dev, dev.device.propTable.Items[pti].HRNumber, (ushort)info.baudrate), true);
                 Comm.Do(new Comm.ActionChangeParams(info.baudrate, Globals.cfg.configuration.modBusRTU.parity, Globals.cfg.configuration.modBusRTU.stopbits), true);
                 DateTime dt = DateTime.Now;
-                Comm.Do(new Comm.ActionWait(until: dt.AddMilliseconds(dev.WriteProsecutionDelay)), true);
+                Comm.Do(new Comm.ActionWait(null, null, dt.AddMilliseconds(dev.WriteProsecutionDelay)), true);
             }
             if (info.parity != Globals.cfg.configuration.modBusRTU.parity || info.stopbits != Globals.cfg.configuration.modBusRTU.stopbits)
             {
@@ -1037,7 +1037,7 @@ namespace MibeNia
                 pti = Params.ParamCatalog2ParamTable(Params.par_supercatalog_indexes_e.SCAT_PARITY, dev.device);
                 Comm.Do(new Comm.ActionWrite(dev, dev.device.propTable.Items[pti].HRNumber, cb), true);
                 Comm.Do(new Comm.ActionChangeParams(info.baudrate, info.parity, info.stopbits), true);
-                Comm.Do(new Comm.ActionWait(until: DateTime.Now.AddMilliseconds(dev.WriteProsecutionDelay)), true);
+                Comm.Do(new Comm.ActionWait(null, null, DateTime.Now.AddMilliseconds(dev.WriteProsecutionDelay)), true);
             }
             var a = new Comm.ActionPoll(dev);
             a.callbackData = info;
@@ -1051,7 +1051,7 @@ namespace MibeNia
         {
             var refreshActionCP = (Comm.ActionPoll)actionCP.callbackData;
             var info = (ChangeModBusRtuParameters_info)refreshActionCP.callbackData;
-            if (refreshActionCP.result == Comm.Action.Result.RESULT_OK)
+            if (refreshActionCP.result == IxrilorResult.SUCCESS)
             {
                 bool wasBaudRateWritten;
                 bool wasParityWritten;

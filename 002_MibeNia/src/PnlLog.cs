@@ -221,7 +221,7 @@ namespace MibeNia
 
 			for(int i=0; i<dataLog.dev.Count; i++)
 			{
-				TimeSpan ts = -dataLog.dev[i].lastActivity;
+				TimeSpan ts = DateTime.Now - dataLog.dev[i].lastActivity;
 
 				ToolStripMenuItem tsi = new ToolStripMenuItem(dataLog.dev[i].GetNameUidAndLastActivity());
 				ResortToolStripItemCollection(tsi.DropDownItems);
@@ -275,7 +275,7 @@ namespace MibeNia
 
 			for(int i=0; i<dataLog.dev.Count; i++)
 			{
-				TimeSpan ts = -dataLog.dev[i].lastActivity;
+				TimeSpan ts = DateTime.Now - dataLog.dev[i].lastActivity;
 
 				ToolStripMenuItem tsi = new ToolStripMenuItem(dataLog.dev[i].GetNameUidAndLastActivity());
 				ResortToolStripItemCollection(tsi.DropDownItems);
@@ -549,6 +549,32 @@ namespace MibeNia
 		}
 
 		/// <summary>
+		/// Hover text of a chart point: its time, then the curve label and the value with the unit
+		/// of the curve's axis. An event marker shows its event instead, and selects that event in
+		/// pnlEventLog when tsmiHighlightEventOnHover is checked.
+		/// </summary>
+		private string graph_PointValueEvent(ZedGraphControl sender, GraphPane pane, CurveItem curve, int iPt)
+		{
+			PointPair pt = curve[iPt];
+			DateTime time = XDate.XLDateToDateTime(pt.X);
+			string text = time.ToShortDateString() + "   " + time.ToLongTimeString();
+
+			EventLog.EventItem ei = pt.Tag as EventLog.EventItem;
+			if (ei != null && eventLog != null)
+			{
+				if (tsmiHighlightEventOnHover.Checked)
+				{
+					pnlEventLog.HighlightEvent(ei);
+				}
+				return text + Environment.NewLine + ei.dev.name + " (" + ei.dev.uid + ")" + Environment.NewLine
+					+ eventLog.events[ei.eventIndex] + Environment.NewLine + eventLog.details[ei.detailsIndex] + ei.additionalData;
+			}
+
+			string unit = curve.IsY2Axis ? axisRight.GetTextualUnit() : axisLeft.GetTextualUnit();
+			return text + Environment.NewLine + curve.Label.Text + Environment.NewLine + pt.Y.ToString() + (unit != null ? " " + unit : "");
+		}
+
+		/// <summary>
 		/// Adds one LineItem per (device, variable) pair on the given axis and fills it by pulling
 		/// points from dataLog until GetNextPoint returns null. The local bool shadows the field
 		/// and decides the palette and the Y2 flag. Colours repeat by index: the fifth left curve
@@ -648,7 +674,7 @@ namespace MibeNia
 			{
 				for (int i = 0; i < dataLog.dev.Count; i++)
 				{
-					TimeSpan ts = -dataLog.dev[i].lastActivity;
+					TimeSpan ts = DateTime.Now - dataLog.dev[i].lastActivity;
 
 					ToolStripMenuItem tsmi2 = new ToolStripMenuItem(dataLog.dev[i].GetNameUidAndLastActivity());
 
@@ -752,7 +778,7 @@ namespace MibeNia
 
 			for (int i = 0; i < dataLog.dev.Count; i++)
 			{
-				TimeSpan ts = -dataLog.dev[i].lastActivity;
+				TimeSpan ts = DateTime.Now - dataLog.dev[i].lastActivity;
 
 				ToolStripMenuItem tsmi2 = new ToolStripMenuItem(dataLog.dev[i].GetNameUidAndLastActivity());
 

@@ -439,7 +439,7 @@ namespace MibeNia
                 if (Globals.cfg.configuration.pollingInterval != (int)(nudPollingInterval.Value * 1000))
                 {
                     Globals.cfg.configuration.pollingInterval = (int)(nudPollingInterval.Value * 1000);
-                    Comm.Do(new Comm.ActionAbortWaits(), true);
+                    Comm.Do(new Comm.ActionAbortWaits(null, null), true);
                 }
 
                 // Converts the combo index back into parity and stop bits through NordeTiaCfg, the

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Text;
-using IxrilorTranslator4;
 
 namespace MibeNia
 {
@@ -2431,7 +2430,7 @@ namespace MibeNia
 
              if ((pDev != null)&&(pDev.propTable!=null))
              {
-                 byte tableIndex = (Params.ParamCatalog2ParamTable(scat, pDev));
+                 int tableIndex = (Params.ParamCatalog2ParamTable(scat, pDev));
 
                  if (retVal > pDev.propTable.Items[tableIndex].Max)
                  {
@@ -2458,7 +2457,7 @@ namespace MibeNia
              // use tableIndex to point to paramstable Max/Min value to cap retVal before next step!
              if ((pDev != null)&&(pDev.propTable!=null))
              {
-                 byte tableIndex = (Params.ParamCatalog2ParamTable(scat, pDev));
+                 int tableIndex = (Params.ParamCatalog2ParamTable(scat, pDev));
                  maxvalue = pDev.propTable.Items[tableIndex].Max;
                  
                  if (Value > (18 * 3600))
@@ -3647,7 +3646,7 @@ namespace MibeNia
 
              if ((pDev != null) && (pDev.propTable != null))
              {
-                 byte tableIndex = (Params.ParamCatalog2ParamTable(Params.par_supercatalog_indexes_e.SCAT_SOC_SOH_TEST_PERIOD, pDev));
+                 int tableIndex = (Params.ParamCatalog2ParamTable(Params.par_supercatalog_indexes_e.SCAT_SOC_SOH_TEST_PERIOD, pDev));
 
                  SOHTEST_MAXIMUM_Value = pDev.propTable.Items[tableIndex].Max;
 
@@ -3690,7 +3689,7 @@ namespace MibeNia
 
              if ((pDev != null) && (pDev.propTable != null))
              {
-                 byte tableIndex = (Params.ParamCatalog2ParamTable(Params.par_supercatalog_indexes_e.SCAT_SOC_SOH_TEST_PERIOD, pDev));
+                 int tableIndex = (Params.ParamCatalog2ParamTable(Params.par_supercatalog_indexes_e.SCAT_SOC_SOH_TEST_PERIOD, pDev));
 
                  SOHTEST_MAXIMUM_Value = (ushort)pDev.propTable.Items[tableIndex].Max;
 
@@ -3879,7 +3878,7 @@ namespace MibeNia
 
              if ((pDev != null) && (pDev.propTable != null))
              {
-                 byte tableIndex = (Params.ParamCatalog2ParamTable(Params.par_supercatalog_indexes_e.SCAT_TIME_BUFFERING, pDev));
+                 int tableIndex = (Params.ParamCatalog2ParamTable(Params.par_supercatalog_indexes_e.SCAT_TIME_BUFFERING, pDev));
 
                  if (retVal > pDev.propTable.Items[tableIndex].Max)
                  {
@@ -3902,7 +3901,7 @@ namespace MibeNia
              // maximum value from paramstable
              if ((pDev != null) && (pDev.propTable != null))
              {
-                 byte tableIndex = (Params.ParamCatalog2ParamTable(Params.par_supercatalog_indexes_e.SCAT_TIME_BUFFERING, pDev));
+                 int tableIndex = (Params.ParamCatalog2ParamTable(Params.par_supercatalog_indexes_e.SCAT_TIME_BUFFERING, pDev));
 
                  ushort maxvalue = pDev.propTable.Items[tableIndex].Max;
 
@@ -4737,7 +4736,7 @@ namespace MibeNia
          {
              byte retVal;
 
-             byte tableIndex = (Params.ParamCatalog2ParamTable(Params.par_supercatalog_indexes_e.SCAT_SOC_SOH_TEST_POSSIBLE, pDev));
+             int tableIndex = (Params.ParamCatalog2ParamTable(Params.par_supercatalog_indexes_e.SCAT_SOC_SOH_TEST_POSSIBLE, pDev));
              if ((PwdHoldingRegs_defs.PWD_HR40032_BatteryAlarm1(pDev) & (1 << 1)) == 0)
              {
                  if ((pDev.propTable != null) && (pDev.propTable.Items[tableIndex].Used(pDev, 100)) && (PwdHoldingRegs_defs.PWD_HR40100_SohTestPossible(pDev) == 0))

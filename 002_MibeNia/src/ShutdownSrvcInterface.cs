@@ -96,7 +96,7 @@ namespace MibeNia
                     key.SetValue(REG_ENTRY_SLAVEADDR, cfg.comSlave, RegistryValueKind.DWord);
                 key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_CONFIG);
                 if (key != null)
-                    key.SetValue(REG_ENTRY_INTERVAL, cfg.timeBuffering, RegistryValueKind.DWord);
+                    key.SetValue(REG_ENTRY_INTERVAL, cfg.shutdownDelay, RegistryValueKind.DWord);
                 key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_CONFIG);
                 if (key != null)
                     key.SetValue(REG_ENTRY_SHUTDOWNNOSTOP, cfg.shutdownNoStop, RegistryValueKind.DWord);
@@ -611,6 +611,7 @@ namespace MibeNia
         {
             ASSS_PIPE_DISCONNECTED = 0,     // this is a internal state, not sent over the wire
             ASSS_PIPE_PARSING_ERROR = 1,    // this is a internal state, not sent over the wire
+            ASSS_NOT_POLLED = 2,            // this is a internal state (no report received yet), not sent over the wire
             ASSS_STOPPED = 16, // state when the shutdow service is stopped
             // third bit shown means some sort of stop error occoured
             // that prevents the monitoring of power failures by the service

@@ -1,13 +1,8 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-
-using UiGraphics;
-using Params;
-using DevManag;
-using AlarmsManager;
-using HistoricData;
-using PropTable;
+using static MibeNia.Params;
+using static MibeNia.PropTable;
 
 namespace MibeNia
 {
@@ -24,8 +19,8 @@ namespace MibeNia
         public static ushort ParamToRawVal(device_entry_t pDev, int scatIndex)
         {
             ushort RawVal = 0;
-            paramscatalog_entry_t pScat = Params.Params.ParametersSuperCatalogTable[scatIndex];
-            ushort paramTableIndex = Params.Params.ParamCatalog2ParamTable(scatIndex, pDev);
+            paramscatalog_entry_t pScat = Params.ParametersSuperCatalogTable[scatIndex];
+            ushort paramTableIndex = Params.ParamCatalog2ParamTable(scatIndex, pDev);
             if ((pDev.propTable != null) && (paramTableIndex != 255)) // if a valid propTable
             {
                 params_management_t managementVT;
@@ -45,8 +40,8 @@ namespace MibeNia
         }
         public static uint GetRawVal(device_entry_t pDev, int scatIndex)
         {
-            paramscatalog_entry_t pScat = Params.Params.ParametersSuperCatalogTable[scatIndex];
-            ushort paramTableIndex = Params.Params.ParamCatalog2ParamTable(scatIndex, pDev);
+            paramscatalog_entry_t pScat = Params.ParametersSuperCatalogTable[scatIndex];
+            ushort paramTableIndex = Params.ParamCatalog2ParamTable(scatIndex, pDev);
             if ((pDev.propTable != null) && (paramTableIndex != 255)) // if a valid propTable
             {
                 params_management_t managementVT;
@@ -82,8 +77,8 @@ namespace MibeNia
             string text = "";
 
             uint RawVal = 0;
-            paramscatalog_entry_t pScat = Params.Params.ParametersSuperCatalogTable[scatIndex];
-            ushort paramTableIndex = Params.Params.ParamCatalog2ParamTable(scatIndex, pDev);
+            paramscatalog_entry_t pScat = Params.ParametersSuperCatalogTable[scatIndex];
+            ushort paramTableIndex = Params.ParamCatalog2ParamTable(scatIndex, pDev);
             if ((pDev.propTable != null) && (paramTableIndex != 255)) // if a valid propTable
             {
                 bool bCustomLabel = false;
@@ -164,7 +159,7 @@ namespace MibeNia
             text = RawVal.ToString();
 
             // Time as hh:mm
-            if (((flags & 0x10) != 0) && (pScat == Params.Params.ParametersSuperCatalogTable[51]))
+            if (((flags & 0x10) != 0) && (pScat == Params.ParametersSuperCatalogTable[51]))
             {
                 int h = intin / 60;
                 int m = intin - h * 60;

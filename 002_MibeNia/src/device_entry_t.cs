@@ -107,6 +107,17 @@ namespace MibeNia
             eventlog = new logevent_devdata_t(this);
         }
 
+        /// <summary>
+        /// Copy of the entry whose register arrays are its own, so changing them leaves this one as is.
+        /// </summary>
+        public device_entry_t Copy()
+        {
+            device_entry_t copy = (device_entry_t)MemberwiseClone();
+            copy.holdingRegisters = (UInt16[])holdingRegisters.Clone();
+            copy.virtualRegisters = (UInt16[])virtualRegisters.Clone();
+            return copy;
+        }
+
         public bool UsesParam(int scatIndex)
         {
             return UsesParam((Params.par_supercatalog_indexes_e)scatIndex);

@@ -12,6 +12,10 @@ namespace MibeNia
     {
         const ushort FILENUMBER_INVALID = 65535;
         public const int FILESIZE_UNIT = 1048576;
+        // Results of GetNextEmptyItemOfFile (see its retval list)
+        public const int LOG_BIN_TRK_ERROR_NONE = 0;
+        public const int LOG_BIN_TRK_ERROR_EMPTY_LOG = -1;
+        public const int LOG_BIN_TRK_ERROR_NO_ITEM_EXIST = -5;
 
         public class AlarmChange
         {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-using IxrilorClassLibrary;
 using MibeNia;
 
 namespace MibeNia
@@ -36,6 +35,31 @@ namespace MibeNia
 
         ///<summary> lingue supportate </summary>
         static public string[][] langs = Language.langs;
+
+        ///<summary> indici in lang delle intestazioni del CSV del data log </summary>
+        public enum STR_NUM
+        {
+            STR_TIME = 1130,
+            STR_UID = 1131,
+            STR_NAME = 1132,
+        };
+
+        ///<summary> indici in lang delle intestazioni del CSV e dei titoli degli eventi del log eventi </summary>
+        public enum LANG_INDEX
+        {
+            CSV_H_TIMESTAMP = 1140,
+            CSV_H_DEVICE_SERIAL = 1141,
+            CSV_H_DEVICE_DESCR = 1142,
+            CSV_H_EVENT = 1143,
+            CSV_H_DESCRIPTION = 1144,
+            CSV_H_PREVIOS_VALUE = 1145,
+            CSV_H_NEW_VALUE = 1146,
+            CSV_H_VALUE_UNITS = 1147,
+            LOG_EVENT_SYSTEM_START = 1150,
+            LOG_EVENT_SYSTEM_STOP_BLOCK = 1151,
+            LOG_EVENT_ENTRY_LABEL_CONNECTION_TURNED_ON = 1152,  // + Logs.log_entry_type_e (EVENT_BOOT .. EVENT_ALARM_CUSTOM_OFF)
+            LOG_EVENT_UNSET = 1161,
+        };
 
         static public string PUBLISHEDDATA_NAMEL_GET(UInt16 scatIndex)
         {
@@ -876,8 +900,19 @@ namespace MibeNia
             PAR_LOG_TYPE_EVENT = 0x02,
             PAR_LOG_TYPE_BITS_ALARM = 0x04   // if bit set then alarm, else event
         };
+        public enum par_table_id_e
+        {
+            TAB_CBI_280_R032_CSDS = 32       // table revision served by paramsCBI280_R032
+        };
+        public enum par_configuration_mode_CBI_e
+        {
+            CFGCBI_GENERIC_VP_OP = 1         // bit0: configuration mode enabled
+        };
 
         public const int INVALID_PARAMETER_IDX = 0xff;
+        public const int LOW_PROT_HR_NUM = 124;     // largest HrCount of the tables
+        public const int ALARMS_TABLE_SIZE = 48;    // entries of AlarmsCatalogTable
+        public const int PARAM_TABLE_SIZE = 125;    // slots of a table's Items
 
         /* Definisce gli indici dei parametri del dispositivo */
         public enum par_supercatalog_indexes_e
@@ -1087,7 +1122,10 @@ namespace MibeNia
 	        SC4T_UNUSED_ECU_078,
 	        SC4T_UNUSED_ECU_079,
 	        
-            SCAT_INDEXES_NUMBER
+            SCAT_INDEXES_NUMBER,
+
+            PAR_MANAGEMENT_DB_SET_SN = SCAT_UID_LO,  // serial number (UID-LO/UID-HI)
+            PWD_all_alarms_mask = 123                // first index past the alarm sources
         };
 
         #region Data Logger

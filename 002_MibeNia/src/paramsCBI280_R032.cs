@@ -1,4 +1,3 @@
-using UPSmanager;
 
 namespace MibeNia
 {

@@ -1,4 +1,3 @@
-using IXRILOR.LangUtils;
 
 namespace MibeNia
 {

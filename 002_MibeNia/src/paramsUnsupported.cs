@@ -1,6 +1,5 @@
 using System;
 using System.ServiceProcess;
-using ManagedMaster;
 using MibeNia.Properties;
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using IxrilorClassLibrary;
 using MibeNia;
 
 namespace MibeNia

@@ -1,0 +1,65 @@
+/*
+ * Asks for the application the shutdown service launches when the device requests a shutdown:
+ * its path (Browse picks a file), its arguments and, in the modes that turn the PC off after it,
+ * the delay. Modes: 1 launch the application only; 2 launch it and turn the PC off appdelay
+ * seconds later; 3 launch it and turn the PC off once it exits, waiting at most appdelay tenths of
+ * a second. The caller reads apppath, appargs and appdelay after OK.
+ */
+using System;
+using System.Windows.Forms;
+
+namespace MibeNia
+{
+    public partial class FrmShutdownApp : Form
+    {
+        public string apppath
+        {
+            get { return txtPath.Text; }
+        }
+
+        public string appargs
+        {
+            get { return txtArgs.Text; }
+        }
+
+        public int appdelay
+        {
+            get { return (int)nudDelay.Value; }
+        }
+
+        public FrmShutdownApp(int mode, string path, string args, int duration)
+        {
+            InitializeComponent();
+            txtPath.Text = path;
+            txtArgs.Text = args;
+            nudDelay.Value = Math.Max(nudDelay.Minimum, Math.Min(nudDelay.Maximum, duration));
+            if (mode == 2)
+            {
+                lblDelay.Text = "Turn off PC after (seconds):";
+            }
+            else if (mode == 3)
+            {
+                lblDelay.Text = "Longest wait for the application to exit (tenths of a second):";
+            }
+            else
+            {
+                lblDelay.Visible = false;
+                nudDelay.Visible = false;
+            }
+        }
+
+        private void btnBrowse_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog ofd = new OpenFileDialog())
+            {
+                ofd.Title = "Application to launch";
+                ofd.Filter = "Applications (*.exe)|*.exe|All files (*.*)|*.*";
+                ofd.FileName = txtPath.Text;
+                if (ofd.ShowDialog(this) == DialogResult.OK)
+                {
+                    txtPath.Text = ofd.FileName;
+                }
+            }
+        }
+    }
+}
