@@ -140,7 +140,9 @@ namespace MibeNia
           var destRect = new Rectangle(0, 0, width, height);
           var destImage = new Bitmap(width, height);
 
-          destImage.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+          // Mono's libgdiplus gives bitmaps made in memory 0 dpi, which SetResolution refuses.
+          if (image.HorizontalResolution > 0)
+              destImage.SetResolution(image.HorizontalResolution, image.VerticalResolution);
 
           using (var graphics = Graphics.FromImage(destImage))
           {
