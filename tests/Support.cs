@@ -148,7 +148,8 @@ namespace Tests
         readonly Process p;
         public readonly string Calls = Path.GetTempFileName();
 
-        public Service()
+        /// <param name="env">Extra environment, name/value pairs (e.g. LD_PRELOAD for the serial line).</param>
+        public Service(params string[] env)
         {
             var psi = new ProcessStartInfo("mono-service", "--no-daemon -l:" + Path.GetTempFileName() + ".lock \"" + Path.Combine(Repo.Bin, "ZalriBex.exe") + "\"")
             {
@@ -156,6 +157,8 @@ namespace Tests
             };
             psi.EnvironmentVariables["PATH"] = Repo.StubPath();
             psi.EnvironmentVariables["STUB_CALLS"] = Calls;
+            for (int i = 0; i + 1 < env.Length; i += 2)
+                psi.EnvironmentVariables[env[i]] = env[i + 1];
             p = Process.Start(psi);
         }
 

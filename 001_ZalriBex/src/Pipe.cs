@@ -45,12 +45,18 @@ namespace ZalriBex
             {
                 if (pipeIn == null)
                 {
-                    PipeSecurity ps = new PipeSecurity();
+                    // Off Windows (Mono) pipe access rules throw and Message mode is not supported:
+                    // the pipe is made with no security and in Byte mode there.
+                    bool windows = Environment.OSVersion.Platform == PlatformID.Win32NT;
+                    PipeSecurity ps = windows ? new PipeSecurity() : null;
+                    if (windows)
+                    {
                     ps.AddAccessRule(new PipeAccessRule("Users",
                         PipeAccessRights.ReadWrite | PipeAccessRights.CreateNewInstance,
                         AccessControlType.Allow));
                     ps.AddAccessRule(new PipeAccessRule("CREATOR OWNER", PipeAccessRights.FullControl, AccessControlType.Allow));
                     ps.AddAccessRule(new PipeAccessRule("SYSTEM", PipeAccessRights.FullControl, AccessControlType.Allow));
+                    }
 
                     /*              transmissionmode,
                                     options,
@@ -61,7 +67,7 @@ namespace ZalriBex
                         "IxrilorShutdownPipeA2S",
                         PipeDirection.In,
                         1,
-                        PipeTransmissionMode.Message,
+                        windows ? PipeTransmissionMode.Message : PipeTransmissionMode.Byte,
                         PipeOptions.WriteThrough,
                         64,
                         64,
@@ -96,7 +102,10 @@ namespace ZalriBex
 
                     try
                     {
-                        data = (eIxrilorShutdownSrvcCmd)pipeIn.ReadByte();
+                        int read = pipeIn.ReadByte();
+                        // End of stream means the application has gone (on Mono IsConnected stays true)
+                        if (read < 0) { ResetPipeIn(); continue; }
+                        data = (eIxrilorShutdownSrvcCmd)read;
                         if (pipeIn != null && pipeIn.IsConnected)
                         {
                             lastErr = "";

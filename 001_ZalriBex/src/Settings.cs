@@ -177,10 +177,10 @@ namespace ZalriBex
             ZalriBex.AddToLog("                            " + "LoadItem" + " " + key + @"\" + value + Environment.NewLine, System.Diagnostics.TraceEventType.Information, 0);
             try
             {
-                r = Microsoft.Win32.Registry.GetValue(key, value, null);
+                r = GetValue(key, value, null);
                 if (r != null)
                 {
-                    dest = (((int)Microsoft.Win32.Registry.GetValue(key, value, 0)) != 0);
+                    dest = (((int)GetValue(key, value, 0)) != 0);
                     ZalriBex.AddToLog("                            " + "LoadItem" + " " + key + @"\" + value + " => " + (dest?"true":"false") + Environment.NewLine, System.Diagnostics.TraceEventType.Information, 0);
                     return true;
                 }
@@ -200,10 +200,10 @@ namespace ZalriBex
             try
             {
                 object r = null;
-                r = Microsoft.Win32.Registry.GetValue(key, value, null);
+                r = GetValue(key, value, null);
                 if (r != null)
                 {
-                    dest = (long)Microsoft.Win32.Registry.GetValue(key, value, dest);
+                    dest = (long)GetValue(key, value, dest);
                     ZalriBex.AddToLog("                            " + "LoadItem" + " " + key + @"\" + value + " => " + dest.ToString() + Environment.NewLine, System.Diagnostics.TraceEventType.Information, 0);
                     return true;
                 }
@@ -224,10 +224,10 @@ namespace ZalriBex
             {
                 object r = null;
                 ZalriBex.AddToLog("                            " + "LoadItem" + " " + key + @"\" + value + Environment.NewLine, System.Diagnostics.TraceEventType.Information, 0);
-                r = Microsoft.Win32.Registry.GetValue(key, value, null);
+                r = GetValue(key, value, null);
                 if (r != null)
                 {
-                    dest = (ulong)Microsoft.Win32.Registry.GetValue(key, value, dest);
+                    dest = (ulong)GetValue(key, value, dest);
                     ZalriBex.AddToLog("                            " + "LoadItem" + " " + key + @"\" + value + " => " + dest.ToString() + Environment.NewLine, System.Diagnostics.TraceEventType.Information, 0);
                     return true;
                 }
@@ -248,10 +248,10 @@ namespace ZalriBex
             {
                 object r = null;
                 ZalriBex.AddToLog("                            " + "LoadItem" + " " + key + @"\" + value + Environment.NewLine, System.Diagnostics.TraceEventType.Information, 0);
-                r = Microsoft.Win32.Registry.GetValue(key, value, null);
+                r = GetValue(key, value, null);
                 if (r != null)
                 {
-                    dest = (ushort)Microsoft.Win32.Registry.GetValue(key, value, dest);
+                    dest = (ushort)GetValue(key, value, dest);
                     ZalriBex.AddToLog("                            " + "LoadItem" + " " + key + @"\" + value + " => " + dest.ToString() + Environment.NewLine, System.Diagnostics.TraceEventType.Information, 0);
                     return true;
                 }
@@ -272,10 +272,10 @@ namespace ZalriBex
             {
                 object r = null;
                 ZalriBex.AddToLog("                            " + "LoadItem" + " " + key + @"\" + value + Environment.NewLine, System.Diagnostics.TraceEventType.Information, 0);
-                r = Microsoft.Win32.Registry.GetValue(key, value, null);
+                r = GetValue(key, value, null);
                 if (r != null)
                 {
-                    dest = (int)Microsoft.Win32.Registry.GetValue(key, value, dest);
+                    dest = (int)GetValue(key, value, dest);
                     ZalriBex.AddToLog("                            " + "LoadItem" + " " + key + @"\" + value + " => " + dest.ToString() + Environment.NewLine, System.Diagnostics.TraceEventType.Information, 0);
                     return true;
                 }
@@ -296,10 +296,10 @@ namespace ZalriBex
             {
                 object r = null;
                 ZalriBex.AddToLog("                            " + "LoadItem" + " " + key + @"\" + value + Environment.NewLine, System.Diagnostics.TraceEventType.Information, 0);
-                r = Microsoft.Win32.Registry.GetValue(key, value, null);
+                r = GetValue(key, value, null);
                 if (r != null)
                 {
-                    dest = (string)Microsoft.Win32.Registry.GetValue(key, value, dest);
+                    dest = (string)GetValue(key, value, dest);
                     ZalriBex.AddToLog("                            " + "LoadItem" + " " + key + @"\" + value + " => " + dest + Environment.NewLine, System.Diagnostics.TraceEventType.Information, 0);
                     return true;
                 }
@@ -320,10 +320,10 @@ namespace ZalriBex
             {
                 object r = null;
                 ZalriBex.AddToLog("                            " + "LoadItem" + " " + key + @"\" + value + Environment.NewLine, System.Diagnostics.TraceEventType.Information, 0);
-                r = Microsoft.Win32.Registry.GetValue(key, value, null);
+                r = GetValue(key, value, null);
                 if (r != null)
                 {
-                    dest = Microsoft.Win32.Registry.GetValue(key, value, dest);
+                    dest = GetValue(key, value, dest);
                     ZalriBex.AddToLog("                            " + "LoadItem" + " " + key + @"\" + value + " => " + dest.ToString() + Environment.NewLine, System.Diagnostics.TraceEventType.Information, 0);
                     return true;
                 }
@@ -337,6 +337,17 @@ namespace ZalriBex
                 ZalriBex.AddToLog("                            " + "LoadItem" + " exception " + key + @"\" + value + ":" + e.Message + Environment.NewLine, System.Diagnostics.TraceEventType.Information, 0);
             }
             return false;
+        }
+
+        /// <summary>
+        /// Registry.GetValue for the hives read here, but closing the key it opens: Mono keeps serving
+        /// the values first read from a key left open, so a RELOAD would not see what the app saved since.
+        /// </summary>
+        private static object GetValue(string key, string value, object defaultValue)
+        {
+            string hive = key.Substring(0, key.IndexOf('\\'));
+            using (RegistryKey k = (hive == "HKEY_USERS" ? Registry.Users : Registry.LocalMachine).OpenSubKey(key.Substring(hive.Length + 1)))
+                return k == null ? null : k.GetValue(value, defaultValue);
         }
 
         private static bool LoadFromArea(string area)

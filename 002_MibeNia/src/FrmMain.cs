@@ -714,9 +714,8 @@ namespace MibeNia
             {
                 if (Globals.cfg.configuration.modBusRTU.port.Equals("DISABLED"))
                 {
-                    tssComm.Text = "ModBus RTU adapter is disabled";
-                    tssComm.ForeColor = Color.DarkGoldenrod;
-                    tssComm.Image = iconAlarm16x16;
+                    warn += "ModBus RTU adapter is disabled";
+                    img = iconAlarm16x16;
                 }
                 else
                 {

@@ -234,6 +234,9 @@ namespace MibeNia {
         private void SetQuestion(string text)
         {
             lblQuestion.Text = text;
+            // Every caller shows the label anyway; shown first, because Mono does not resize a
+            // hidden anchored control with the form, and the loop below would never end.
+            lblQuestion.Visible = true;
 
             //Inspired by http://stackoverflow.com/a/3109297
             for (; ; )

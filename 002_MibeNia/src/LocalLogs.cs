@@ -1,13 +1,14 @@
 /*
  * The "Logs stored on the device" tab of an RTU device: reads from the device the log of every
  * parameter the device keeps one for (device_entry_t.LocalLogParameters, the parameters whose
- * table row has a dump function) and draws them as curves, sample by sample. The only dump
- * function the tables use, PropTable.PWD_Logged250from41007, keeps 250 values from register 41007.
- * The logs are read when the tab is first shown and again on Refresh; reads go through the Comm
- * queue, 125 registers at a time (the most one Modbus read returns).
+ * table row has a dump function) and draws them as curves, sample by sample. Each log is read by
+ * its row's dump function (the tables use PropTable.PWD_Logged250from41007, 250 values from
+ * register 41007), which waits on the Comm queue, so the reads run on a worker thread.
+ * The logs are read when the tab is first shown and again on Refresh.
  */
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using System.Windows.Forms;
 using ZedGraph;
 
@@ -15,15 +16,11 @@ namespace MibeNia
 {
     public partial class LocalLogs : UserControl
     {
-        private const ushort LOG_FIRST_REGISTER = 1006;   // 41007
-        private const ushort LOG_LENGTH = 250;
-        private const ushort READ_CHUNK = 125;
+        private const ushort LOG_LENGTH = 250;  // the longest log a dump function returns
 
         private NordeTiaCfg.Device dev;
         private List<Params.par_supercatalog_indexes_e> parameters;
-        private ushort[][] values;
-        private int reading;
-        private int readOffset;
+        private PropTable.devlog_t[] logs;
 
         public LocalLogs(NordeTiaCfg.Device dev)
         {
@@ -54,45 +51,46 @@ namespace MibeNia
             lblStatus.Text = "Reading the logs from the device...";
             NordeTiaCfg.AppDevListOpen();
             parameters = dev.device.LocalLogParameters;
+            List<PropTable.ptrDumpParameterLog_t> dumps = new List<PropTable.ptrDumpParameterLog_t>();
+            foreach (Params.par_supercatalog_indexes_e scat in parameters)
+                dumps.Add(dev.device.propTable.Items[Params.ParamCatalog2ParamTable(scat, dev.device)].ptrParamManagement.ptrDumpParameterLog);
             NordeTiaCfg.AppDevListClose();
-            values = new ushort[parameters.Count][];
-            for (int i = 0; i < values.Length; i++)
-                values[i] = new ushort[LOG_LENGTH];
-            reading = 0;
-            readOffset = 0;
-            ReadNext();
-        }
-
-        private void ReadNext()
-        {
-            if (reading >= parameters.Count)
+            logs = new PropTable.devlog_t[parameters.Count];
+            Thread reader = new Thread(delegate ()
             {
-                ShowLogs();
-                lblStatus.Text = "Read on " + DateTime.Now.ToString();
-                btnRefresh.Enabled = true;
-                return;
-            }
-            ushort count = (ushort)Math.Min(READ_CHUNK, LOG_LENGTH - readOffset);
-            Comm.Do(new Comm.ActionRead(dev, (ushort)(LOG_FIRST_REGISTER + readOffset), count, ReadCompleted, this), true);
+                string error = null;
+                try
+                {
+                    for (int i = 0; i < dumps.Count; i++)
+                    {
+                        logs[i] = new PropTable.devlog_t(LOG_LENGTH);
+                        dumps[i](dev.device, logs[i]);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    error = ex.Message;
+                }
+                try
+                {
+                    BeginInvoke(new Action<string>(ReadCompleted), error);
+                }
+                catch (Exception) { }   // the tab was closed meanwhile
+            });
+            reader.IsBackground = true;
+            reader.Start();
         }
 
-        private void ReadCompleted(Comm.Action action)
+        private void ReadCompleted(string error)
         {
-            Comm.ActionRead read = (Comm.ActionRead)action;
-            if (read.result != IxrilorResult.SUCCESS || read.values == null)
+            btnRefresh.Enabled = true;
+            if (error != null)
             {
                 lblStatus.Text = "Could not read the logs from the device";
-                btnRefresh.Enabled = true;
                 return;
             }
-            Array.Copy(read.values, 0, values[reading], readOffset, Math.Min(read.values.Length, read.count));
-            readOffset += read.count;
-            if (readOffset >= LOG_LENGTH)
-            {
-                reading++;
-                readOffset = 0;
-            }
-            ReadNext();
+            ShowLogs();
+            lblStatus.Text = "Read on " + DateTime.Now.ToString();
         }
 
         /// <summary>
@@ -106,9 +104,9 @@ namespace MibeNia
             {
                 paramscatalog_entry_t scat = Params.ParametersSuperCatalogTable[(int)parameters[i]];
                 PointPairList points = new PointPairList();
-                for (int k = 0; k < LOG_LENGTH; k++)
+                for (int k = 0; k < logs[i].MaxLength; k++)
                 {
-                    double v = values[i][k] - scat.Offset;
+                    double v = logs[i].Values[k] - scat.Offset;
                     if (scat.Divider > 1)
                         v /= scat.Divider;
                     points.Add(k + 1, v);

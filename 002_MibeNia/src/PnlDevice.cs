@@ -1080,6 +1080,13 @@ namespace MibeNia
 
         private void tsmiInternalLogs_Click(object sender, EventArgs e)
         {
+            // The "Logs stored on the device" tab reads the logs when first shown; once shown, read them again
+            TabPage tp = tc.TabPages["tpLocalLogs"];
+            if (tp == null) return;
+            LocalLogs ll = (LocalLogs)tp.Controls[0];
+            bool wasShown = ll.Created;
+            tc.SelectedTab = tp;
+            if (wasShown) ll.ReadLogs();
         }
 
         private void InitializeComponent()

@@ -239,7 +239,7 @@ namespace MibeNia
             {
                 // Refreshes the service controller so ServiceRunning, ServiceInstalled and the
                 // client state are current before they are read.
-                Shutdown.ctrl.Refresh();
+                try { Shutdown.ctrl.Refresh(); } catch (NotImplementedException) { } // Mono has no service manager
                 if (Shutdown.ServiceRunning)
                 {
                     switch (Shutdown.cli.data.state)
@@ -479,7 +479,7 @@ namespace MibeNia
                 // ms wait action follows, before the new settings are saved.
                 if (shutdownChanged)
                 {
-                    Shutdown.ctrl.Refresh();
+                    try { Shutdown.ctrl.Refresh(); } catch (NotImplementedException) { } // Mono has no service manager
                     if (Shutdown.ServiceRunning)
                     {
                         if (Shutdown.cli.data.state == ShutdownSrvcInterface.eIxrilorShutdownSrvcState.ASSS_WAITING_FOR_TRIGGER ||

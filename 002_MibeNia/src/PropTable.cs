@@ -2202,10 +2202,60 @@ namespace MibeNia
         {
             private ushort maxLength;
             private ushort[] ptr;
+
+            /// <summary>
+            /// A log buffer of maxLength values; a dump function fills at most that many.
+            /// </summary>
+            public devlog_t(ushort maxLength)
+            {
+                this.maxLength = maxLength;
+                this.ptr = new ushort[maxLength];
+            }
+
+            public ushort MaxLength
+            {
+                get { return maxLength; }
+            }
+
+            public ushort[] Values
+            {
+                get { return ptr; }
+            }
         }
 
+        /// <summary>
+        /// Reads from the device the 250 values logged from register 41007 (index 1006), in blocks of
+        /// at most 125 registers (the most one Modbus read returns), through the Comm queue; waits for
+        /// each block, so it must not run on the Comm thread nor while holding the device list.
+        /// Throws when a block can't be read.
+        /// </summary>
         public static void PWD_Logged250from41007(device_entry_t pDev, devlog_t log)
         {
+            const ushort firstRegister = 1006;  // 41007
+            const ushort logLength = 250;
+            const ushort maxBlock = 125;
+
+            NordeTiaCfg.AppDevListOpen();
+            NordeTiaCfg.Device dev = Globals.cfg.devices.Find(delegate (NordeTiaCfg.Device d) { return d.device == pDev; });
+            NordeTiaCfg.AppDevListClose();
+            if (dev == null)
+            {
+                throw new Exception("Device not found");
+            }
+
+            ushort count = Math.Min(logLength, log.MaxLength);
+            for (ushort offset = 0; offset < count; offset += maxBlock)
+            {
+                System.Threading.ManualResetEvent done = new System.Threading.ManualResetEvent(false);
+                Comm.ActionRead read = new Comm.ActionRead(dev, (ushort)(firstRegister + offset), Math.Min(maxBlock, (ushort)(count - offset)), delegate (Comm.Action a) { done.Set(); }, null);
+                Comm.Do(read, true);
+                done.WaitOne();
+                if (read.result != IxrilorResult.SUCCESS || read.values == null)
+                {
+                    throw new Exception("Could not read the log from the device");
+                }
+                Array.Copy(read.values, 0, log.Values, offset, Math.Min(read.values.Length, read.count));
+            }
         }
 
         #endregion log_functions

@@ -112,6 +112,11 @@ namespace MibeNia
                 {
                     return false;
                 }
+                catch (NotImplementedException)
+                {
+                    // Mono has no service manager: the service runs while its pipe is connected
+                    return cli != null && cli.connected;
+                }
             }
         }
 
@@ -130,6 +135,11 @@ namespace MibeNia
                 catch (InvalidOperationException)
                 {
                     return false;
+                }
+                catch (NotImplementedException)
+                {
+                    // Mono has no service manager to ask: the service ships with the application
+                    return true;
                 }
             }
         }

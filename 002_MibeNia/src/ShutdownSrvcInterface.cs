@@ -123,6 +123,10 @@ namespace MibeNia
                 if (key != null)
                     key.SetValue(REG_ENTRY_APPDURATION, cfg.appduration, RegistryValueKind.DWord);
                 key.Close();
+                // Mono writes a key's values to its files only when a handle on it is closed (or seconds later):
+                // closing Comm and App too lets the service read everything at once on RELOAD.
+                Registry.CurrentUser.OpenSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_COMM).Close();
+                Registry.CurrentUser.OpenSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_APP).Close();
 
                 result = true;
             }
@@ -377,7 +381,7 @@ namespace MibeNia
                 data = new SrvcData();
                 lastErr = "";
                 connected = false;
-                data.state = ShutdownSrvcInterface.eIxrilorShutdownSrvcState.ASSS_PIPE_DISCONNECTED;
+                data.state = ShutdownSrvcInterface.eIxrilorShutdownSrvcState.ASSS_NOT_POLLED;
 
                 rcvdCallback = callback;
                 if (callback != null)
@@ -397,19 +401,25 @@ namespace MibeNia
                 {
                     if (pipeIn == null)
                     {
-                        PipeSecurity security = new PipeSecurity();
+                        // Off Windows (Mono) pipe access rules throw and Message mode is not supported:
+                        // the pipe is made with no security and in Byte mode there.
+                        bool windows = Environment.OSVersion.Platform == PlatformID.Win32NT;
+                        PipeSecurity security = windows ? new PipeSecurity() : null;
+                        if (windows)
+                        {
                         security.AddAccessRule(new PipeAccessRule("Users", PipeAccessRights.ReadData | PipeAccessRights.WriteData | PipeAccessRights.ReadAttributes | PipeAccessRights.WriteAttributes | PipeAccessRights.ReadExtendedAttributes | PipeAccessRights.WriteExtendedAttributes | PipeAccessRights.CreateNewInstance | PipeAccessRights.ReadPermissions, AccessControlType.Allow));
                         security.AddAccessRule(new PipeAccessRule("CREATOR OWNER", PipeAccessRights.FullControl, AccessControlType.Allow));
                         security.AddAccessRule(new PipeAccessRule("SYSTEM", PipeAccessRights.FullControl, AccessControlType.Allow));
-                        pipeIn = new NamedPipeServerStream("IxrilorShutdownPipeS2A", PipeDirection.In, 1, PipeTransmissionMode.Message, PipeOptions.WriteThrough, 64, 64, security);
+                        }
+                        pipeIn = new NamedPipeServerStream("IxrilorShutdownPipeS2A", PipeDirection.In, 1, windows ? PipeTransmissionMode.Message : PipeTransmissionMode.Byte, PipeOptions.WriteThrough, 64, 64, security);
                     }
                     try
                     {
                         if (pipeIn.IsConnected == false)
                         {
-                            data.state = eIxrilorShutdownSrvcState.ASSS_PIPE_DISCONNECTED;
                             if (connected == true)
                             {
+                                data.state = eIxrilorShutdownSrvcState.ASSS_PIPE_DISCONNECTED;
                                 connected = false;
                                 reader.ReportProgress(0, data);
                                 Thread.Sleep(100);
@@ -453,7 +463,8 @@ namespace MibeNia
                         try
                         {
                             byte[] ba = new byte[SrvcData.SerializedByteCount];
-                            pipeIn.Read(ba, 0, SrvcData.SerializedByteCount);
+                            // End of stream means the service has gone (on Mono IsConnected stays true)
+                            if (pipeIn.Read(ba, 0, SrvcData.SerializedByteCount) <= 0) { ResetPipeIn(); continue; }
                             data.FromBytes(ref ba);
                             if (pipeIn != null && pipeIn.IsConnected == true)
                             {

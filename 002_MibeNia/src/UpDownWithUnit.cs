@@ -86,6 +86,8 @@ namespace MibeNia
 
         void SetMargin()
         {
+            // Same as ScalarEditor: the right margin of the edit box is the caption's width.
+            SendMessage(Controls[1].Handle, EM_SETMARGINS, EC_RIGHTMARGIN, label.Width << 16);
         }
     }
 }

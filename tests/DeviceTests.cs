@@ -1,0 +1,376 @@
+// Jobs A2 (add a Modbus TCP device), A4 (search for slaves), A5 (remove, move, rename, persist)
+// and A6 (polling, tree, dashboards, alarms) of the app, driven in-process through FrmMain and its
+// dialogs against the device stand-in; and the rules they rest on.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using MibeNia;
+using Xunit;
+
+namespace Tests
+{
+    public class DeviceTests : IDisposable
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        static bool logsStarted;
+        readonly string cfgPath = Path.Combine(Path.GetTempPath(), "dev-" + Guid.NewGuid().ToString("N"), "NordeTia.json");
+        FrmMain main;
+
+        public DeviceTests()
+        {
+            Globals.cfg = new NordeTiaCfg(cfgPath, true);
+        }
+
+        public void Dispose()
+        {
+            if (main != null)
+            {
+                ((NotifyIcon)Get(main, "trayIcon")).Visible = false;
+                main.Dispose();
+                Pump(() => false, 300);
+            }
+        }
+
+        // A2: the add dialog adds 127.0.0.1:port:slave; the same values again are refused with
+        // the code's message and nothing is added.
+        [Fact]
+        public void A2_AddModbusTcpDeviceFromDialog_DuplicateRefused()
+        {
+            using (var sim = new Device())
+            {
+                StartMain();
+                var messages = new List<string>();
+                using (Drive(f => Fill(f, "127.0.0.1", sim.Port, "1") || CloseMessage(f, messages)))
+                    Call(main, "tsmiModBusTcp_Click");
+                Assert.Single(Globals.cfg.devices);
+                Assert.Equal("127.0.0.1:" + sim.Port + ":1", Globals.cfg.devices[0].address);
+                Assert.Single(new NordeTiaCfg(cfgPath, false).devices);
+
+                bool again = false;
+                using (Drive(f => CloseMessage(f, messages) || (f is FrmCfgModBusTcp && (again ? Cancel(f) : (again = Fill(f, "127.0.0.1", sim.Port, "1"))))))
+                    Call(main, "tsmiModBusTcp_Click");
+                Assert.Contains("A device with the same parameters already exists in the list of devices", messages);
+                Assert.Single(Globals.cfg.devices);
+            }
+        }
+
+        // A4: Search in the add dialog finds slaves 1 and 2 of the stand-in, fills txtSlaveId
+        // with them and OK adds both devices.
+        [Fact]
+        public void A4_SearchFillsSlaveIdsAndAddsEachSlave()
+        {
+            using (var sim = new Device("--slaves", "1,2"))
+            {
+                StartMain();
+                string found = null;
+                bool searched = false;
+                using (Drive(f =>
+                {
+                    var tcp = f as FrmCfgModBusTcp;
+                    if (tcp != null && !searched)
+                    {
+                        searched = true;
+                        tcp.txtIp.Text = "127.0.0.1";
+                        tcp.txtPort.Text = sim.Port.ToString();
+                        tcp.BeginInvoke((Action)(() => Call(tcp, "btnSearch_Click")));
+                        return false;
+                    }
+                    var search = f as FrmCfgModBusSearch;
+                    if (search != null && ((CheckedListBox)Get(search, "clbDevices")).Items.Count >= 2)
+                    {
+                        Call(search, "btnOk_Click");
+                        return true;
+                    }
+                    if (tcp != null && tcp.txtSlaveId.Text != "1" && found == null)
+                    {
+                        found = tcp.txtSlaveId.Text;
+                        tcp.DialogResult = DialogResult.OK;
+                        return true;
+                    }
+                    return false;
+                }, 40000))
+                    Call(main, "tsmiModBusTcp_Click");
+                Assert.Equal("1, 2", found);
+                Assert.Equal(new[] { "127.0.0.1:" + sim.Port + ":1", "127.0.0.1:" + sim.Port + ":2" }, Globals.cfg.devices.Select(d => d.address));
+            }
+        }
+
+        // A5: move up (menu), move down (button), rename (device panel) and remove (menu);
+        // the list and the names are read back the same from the file on the next start.
+        [Fact]
+        public void A5_RemoveMoveRename_PersistAcrossRestart()
+        {
+            foreach (var slave in new[] { "1", "2", "3" })
+                Globals.cfg.devices.Add(new NordeTiaCfg.Device(NordeTiaCfg.Protocol.ModBusTCP, NordeTiaCfg.Device.GetAddressTCP("127.0.0.1", "15619", slave)));
+            Globals.cfg.NotifyChange();
+            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 1\n");
+            StartMain();
+            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 2\n");
+            var tv = (TreeView)Get(main, "tvDevices");
+            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 3\n");
+
+            tv.SelectedNode = tv.Nodes[2];
+            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 4\n");
+            Call(main, "tsmiMoveUp_Click");
+            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 5\n");
+            Assert.Equal("132", Order());
+            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 6\n");
+            Call(main, "btnDown_Click");
+            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 7\n");
+            Assert.Equal("123", Order());
+            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 8\n");
+
+            tv.SelectedNode = tv.Nodes[1];
+            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 9\n");
+            var panel = (PnlDevice)Get(main, "currentPanel");
+            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 10\n");
+            using (Drive(f => { var t = f.Controls.OfType<TextBox>().FirstOrDefault(); if (t == null) return false; t.Text = "Pump room"; f.DialogResult = DialogResult.OK; return true; }))
+                Call(panel, "tsmiRename_Click");
+            Assert.StartsWith("Pump room [", tv.Nodes[1].Text);
+            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 11\n");
+
+            tv.SelectedNode = tv.Nodes[0];
+            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 12\n");
+            var messages = new List<string>();
+            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 13\n");
+            using (Drive(f => CloseMessage(f, messages)))
+                Call(main, "tsmiRemove_Click");
+            Assert.Equal("23", Order());
+            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 14\n");
+
+            var read = new NordeTiaCfg(cfgPath, false);
+            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 15\n");
+            Assert.Equal(new[] { "Pump room", "ModBus TCP 127.0.0.1:15619:3" }, read.devices.Select(d => d.name));
+            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 16\n");
+            Assert.Equal(new[] { "127.0.0.1:15619:2", "127.0.0.1:15619:3" }, read.devices.Select(d => d.address));
+            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 17\n");
+        }
+
+        // A6: the polling loop connects the device (once Shutdown.PipeShouldBeConnected), the tree
+        // shows it with its product name, its panel shows the CBI dashboard with live values, a
+        // raised alarm bit is listed on the alarms tab and pops up a balloon, and a stopped
+        // stand-in turns the device disconnected.
+        [Fact]
+        public void A6_PollTreeDashboardAlarmsDisconnect()
+        {
+            var sim = new Device();
+            try
+            {
+                var dev = new NordeTiaCfg.Device(NordeTiaCfg.Protocol.ModBusTCP, NordeTiaCfg.Device.GetAddressTCP("127.0.0.1", sim.Port.ToString(), "1"));
+                Globals.cfg.devices.Add(dev);
+                Globals.cfg.configuration.alarms.popup = true;
+                Globals.cfg.NotifyChange();
+                StartMain();
+                var tv = (TreeView)Get(main, "tvDevices");
+
+                Assert.True(Pump(() => dev.device.connected && tv.Nodes[0].ForeColor == System.Drawing.SystemColors.WindowText, 30000), "never connected");
+                Assert.Equal(dev.name + " [CBI2801224A]", tv.Nodes[0].Text);
+                Assert.Equal("ModBus RTU adapter is disabled", ((ToolStripStatusLabel)Get(main, "tssComm")).Text);
+
+                tv.SelectedNode = tv.Nodes[0];
+                var panel = (PnlDevice)Get(main, "currentPanel");
+                var dashboard = Get(panel, "dashboard");
+                Assert.IsType<DashBoardCBI>(dashboard);
+                var loadV = (Label)Get(dashboard, "lblLoadVoltage");
+                Assert.Equal("24.00 V", loadV.Text);
+                sim.Set(10, 12500);
+                Assert.True(Pump(() => loadV.Text == "12.50 V", 10000), loadV.Text);
+
+                var alarms = ((TabControl)Get(panel, "tc")).TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<ListView>()).Single();
+                Assert.Empty(alarms.Items);
+                sim.Set(31, 1);
+                Assert.True(Pump(() => alarms.Items.Count == 1, 10000));
+                Assert.Equal(Params.lang[Params.PUBLISHEDDATA_LANG_FIRST_ALARM + 0], alarms.Items[0].Text);
+                Assert.True(Pump(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name.Contains("Balloon")), 5000), "no balloon");
+
+                sim.Dispose();
+                Assert.True(Pump(() => !dev.device.connected && tv.Nodes[0].ForeColor == System.Drawing.SystemColors.GrayText, 30000), "still connected");
+            }
+            finally
+            {
+                sim.Dispose();
+            }
+        }
+
+        // A2: only an IPv4 address, a port 1..65535 and a slave 0..247 make an address.
+        [Theory]
+        [InlineData("127.0.0.1", "502", "1", "127.0.0.1:502:1")]
+        [InlineData(" 127.0.0.1 ", "65535", "247", "127.0.0.1:65535:247")]
+        [InlineData("127.0.0.1", "0", "1", "")]
+        [InlineData("127.0.0.1", "65536", "1", "")]
+        [InlineData("127.0.0.1", "502", "248", "")]
+        [InlineData("127.0.0.1", "x", "1", "")]
+        [InlineData("127.0.1", "502", "1", "")]
+        [InlineData("300.0.0.1", "502", "1", "")]
+        [InlineData("localhost", "502", "1", "")]
+        public void A2_GetAddressTcpValidates(string ip, string port, string slave, string expected)
+        {
+            Assert.Equal(expected, NordeTiaCfg.Device.GetAddressTCP(ip, port, slave));
+        }
+
+        // A6: product code hr[66] and table revision hr[8] choose the parameter table, and the
+        // product then chooses the dashboard.
+        [Theory]
+        [InlineData(4, 32, "paramsCBI280_R032", typeof(DashBoardCBI))]
+        [InlineData(4, 31, "paramsCBI280_R028", typeof(DashBoardCBI))]
+        [InlineData(4, 30, "paramsUnsupported", typeof(DashBoardUnsupported))]
+        [InlineData(8, 33, "paramsCBI280_R032", typeof(DashBoardCB))]
+        [InlineData(12, 13, "paramsCBI480_R000", typeof(DashBoardCB))]
+        [InlineData(7, 32, "paramsCBI480_R031", typeof(DashBoardCBI))]
+        [InlineData(15, 0, "paramsIMXRT_Generic", typeof(DashBoardCBI))]
+        [InlineData(5, 32, "paramsUnsupported", typeof(DashBoardUnsupported))]
+        public void A6_TableAndDashboardFollowProductAndRevision(int product, int revision, string table, Type dashboard)
+        {
+            var dev = new NordeTiaCfg.Device(NordeTiaCfg.Protocol.ModBusTCP, "127.0.0.1:502:1");
+            dev.device.holdingRegisters = new ushort[124];
+            dev.device.holdingRegisters[66] = (ushort)product;
+            dev.device.holdingRegisters[8] = (ushort)revision;
+            dev.deviceType = (ushort)product;
+            Params.AppDevListUpdateDevType(dev);
+            dev.device.connected = true;
+            Assert.Equal(table, dev.device.propTable.GetType().Name);
+            using (var d = DashBoard.Allocate(dev))
+                Assert.IsType(dashboard, d);
+        }
+
+        // A6: the settings store the mask of alarm i at EcuAlarmFilteringIndex[i]; IsMasked reads
+        // it from there, and an alarm past the stored list is not masked.
+        [Theory]
+        [InlineData(8, 37, true)]
+        [InlineData(37, 37, false)]
+        [InlineData(36, 23, true)]
+        [InlineData(40, 46, true)]
+        [InlineData(40, 40, false)]
+        public void A6_IsMaskedReadsThroughFilteringIndex(int alarm, int storedAt, bool expected)
+        {
+            var alarms = new NordeTiaCfg.AlarmsCfg();
+            Assert.False(alarms.IsMasked((Params.pwd_alarm_e)alarm));
+            while (alarms.masked.Count <= storedAt)
+                alarms.masked.Add(false);
+            alarms.masked[storedAt] = true;
+            Assert.Equal(expected, alarms.IsMasked((Params.pwd_alarm_e)alarm));
+        }
+
+        // ---- helpers
+
+        /// <summary>Starts the parts Program.Main starts (once per run) and shows the main window.</summary>
+        void StartMain()
+        {
+            Icons.Init();
+            if (!logsStarted)
+            {
+                logsStarted = true;
+                if (!((BackgroundWorker)typeof(Logs).GetField("bw", Any).GetValue(null)).IsBusy)
+                    Logs.Init();
+                LogData.Init();
+                LogEvent.Init();
+            }
+            if (Shutdown.cli == null)
+                Shutdown.Init(null);
+            if (!((BackgroundWorker)typeof(Comm).GetField("bw", Any).GetValue(null)).IsBusy)
+            {
+                Comm.Init();
+                Comm.Start();
+            }
+            main = new FrmMain();
+            main.Show();
+            Pump(() => false, 300);
+        }
+
+        string Order()
+        {
+            return string.Concat(Globals.cfg.devices.Select(d => d.address.Substring(d.address.Length - 1)));
+        }
+
+        static bool Fill(Form f, string ip, int port, string slave)
+        {
+            var tcp = f as FrmCfgModBusTcp;
+            if (tcp == null) return false;
+            tcp.txtIp.Text = ip;
+            tcp.txtPort.Text = port.ToString();
+            tcp.txtSlaveId.Text = slave;
+            tcp.DialogResult = DialogResult.OK;
+            return true;
+        }
+
+        static bool Cancel(Form f)
+        {
+            f.DialogResult = DialogResult.Cancel;
+            return true;
+        }
+
+        /// <summary>Records the text of a message box and answers it with OK.</summary>
+        static bool CloseMessage(Form f, List<string> messages)
+        {
+            if (!f.GetType().Name.Contains("MessageBox")) return false;
+            foreach (var fi in f.GetType().GetFields(Any))
+                if (fi.FieldType == typeof(string) && fi.GetValue(f) != null && ((string)fi.GetValue(f)).Length > 0)
+                    messages.Add((string)fi.GetValue(f));
+            f.DialogResult = DialogResult.OK;
+            return true;
+        }
+
+        /// <summary>
+        /// Answers the modal dialogs the code opens: on each tick the handler sees every open form
+        /// but the main window and returns true when it has answered one.
+        /// </summary>
+        IDisposable Drive(Func<Form, bool> handler, int ms = 20000)
+        {
+            var t = new System.Windows.Forms.Timer { Interval = 100 };
+            var done = new HashSet<Form>();
+            var started = DateTime.Now;
+            t.Tick += (s, e) =>
+            {
+                done.RemoveWhere(f => !f.Visible);
+                foreach (var f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f != main && f.Visible && !done.Contains(f) && handler(f))
+                        done.Add(f);
+                if (DateTime.Now.Subtract(started).TotalMilliseconds > ms)
+                    foreach (var f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f != main && f.Modal)
+                            f.DialogResult = DialogResult.Abort;
+            };
+            t.Start();
+            return new Stopper(t);
+        }
+
+        sealed class Stopper : IDisposable
+        {
+            readonly System.Windows.Forms.Timer t;
+            public Stopper(System.Windows.Forms.Timer t) { this.t = t; }
+            public void Dispose() { t.Stop(); t.Dispose(); }
+        }
+
+        static object Get(object o, string field)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(field, Any);
+                if (f != null) return f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, field);
+        }
+
+        static void Call(object o, string method)
+        {
+            o.GetType().GetMethod(method, Any).Invoke(o, new object[] { o, EventArgs.Empty });
+        }
+
+        static bool Pump(Func<bool> cond, int ms)
+        {
+            var end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                if (cond()) return true;
+                Thread.Sleep(20);
+            }
+            return cond();
+        }
+    }
+}
