@@ -28,12 +28,6 @@ namespace Tests
 
         public void Dispose()
         {
-            if (main != null)
-            {
-                ((NotifyIcon)Get(main, "trayIcon")).Visible = false;
-                main.Dispose();
-                Pump(() => false, 300);
-            }
         }
 
         // A2: the add dialog adds 127.0.0.1:port:slave; the same values again are refused with
@@ -41,22 +35,25 @@ namespace Tests
         [Fact]
         public void A2_AddModbusTcpDeviceFromDialog_DuplicateRefused()
         {
-            using (var sim = new Device())
+            Ui(() =>
             {
-                StartMain();
-                var messages = new List<string>();
-                using (Drive(f => Fill(f, "127.0.0.1", sim.Port, "1") || CloseMessage(f, messages)))
-                    Call(main, "tsmiModBusTcp_Click");
-                Assert.Single(Globals.cfg.devices);
-                Assert.Equal("127.0.0.1:" + sim.Port + ":1", Globals.cfg.devices[0].address);
-                Assert.Single(new NordeTiaCfg(cfgPath, false).devices);
+                using (var sim = new Device())
+                {
+                    StartMain();
+                    var messages = new List<string>();
+                    using (Drive(f => Fill(f, "127.0.0.1", sim.Port, "1") || CloseMessage(f, messages)))
+                        Call(main, "tsmiModBusTcp_Click");
+                    Assert.Single(Globals.cfg.devices);
+                    Assert.Equal("127.0.0.1:" + sim.Port + ":1", Globals.cfg.devices[0].address);
+                    Assert.Single(new NordeTiaCfg(cfgPath, false).devices);
 
-                bool again = false;
-                using (Drive(f => CloseMessage(f, messages) || (f is FrmCfgModBusTcp && (again ? Cancel(f) : (again = Fill(f, "127.0.0.1", sim.Port, "1"))))))
-                    Call(main, "tsmiModBusTcp_Click");
-                Assert.Contains("A device with the same parameters already exists in the list of devices", messages);
-                Assert.Single(Globals.cfg.devices);
-            }
+                    bool again = false;
+                    using (Drive(f => CloseMessage(f, messages) || (f is FrmCfgModBusTcp && (again ? Cancel(f) : (again = Fill(f, "127.0.0.1", sim.Port, "1"))))))
+                        Call(main, "tsmiModBusTcp_Click");
+                    Assert.Contains("A device with the same parameters already exists in the list of devices", messages);
+                    Assert.Single(Globals.cfg.devices);
+                }
+            });
         }
 
         // A4: Search in the add dialog finds slaves 1 and 2 of the stand-in, fills txtSlaveId
@@ -64,40 +61,43 @@ namespace Tests
         [Fact]
         public void A4_SearchFillsSlaveIdsAndAddsEachSlave()
         {
-            using (var sim = new Device("--slaves", "1,2"))
+            Ui(() =>
             {
-                StartMain();
-                string found = null;
-                bool searched = false;
-                using (Drive(f =>
+                using (var sim = new Device("--slaves", "1,2"))
                 {
-                    var tcp = f as FrmCfgModBusTcp;
-                    if (tcp != null && !searched)
+                    StartMain();
+                    string found = null;
+                    bool searched = false;
+                    using (Drive(f =>
                     {
-                        searched = true;
-                        tcp.txtIp.Text = "127.0.0.1";
-                        tcp.txtPort.Text = sim.Port.ToString();
-                        tcp.BeginInvoke((Action)(() => Call(tcp, "btnSearch_Click")));
+                        var tcp = f as FrmCfgModBusTcp;
+                        if (tcp != null && !searched)
+                        {
+                            searched = true;
+                            tcp.txtIp.Text = "127.0.0.1";
+                            tcp.txtPort.Text = sim.Port.ToString();
+                            tcp.BeginInvoke((Action)(() => Call(tcp, "btnSearch_Click")));
+                            return false;
+                        }
+                        var search = f as FrmCfgModBusSearch;
+                        if (search != null && ((CheckedListBox)Get(search, "clbDevices")).Items.Count >= 2)
+                        {
+                            Call(search, "btnOk_Click");
+                            return true;
+                        }
+                        if (tcp != null && tcp.txtSlaveId.Text != "1" && found == null)
+                        {
+                            found = tcp.txtSlaveId.Text;
+                            tcp.DialogResult = DialogResult.OK;
+                            return true;
+                        }
                         return false;
-                    }
-                    var search = f as FrmCfgModBusSearch;
-                    if (search != null && ((CheckedListBox)Get(search, "clbDevices")).Items.Count >= 2)
-                    {
-                        Call(search, "btnOk_Click");
-                        return true;
-                    }
-                    if (tcp != null && tcp.txtSlaveId.Text != "1" && found == null)
-                    {
-                        found = tcp.txtSlaveId.Text;
-                        tcp.DialogResult = DialogResult.OK;
-                        return true;
-                    }
-                    return false;
-                }, 40000))
-                    Call(main, "tsmiModBusTcp_Click");
-                Assert.Equal("1, 2", found);
-                Assert.Equal(new[] { "127.0.0.1:" + sim.Port + ":1", "127.0.0.1:" + sim.Port + ":2" }, Globals.cfg.devices.Select(d => d.address));
-            }
+                    }, 40000))
+                        Call(main, "tsmiModBusTcp_Click");
+                    Assert.Equal("1, 2", found);
+                    Assert.Equal(new[] { "127.0.0.1:" + sim.Port + ":1", "127.0.0.1:" + sim.Port + ":2" }, Globals.cfg.devices.Select(d => d.address));
+                }
+            });
         }
 
         // A5: move up (menu), move down (button), rename (device panel) and remove (menu);
@@ -105,50 +105,36 @@ namespace Tests
         [Fact]
         public void A5_RemoveMoveRename_PersistAcrossRestart()
         {
-            foreach (var slave in new[] { "1", "2", "3" })
-                Globals.cfg.devices.Add(new NordeTiaCfg.Device(NordeTiaCfg.Protocol.ModBusTCP, NordeTiaCfg.Device.GetAddressTCP("127.0.0.1", "15619", slave)));
-            Globals.cfg.NotifyChange();
-            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 1\n");
-            StartMain();
-            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 2\n");
-            var tv = (TreeView)Get(main, "tvDevices");
-            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 3\n");
+            Ui(() =>
+            {
+                foreach (var slave in new[] { "1", "2", "3" })
+                    Globals.cfg.devices.Add(new NordeTiaCfg.Device(NordeTiaCfg.Protocol.ModBusTCP, NordeTiaCfg.Device.GetAddressTCP("127.0.0.1", "15619", slave)));
+                Globals.cfg.NotifyChange();
+                StartMain();
+                var tv = (TreeView)Get(main, "tvDevices");
 
-            tv.SelectedNode = tv.Nodes[2];
-            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 4\n");
-            Call(main, "tsmiMoveUp_Click");
-            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 5\n");
-            Assert.Equal("132", Order());
-            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 6\n");
-            Call(main, "btnDown_Click");
-            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 7\n");
-            Assert.Equal("123", Order());
-            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 8\n");
+                tv.SelectedNode = tv.Nodes[2];
+                Call(main, "tsmiMoveUp_Click");
+                Assert.Equal("132", Order());
+                Call(main, "btnDown_Click");
+                Assert.Equal("123", Order());
 
-            tv.SelectedNode = tv.Nodes[1];
-            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 9\n");
-            var panel = (PnlDevice)Get(main, "currentPanel");
-            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 10\n");
-            using (Drive(f => { var t = f.Controls.OfType<TextBox>().FirstOrDefault(); if (t == null) return false; t.Text = "Pump room"; f.DialogResult = DialogResult.OK; return true; }))
-                Call(panel, "tsmiRename_Click");
-            Assert.StartsWith("Pump room [", tv.Nodes[1].Text);
-            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 11\n");
+                tv.SelectedNode = tv.Nodes[1];
+                var panel = (PnlDevice)Get(main, "currentPanel");
+                using (Drive(f => { var t = f.Controls.OfType<TextBox>().FirstOrDefault(); if (t == null) return false; t.Text = "Pump room"; f.DialogResult = DialogResult.OK; return true; }))
+                    Call(panel, "tsmiRename_Click");
+                Assert.StartsWith("Pump room [", tv.Nodes[1].Text);
 
-            tv.SelectedNode = tv.Nodes[0];
-            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 12\n");
-            var messages = new List<string>();
-            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 13\n");
-            using (Drive(f => CloseMessage(f, messages)))
-                Call(main, "tsmiRemove_Click");
-            Assert.Equal("23", Order());
-            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 14\n");
+                tv.SelectedNode = tv.Nodes[0];
+                var messages = new List<string>();
+                using (Drive(f => CloseMessage(f, messages)))
+                    Call(main, "tsmiRemove_Click");
+                Assert.Equal("23", Order());
 
-            var read = new NordeTiaCfg(cfgPath, false);
-            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 15\n");
-            Assert.Equal(new[] { "Pump room", "ModBus TCP 127.0.0.1:15619:3" }, read.devices.Select(d => d.name));
-            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 16\n");
-            Assert.Equal(new[] { "127.0.0.1:15619:2", "127.0.0.1:15619:3" }, read.devices.Select(d => d.address));
-            System.IO.File.AppendAllText("/tmp/dev4/trace.log", "A5 step 17\n");
+                var read = new NordeTiaCfg(cfgPath, false);
+                Assert.Equal(new[] { "Pump room", "ModBus TCP 127.0.0.1:15619:3" }, read.devices.Select(d => d.name));
+                Assert.Equal(new[] { "127.0.0.1:15619:2", "127.0.0.1:15619:3" }, read.devices.Select(d => d.address));
+            });
         }
 
         // A6: the polling loop connects the device (once Shutdown.PipeShouldBeConnected), the tree
@@ -158,43 +144,46 @@ namespace Tests
         [Fact]
         public void A6_PollTreeDashboardAlarmsDisconnect()
         {
-            var sim = new Device();
-            try
+            Ui(() =>
             {
-                var dev = new NordeTiaCfg.Device(NordeTiaCfg.Protocol.ModBusTCP, NordeTiaCfg.Device.GetAddressTCP("127.0.0.1", sim.Port.ToString(), "1"));
-                Globals.cfg.devices.Add(dev);
-                Globals.cfg.configuration.alarms.popup = true;
-                Globals.cfg.NotifyChange();
-                StartMain();
-                var tv = (TreeView)Get(main, "tvDevices");
+                var sim = new Device();
+                try
+                {
+                    var dev = new NordeTiaCfg.Device(NordeTiaCfg.Protocol.ModBusTCP, NordeTiaCfg.Device.GetAddressTCP("127.0.0.1", sim.Port.ToString(), "1"));
+                    Globals.cfg.devices.Add(dev);
+                    Globals.cfg.configuration.alarms.popup = true;
+                    Globals.cfg.NotifyChange();
+                    StartMain();
+                    var tv = (TreeView)Get(main, "tvDevices");
 
-                Assert.True(Pump(() => dev.device.connected && tv.Nodes[0].ForeColor == System.Drawing.SystemColors.WindowText, 30000), "never connected");
-                Assert.Equal(dev.name + " [CBI2801224A]", tv.Nodes[0].Text);
-                Assert.Equal("ModBus RTU adapter is disabled", ((ToolStripStatusLabel)Get(main, "tssComm")).Text);
+                    Assert.True(Pump(() => dev.device.connected && tv.Nodes[0].ForeColor == System.Drawing.SystemColors.WindowText, 30000), "never connected");
+                    Assert.Equal(dev.name + " [CBI2801224A]", tv.Nodes[0].Text);
+                    Assert.Equal("ModBus RTU adapter is disabled", ((ToolStripStatusLabel)Get(main, "tssComm")).Text);
 
-                tv.SelectedNode = tv.Nodes[0];
-                var panel = (PnlDevice)Get(main, "currentPanel");
-                var dashboard = Get(panel, "dashboard");
-                Assert.IsType<DashBoardCBI>(dashboard);
-                var loadV = (Label)Get(dashboard, "lblLoadVoltage");
-                Assert.Equal("24.00 V", loadV.Text);
-                sim.Set(10, 12500);
-                Assert.True(Pump(() => loadV.Text == "12.50 V", 10000), loadV.Text);
+                    tv.SelectedNode = tv.Nodes[0];
+                    var panel = (PnlDevice)Get(main, "currentPanel");
+                    var dashboard = Get(panel, "dashboard");
+                    Assert.IsType<DashBoardCBI>(dashboard);
+                    var loadV = (Label)Get(dashboard, "lblLoadVoltage");
+                    Assert.Equal("24.00 V", loadV.Text);
+                    sim.Set(10, 12500);
+                    Assert.True(Pump(() => loadV.Text == "12.50 V", 10000), loadV.Text);
 
-                var alarms = ((TabControl)Get(panel, "tc")).TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<ListView>()).Single();
-                Assert.Empty(alarms.Items);
-                sim.Set(31, 1);
-                Assert.True(Pump(() => alarms.Items.Count == 1, 10000));
-                Assert.Equal(Params.lang[Params.PUBLISHEDDATA_LANG_FIRST_ALARM + 0], alarms.Items[0].Text);
-                Assert.True(Pump(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name.Contains("Balloon")), 5000), "no balloon");
+                    var alarms = ((TabControl)Get(panel, "tc")).TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<ListView>()).Single();
+                    Assert.Empty(alarms.Items);
+                    sim.Set(31, 1);
+                    Assert.True(Pump(() => alarms.Items.Count == 1, 10000));
+                    Assert.Equal(Params.lang[Params.PUBLISHEDDATA_LANG_FIRST_ALARM + 0], alarms.Items[0].Text);
+                    Assert.True(Pump(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name.Contains("Balloon")), 5000), "no balloon");
 
-                sim.Dispose();
-                Assert.True(Pump(() => !dev.device.connected && tv.Nodes[0].ForeColor == System.Drawing.SystemColors.GrayText, 30000), "still connected");
-            }
-            finally
-            {
-                sim.Dispose();
-            }
+                    sim.Dispose();
+                    Assert.True(Pump(() => !dev.device.connected && tv.Nodes[0].ForeColor == System.Drawing.SystemColors.GrayText, 30000), "still connected");
+                }
+                finally
+                {
+                    sim.Dispose();
+                }
+            });
         }
 
         // A2: only an IPv4 address, a port 1..65535 and a slave 0..247 make an address.
@@ -257,6 +246,33 @@ namespace Tests
         }
 
         // ---- helpers
+
+        /// <summary>
+        /// Runs a job on a thread of its own that owns the forms, as the app's UI thread does,
+        /// and closes the main window the app's way at the end.
+        /// </summary>
+        void Ui(Action body)
+        {
+            Exception error = null;
+            var t = new Thread(() =>
+            {
+                try { body(); }
+                catch (Exception ex) { error = ex; }
+                finally
+                {
+                    if (main != null)
+                    {
+                        main.Close();
+                        Pump(() => false, 1500);
+                    }
+                }
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            t.Join();
+            if (error != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+        }
 
         /// <summary>Starts the parts Program.Main starts (once per run) and shows the main window.</summary>
         void StartMain()

@@ -110,9 +110,6 @@ namespace Tests
                 viewer.GetType().GetMethod("PopulatePredefinedChartBattVoltCurr", Any).Invoke(viewer, new object[] { menu.Items });
                 ((ToolStripMenuItem)Assert.Single(menu.Items.Cast<ToolStripItem>())).PerformClick();
                 Assert.True(Pump(() => graph.Visible, 5000), "chart shown");
-                // DEBUG
-                try { using (var bmp = new System.Drawing.Bitmap(900, 600)) { using (var g = System.Drawing.Graphics.FromImage(bmp)) graph.GraphPane.Draw(g); bmp.Save("/tmp/a10-graph.png"); } } catch (Exception e) { File.WriteAllText("/tmp/a10-graph.err", e.ToString()); }
-                try { using (var bmp = new System.Drawing.Bitmap(form.Width, form.Height)) { form.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, form.Width, form.Height)); bmp.Save("/tmp/a10-form.png"); } } catch (Exception e) { File.WriteAllText("/tmp/a10-form.err", e.ToString()); }
 
                 var curves = graph.GraphPane.CurveList;
                 CurveItem volt = curves.Single(c => c.Label.Text == "UPS A10 (uid: 00561234) - Battery voltage");
@@ -141,6 +138,83 @@ namespace Tests
             }
         }
 
+        // A10 rule: records chain by length and previous length with consecutive sequence
+        // numbers; each file takes a few records, then the next of the 24 files is started (the
+        // oldest, deleted first), and a restart continues in the file holding the newest records.
+        [Fact]
+        public void A10_RecordsChainAcrossTheCircularFilesAndARestartContinuesTheNewest()
+        {
+            string dir = NewLogFolder();
+            var dev = new NordeTiaCfg.Device(NordeTiaCfg.Protocol.ModBusRTU, "1") { name = "UPS A10", serialNumber = 0x561234 };
+            // 200 bytes a file: a file is full once it cannot take another 69-byte record, i.e.
+            // after three 52-byte connection records.
+            var def = new Logs.TrackingInfo.Definition("Rule_", 24, 24 * 200, 11, 69);
+            var trk = new Logs.TrackingInfo(def);
+            Logs.InitSingle(ref trk);
+            for (int i = 0; i < 80; i++)
+                Logs.AppLogAppend(trk, new LogEvent.logEntryEventConnectionIn_t(dev));
+
+            // 80 records in files of 3: 27 files started, so the ring went round once and the
+            // current file (27th, index 26 % 24 = 2, "C") holds records 78 and 79.
+            Assert.Equal(24, Directory.GetFiles(dir, "Rule_*.dat").Length);
+            Assert.Equal(2, trk.fileNumber);
+            var restarted = new Logs.TrackingInfo(new Logs.TrackingInfo.Definition(def));
+            Logs.InitSingle(ref restarted);
+            Assert.Equal(new object[] { trk.fileNumber, trk.entryNumber, trk.filePosition, trk.preLen },
+                new object[] { restarted.fileNumber, restarted.entryNumber, restarted.filePosition, restarted.preLen });
+
+            // Walking back from the newest record: every one is whole and in sequence, across
+            // file boundaries, down to the oldest file still on disk.
+            BinaryReader br = null;
+            Logs.logEntryItem_t item = null;
+            uint expected = 79;
+            int read = 0;
+            while (Logs.AppLogGetPreviousItem(restarted, ref br, ref item) == 0)
+            {
+                Assert.Equal(expected--, item.header.sequenceNumber);
+                Assert.Equal(Logs.log_entry_type_e.EVENT_CONNECTION, item.entrytype);
+                Assert.Equal(52, item.header.length);
+                Assert.Equal(0x561234u, ((LogEvent.logEntryEventConnection_t)item.data).dev.serialNumber);
+                Assert.Equal("UPS A10", ((LogEvent.logEntryEventConnection_t)item.data).dev.name);
+                read++;
+            }
+            br?.Close();
+            Assert.Equal(2 + 23 * 3, read);
+        }
+
+        // A10 rule: the viewer opens only CSV files whose header is the one the export writes
+        // (strings from Params.lang); any other header is refused.
+        [Theory]
+        [InlineData(true, -1, null)]
+        [InlineData(true, 0, "Date")]
+        [InlineData(true, 1, "Serial")]
+        [InlineData(true, 2, "Device")]
+        [InlineData(false, -1, null)]
+        [InlineData(false, 0, "Time")]
+        [InlineData(false, 3, "Events")]
+        [InlineData(false, 5, "Old")]
+        [InlineData(false, 7, "Units")]
+        public void A10_ViewerAcceptsOnlyTheExportedCsvHeader(bool datalog, int column, string replacement)
+        {
+            NewLogFolder();
+            var sb = new System.Text.StringBuilder();
+            if (datalog) LogData.AppLogDataCsvHeader(ref sb); else LogEvent.AppLogEventCsvHeader(ref sb);
+            string[] lines = sb.ToString().TrimEnd('\n').Split('\n');
+            int nameLine = datalog ? 2 : 0;
+            if (column >= 0)
+            {
+                string[] cells = lines[nameLine].Split(';');
+                cells[column] = replacement;
+                lines[nameLine] = string.Join(";", cells);
+            }
+            string csv = string.Join("\n", lines) + "\n";
+            Func<object> open = () => datalog ? (object)new DataLog(csv, "\n") : new EventLog(csv, "\n");
+            if (column < 0)
+                Assert.NotNull(open());
+            else
+                Assert.ThrowsAny<Exception>(open);
+        }
+
         // ---- helpers
 
         /// <summary>A fresh log folder and configuration, with the log workers running (once per run).</summary>
@@ -152,6 +226,8 @@ namespace Tests
             Globals.cfg = new NordeTiaCfg(Path.Combine(dir, "NordeTia.json"), true);
             Globals.cfg.configuration.dataLog.pollingInterval = 1;
             Icons.Init();
+            // Forms shown from the test thread must not take over its context (xunit waits on it).
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             if (!((BackgroundWorker)typeof(Logs).GetField("bw", Any).GetValue(null)).IsBusy)
                 Logs.Init();
             if (Shutdown.cli == null)

@@ -204,7 +204,6 @@ namespace Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main && f.Visible).ToList())
                 {
-                    if (Environment.GetEnvironmentVariable("SERIAL_DEBUG") == "1") Console.WriteLine("form " + f.GetType().FullName + " " + f.Text);
                     if (sw.ElapsedMilliseconds > 120000)
                         f.DialogResult = DialogResult.Cancel;
                     else
@@ -265,8 +264,8 @@ namespace Tests
             return poll.result;
         }
 
-        // A3: with the RTU port "DISABLED" in Settings, Add > Modbus RTU asks whether to set the
-        // adapter now; Yes goes to Settings and adds nothing.
+        // A3: with the RTU port "DISABLED" in Settings, Add > Modbus RTU first asks whether to set
+        // the adapter now; No carries on to the add dialog.
         [Fact]
         public void A3_DisabledPortOffersSettings()
         {
@@ -280,17 +279,17 @@ namespace Tests
             {
                 if (f is FrmCfgModBusRtuD)
                 {
-                    dialog = true;
+                    dialog = prompt != null;
                     f.DialogResult = DialogResult.Cancel;
                 }
                 else if (f.GetType().Name == "MessageBoxForm")
                 {
                     prompt = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                    f.DialogResult = DialogResult.Yes;
+                    f.DialogResult = DialogResult.No;
                 }
             });
             Assert.Contains("ModBus RTU adapter is disabled", prompt);
-            Assert.False(dialog);
+            Assert.True(dialog);
             Assert.Empty(Globals.cfg.devices);
             main.Dispose();
         }

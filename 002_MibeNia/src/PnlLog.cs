@@ -1306,7 +1306,8 @@ namespace MibeNia
 			this.graph.ScrollMinY2 = 0D;
 			this.graph.Size = new System.Drawing.Size(426, 382);
 			this.graph.TabIndex = 15;
-			this.graph.Visible = false;
+			// Left visible here (pnlActions covers it until LoadCsv hides it): under Mono a
+			// ZedGraphControl whose handle is made while hidden never paints once shown.
 			// 
 			// btnLeft
 			// 
