@@ -41,6 +41,7 @@ namespace Tests
             Assert.Contains(events, l => l.EndsWith(";00561234;UPS A10;Device connected;;;;"));
             Assert.EndsWith(";;;NordeTia started;;;;", events.Last());
 
+            using (new KeepContext())
             using (var form = new Form())
             {
                 PnlLog viewer = OpenViewer(form, File.ReadAllText(dataCsv), File.ReadAllText(eventCsv));
@@ -97,6 +98,7 @@ namespace Tests
             {
                 RecordSession(sim);
             }
+            using (new KeepContext())
             using (var form = new Form())
             {
                 PnlLog viewer = OpenViewer(form, null, null);
@@ -225,9 +227,9 @@ namespace Tests
             Logs.DataFilePath = dir + Path.DirectorySeparatorChar;
             Globals.cfg = new NordeTiaCfg(Path.Combine(dir, "NordeTia.json"), true);
             Globals.cfg.configuration.dataLog.pollingInterval = 1;
-            Icons.Init();
             // Forms shown from the test thread must not take over its context (xunit waits on it).
             WindowsFormsSynchronizationContext.AutoInstall = false;
+            Icons.Init();
             if (!((BackgroundWorker)typeof(Logs).GetField("bw", Any).GetValue(null)).IsBusy)
                 Logs.Init();
             if (Shutdown.cli == null)
@@ -320,6 +322,13 @@ namespace Tests
                 Thread.Sleep(20);
             }
             return cond();
+        }
+
+        /// <summary>Puts back the test thread's synchronization context that WinForms replaces.</summary>
+        sealed class KeepContext : IDisposable
+        {
+            readonly SynchronizationContext saved = SynchronizationContext.Current;
+            public void Dispose() { SynchronizationContext.SetSynchronizationContext(saved); }
         }
 
         static T Field<T>(object o, string name)
