@@ -222,6 +222,7 @@ namespace Tests
         /// <summary>A fresh log folder and configuration, with the log workers running (once per run).</summary>
         static string NewLogFolder()
         {
+            var context = SynchronizationContext.Current;
             string dir = Path.Combine(Path.GetTempPath(), "a10-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             Logs.DataFilePath = dir + Path.DirectorySeparatorChar;
@@ -230,17 +231,24 @@ namespace Tests
             // Forms shown from the test thread must not take over its context (xunit waits on it).
             WindowsFormsSynchronizationContext.AutoInstall = false;
             Icons.Init();
-            if (!((BackgroundWorker)typeof(Logs).GetField("bw", Any).GetValue(null)).IsBusy)
-                Logs.Init();
-            if (Shutdown.cli == null)
-                Shutdown.Init(null);
-            if (!((BackgroundWorker)typeof(Comm).GetField("bw", Any).GetValue(null)).IsBusy)
+            // The workers are started from a plain thread, so they take nothing from the test's context.
+            var starter = new Thread(() =>
             {
-                Comm.Init();
-                Comm.Start();
-            }
+                if (!((BackgroundWorker)typeof(Logs).GetField("bw", Any).GetValue(null)).IsBusy)
+                    Logs.Init();
+                if (Shutdown.cli == null)
+                    Shutdown.Init(null);
+                if (!((BackgroundWorker)typeof(Comm).GetField("bw", Any).GetValue(null)).IsBusy)
+                {
+                    Comm.Init();
+                    Comm.Start();
+                }
+            });
+            starter.Start();
+            starter.Join();
             LogData.Init();
             LogEvent.Init();
+            SynchronizationContext.SetSynchronizationContext(context);
             return dir;
         }
 

@@ -205,7 +205,7 @@ namespace Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main && f.Visible).ToList())
                 {
                     if (sw.ElapsedMilliseconds > 120000)
-                        f.DialogResult = DialogResult.Cancel;
+                        f.Close();
                     else
                         handler(f);
                 }
@@ -242,7 +242,10 @@ namespace Tests
                         add.BeginInvoke((MethodInvoker)(() => { Call(add, "btnSearch_Click"); searched = true; }));
                     }
                     else if (add != null && searched)
+                    {
                         add.DialogResult = DialogResult.OK;
+                        add.Close();
+                    }
                 });
 
                 Assert.Equal(new[] { "2", "5" }, Globals.cfg.devices.Where(d => d.protocol == NordeTiaCfg.Protocol.ModBusRTU).Select(d => d.address));
@@ -251,7 +254,6 @@ namespace Tests
                 Assert.Equal(IxrilorResult.SUCCESS, Poll(dev));
                 Assert.Equal(4, dev.deviceType);
                 Assert.NotEqual(0u, dev.serialNumber);
-                main.Dispose();
             }
         }
 
@@ -280,18 +282,18 @@ namespace Tests
                 if (f is FrmCfgModBusRtuD)
                 {
                     dialog = prompt != null;
-                    f.DialogResult = DialogResult.Cancel;
+                    f.Close();
                 }
                 else if (f.GetType().Name == "MessageBoxForm")
                 {
                     prompt = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                    f.DialogResult = DialogResult.No;
+                    ((Button[])f.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f))
+                        .First(b => b != null && b.Text.Replace("&", "") == "No").PerformClick();
                 }
             });
             Assert.Contains("ModBus RTU adapter is disabled", prompt);
             Assert.True(dialog);
             Assert.Empty(Globals.cfg.devices);
-            main.Dispose();
         }
 
         // The app's SerialPort opens the pty only with stubs/serial preloaded, and the app's
