@@ -157,6 +157,8 @@ namespace Tests
             };
             psi.EnvironmentVariables["PATH"] = Repo.StubPath();
             psi.EnvironmentVariables["STUB_CALLS"] = Calls;
+            if (!File.Exists(Path.Combine(Repo.StubBin, "shutdown")))
+                throw new InvalidOperationException("stubs/bin/shutdown is missing: the real shutdown must never run");
             for (int i = 0; i + 1 < env.Length; i += 2)
                 psi.EnvironmentVariables[env[i]] = env[i + 1];
             p = Process.Start(psi);
