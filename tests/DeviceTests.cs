@@ -100,6 +100,85 @@ namespace Tests
             });
         }
 
+        // A3 + A4: with the RTU port chosen in Settings, Add > Modbus RTU > Search finds the
+        // slaves on the serial line and OK adds them; the first poll of a new device stops at the
+        // device type change, the second reads its registers.
+        [Fact]
+        public void A3_AddRtuDevicesBySearch_SecondPollReadsThem()
+        {
+            Assert.True((Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "").Contains(SerialLine.Preload),
+                "the runner needs LD_PRELOAD=" + SerialLine.Preload + " (as .ci/run sets it) to open the pty");
+            Ui(() =>
+            {
+                using (var line = new SerialLine())
+                using (new Device("--rtu", line.DevPath, "--slaves", "2,5"))
+                {
+                    Globals.cfg.configuration.modBusRTU.port = line.Port;
+                    StartMain();
+                    Assert.False(Comm.ModBusRtuConnectionError);
+                    bool searched = false;
+                    using (Drive(f =>
+                    {
+                        var rtu = f as FrmCfgModBusRtuD;
+                        if (rtu != null && !searched)
+                        {
+                            searched = true;
+                            rtu.BeginInvoke((Action)(() => Call(rtu, "btnSearch_Click")));
+                            return false;
+                        }
+                        var search = f as FrmCfgModBusSearch;
+                        if (search != null && ((CheckedListBox)Get(search, "clbDevices")).Items.Count >= 2)
+                        {
+                            Call(search, "btnOk_Click");
+                            return true;
+                        }
+                        if (rtu != null && rtu.txtSlaveId.Text == "2, 5")
+                        {
+                            rtu.DialogResult = DialogResult.OK;
+                            return true;
+                        }
+                        return false;
+                    }, 60000))
+                        Call(main, "tsmiAddModBusRtu_Click");
+                    Assert.Equal(new[] { "2", "5" }, Globals.cfg.devices.Select(d => d.address));
+                    var dev = Globals.cfg.devices[0];
+                    Assert.Equal(IxrilorResult.TIMEOUT, Poll(dev));
+                    Assert.Equal(IxrilorResult.SUCCESS, Poll(dev));
+                    Assert.NotEqual(0u, dev.serialNumber);
+                }
+            });
+        }
+
+        /// <summary>A poll through the Comm worker; the UI thread pumps while the main window's own polls call back.</summary>
+        static IxrilorResult Poll(NordeTiaCfg.Device dev)
+        {
+            bool done = false;
+            var poll = new Comm.ActionPoll(dev, a => done = true);
+            Comm.Do(poll, true);
+            Assert.True(Pump(() => done, 15000));
+            return poll.result;
+        }
+
+        // A3: with the RTU port "DISABLED" in Settings, Add > Modbus RTU first asks whether to
+        // set the adapter now; any answer but Yes carries on to the add dialog.
+        [Fact]
+        public void A3_DisabledRtuPortOffersSettingsFirst()
+        {
+            Ui(() =>
+            {
+                Globals.cfg.configuration.modBusRTU.port = "DISABLED";
+                StartMain();
+                Assert.True(Comm.ModBusRtuConnectionError);
+                var messages = new List<string>();
+                bool dialog = false;
+                using (Drive(f => CloseMessage(f, messages) || (f is FrmCfgModBusRtuD && (dialog = messages.Count > 0) | Cancel(f))))
+                    Call(main, "tsmiAddModBusRtu_Click");
+                Assert.Contains(messages, m => m.StartsWith("ModBus RTU adapter is disabled"));
+                Assert.True(dialog);
+                Assert.Empty(Globals.cfg.devices);
+            });
+        }
+
         // A5: move up (menu), move down (button), rename (device panel) and remove (menu);
         // the list and the names are read back the same from the file on the next start.
         [Fact]
