@@ -122,6 +122,71 @@ namespace Tests
             }
         }
 
+        // A7: Change address on a Modbus RTU device writes the new slave address to register 0;
+        // the device answers at it and the device list follows.
+        [Fact]
+        public void A7_ChangeAddressOfRtuDevice_DeviceAnswersAtNewAddress()
+        {
+            using (var line = new SerialLine())
+            using (var sim = new Device("--rtu", line.DevPath))
+            using (var host = new Form())
+            {
+                var pnl = new PnlDevice(ConnectRtu(line)) { Dock = DockStyle.Fill };
+                host.Controls.Add(pnl);
+                host.Show();
+                WithDialogs(() => Call(pnl, "tsmiChangeAddress_Click", null, EventArgs.Empty), f =>
+                {
+                    if (!(f is FrmParameter)) return false;
+                    Field<ParamEditor>(f, "pe").Text = "7";
+                    Field<Button>(f, "btnOK").PerformClick();
+                    return true;
+                });
+                var dev = Globals.cfg.devices.Single();
+                Assert.Equal("7", dev.address);
+                Assert.Equal(new ushort[] { 7 }, Regs(sim, 0, 1, 7));
+                Assert.Equal(IxrilorResult.SUCCESS, Poll(dev));
+            }
+        }
+
+        // A7: Change communication parameters writes the baud rate (register 1) and the parity
+        // code (register 2), reads them back in the new mode and, when asked, makes it the app's.
+        [Fact]
+        public void A7_ChangeRtuCommParamsWritesRegisters1And2()
+        {
+            using (var line = new SerialLine())
+            using (var sim = new Device("--rtu", line.DevPath))
+            using (var host = new Form())
+            {
+                var pnl = new PnlDevice(ConnectRtu(line)) { Dock = DockStyle.Fill };
+                host.Controls.Add(pnl);
+                host.Show();
+                var rtu = Globals.cfg.configuration.modBusRTU;
+                string question = null;
+                WithDialogs(() =>
+                {
+                    Call(pnl, "tsmiChangeComm_Click", null, EventArgs.Empty);
+                    Pump(() => rtu.baudrate == 19200, 20000);
+                }, f =>
+                {
+                    if (f is FrmCfgModBusRtu)
+                    {
+                        Field<ComboBox>(f, "cbbBaudrate").SelectedItem = "19200";
+                        Field<ComboBox>(f, "cbbParity").SelectedIndex = 1;
+                        Field<Button>(f, "btnOK").PerformClick();
+                        return true;
+                    }
+                    if (f.GetType().Name != "MessageBoxForm") return false;
+                    question = Field<string>(f, "msgbox_text");
+                    f.DialogResult = DialogResult.Yes;
+                    return true;
+                });
+                Assert.StartsWith("Success!", question);
+                Assert.Equal(new ushort[] { 19200, 1 }, Regs(sim, 1, 2));
+                Assert.Equal(System.IO.Ports.Parity.Odd, rtu.parity);
+                Assert.Equal(19200, rtu.baudrate);
+            }
+        }
+
         // A8: the parameters exported to an .adp file (as the Export menu writes it) are written
         // back by FrmImporting into the device, every register that differs, then saved with 113.
         [Fact]
@@ -278,6 +343,20 @@ namespace Tests
             Globals.cfg.devices.Add(dev);
             Assert.Equal(IxrilorResult.SUCCESS, Poll(dev));
             Assert.True(dev.device.connected && dev.device.propTable != null);
+            return dev;
+        }
+
+        /// <summary>The stand-in on a serial line, with the app's RTU port set to it (as Settings does), added and polled.</summary>
+        static NordeTiaCfg.Device ConnectRtu(SerialLine line)
+        {
+            var rtu = Globals.cfg.configuration.modBusRTU;
+            rtu.port = line.Port;
+            Comm.ModBusRTUChange(rtu.port, rtu.baudrate, rtu.parity, rtu.stopbits);
+            var dev = new NordeTiaCfg.Device(NordeTiaCfg.Protocol.ModBusRTU, "1");
+            dev.WriteProsecutionDelay = 50;
+            Globals.cfg.devices.Add(dev);
+            Poll(dev);  // the first poll stops at the device type change
+            Assert.Equal(IxrilorResult.SUCCESS, Poll(dev));
             return dev;
         }
 
