@@ -11,6 +11,7 @@ using System.Threading;
 using System.Windows.Forms;
 using MibeNia;
 using Xunit;
+using static Tests.Forms;
 
 namespace Tests
 {
@@ -80,7 +81,7 @@ namespace Tests
                             return false;
                         }
                         var search = f as FrmCfgModBusSearch;
-                        if (search != null && ((CheckedListBox)Get(search, "clbDevices")).Items.Count >= 2)
+                        if (search != null && Field<CheckedListBox>(search, "clbDevices").Items.Count >= 2)
                         {
                             Call(search, "btnOk_Click");
                             return true;
@@ -127,7 +128,7 @@ namespace Tests
                             return false;
                         }
                         var search = f as FrmCfgModBusSearch;
-                        if (search != null && ((CheckedListBox)Get(search, "clbDevices")).Items.Count >= 2)
+                        if (search != null && Field<CheckedListBox>(search, "clbDevices").Items.Count >= 2)
                         {
                             Call(search, "btnOk_Click");
                             return true;
@@ -147,16 +148,6 @@ namespace Tests
                     Assert.NotEqual(0u, dev.serialNumber);
                 }
             });
-        }
-
-        /// <summary>A poll through the Comm worker; the UI thread pumps while the main window's own polls call back.</summary>
-        static IxrilorResult Poll(NordeTiaCfg.Device dev)
-        {
-            bool done = false;
-            var poll = new Comm.ActionPoll(dev, a => done = true);
-            Comm.Do(poll, true);
-            Assert.True(Pump(() => done, 15000));
-            return poll.result;
         }
 
         // A3: with the RTU port "DISABLED" in Settings, Add > Modbus RTU first asks whether to
@@ -190,7 +181,7 @@ namespace Tests
                     Globals.cfg.devices.Add(new NordeTiaCfg.Device(NordeTiaCfg.Protocol.ModBusTCP, NordeTiaCfg.Device.GetAddressTCP("127.0.0.1", "15619", slave)));
                 Globals.cfg.NotifyChange();
                 StartMain();
-                var tv = (TreeView)Get(main, "tvDevices");
+                var tv = Field<TreeView>(main, "tvDevices");
 
                 tv.SelectedNode = tv.Nodes[2];
                 Call(main, "tsmiMoveUp_Click");
@@ -199,7 +190,7 @@ namespace Tests
                 Assert.Equal("123", Order());
 
                 tv.SelectedNode = tv.Nodes[1];
-                var panel = (PnlDevice)Get(main, "currentPanel");
+                var panel = Field<PnlDevice>(main, "currentPanel");
                 using (Drive(f => { var t = f.Controls.OfType<TextBox>().FirstOrDefault(); if (t == null) return false; t.Text = "Pump room"; f.DialogResult = DialogResult.OK; return true; }))
                     Call(panel, "tsmiRename_Click");
                 Assert.StartsWith("Pump room [", tv.Nodes[1].Text);
@@ -233,22 +224,22 @@ namespace Tests
                     Globals.cfg.configuration.alarms.popup = true;
                     Globals.cfg.NotifyChange();
                     StartMain();
-                    var tv = (TreeView)Get(main, "tvDevices");
+                    var tv = Field<TreeView>(main, "tvDevices");
 
                     Assert.True(Pump(() => dev.device.connected && tv.Nodes[0].ForeColor == System.Drawing.SystemColors.WindowText, 30000), "never connected");
                     Assert.Equal(dev.name + " [CBI2801224A]", tv.Nodes[0].Text);
-                    Assert.Equal("ModBus RTU adapter is disabled", ((ToolStripStatusLabel)Get(main, "tssComm")).Text);
+                    Assert.Equal("ModBus RTU adapter is disabled", Field<ToolStripStatusLabel>(main, "tssComm").Text);
 
                     tv.SelectedNode = tv.Nodes[0];
-                    var panel = (PnlDevice)Get(main, "currentPanel");
-                    var dashboard = Get(panel, "dashboard");
+                    var panel = Field<PnlDevice>(main, "currentPanel");
+                    var dashboard = Field<object>(panel, "dashboard");
                     Assert.IsType<DashBoardCBI>(dashboard);
-                    var loadV = (Label)Get(dashboard, "lblLoadVoltage");
+                    var loadV = Field<Label>(dashboard, "lblLoadVoltage");
                     Assert.Equal("24.00 V", loadV.Text);
                     sim.Set(10, 12500);
                     Assert.True(Pump(() => loadV.Text == "12.50 V", 10000), loadV.Text);
 
-                    var alarms = ((TabControl)Get(panel, "tc")).TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<ListView>()).Single();
+                    var alarms = Field<TabControl>(panel, "tc").TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<ListView>()).Single();
                     Assert.Empty(alarms.Items);
                     sim.Set(31, 1);
                     Assert.True(Pump(() => alarms.Items.Count == 1, 10000));
@@ -441,31 +432,10 @@ namespace Tests
             public void Dispose() { t.Stop(); t.Dispose(); }
         }
 
-        static object Get(object o, string field)
-        {
-            for (var t = o.GetType(); t != null; t = t.BaseType)
-            {
-                var f = t.GetField(field, Any);
-                if (f != null) return f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, field);
-        }
-
         static void Call(object o, string method)
         {
             o.GetType().GetMethod(method, Any).Invoke(o, new object[] { o, EventArgs.Empty });
         }
 
-        static bool Pump(Func<bool> cond, int ms)
-        {
-            var end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end)
-            {
-                Application.DoEvents();
-                if (cond()) return true;
-                Thread.Sleep(20);
-            }
-            return cond();
-        }
     }
 }

@@ -10,6 +10,7 @@ using System.Threading;
 using System.Windows.Forms;
 using MibeNia;
 using Xunit;
+using static Tests.Forms;
 using ZedGraph;
 
 namespace Tests
@@ -279,9 +280,7 @@ namespace Tests
 
         static void Poll(NordeTiaCfg.Device dev)
         {
-            var done = new ManualResetEvent(false);
-            Comm.Do(new Comm.ActionPoll(dev, a => done.Set()));
-            Assert.True(done.WaitOne(10000), "poll");
+            Forms.Poll(dev);
             Assert.True(dev.device.connected, "device polled");
         }
 
@@ -320,18 +319,6 @@ namespace Tests
             return viewer;
         }
 
-        static bool Pump(Func<bool> cond, int ms)
-        {
-            var sw = System.Diagnostics.Stopwatch.StartNew();
-            while (sw.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                if (cond()) return true;
-                Thread.Sleep(20);
-            }
-            return cond();
-        }
-
         /// <summary>Puts back the test thread's synchronization context that WinForms replaces.</summary>
         sealed class KeepContext : IDisposable
         {
@@ -339,9 +326,5 @@ namespace Tests
             public void Dispose() { SynchronizationContext.SetSynchronizationContext(saved); }
         }
 
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
-        }
     }
 }

@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using Aga.Controls.Tree;
 using MibeNia;
 using Xunit;
+using static Tests.Forms;
 using Xunit.Abstractions;
 
 namespace Tests
@@ -54,9 +55,7 @@ namespace Tests
                 bool asked = false;
                 using (var host = new Form { Width = 1000, Height = 800 })
                 {
-                    var pnl = new PnlDevice(dev) { Dock = DockStyle.Fill };
-                    host.Controls.Add(pnl);
-                    host.Show();
+                    var pnl = Show(host, dev);
                     pnl.DataUpdated();
                     var tc = Field<TabControl>(pnl, "tc");
                     TreeViewAdv tv = null;
@@ -131,9 +130,7 @@ namespace Tests
             using (var sim = new Device("--rtu", line.DevPath))
             using (var host = new Form())
             {
-                var pnl = new PnlDevice(ConnectRtu(line)) { Dock = DockStyle.Fill };
-                host.Controls.Add(pnl);
-                host.Show();
+                var pnl = Show(host, ConnectRtu(line));
                 WithDialogs(() => Call(pnl, "tsmiChangeAddress_Click", null, EventArgs.Empty), f =>
                 {
                     if (!(f is FrmParameter)) return false;
@@ -157,9 +154,7 @@ namespace Tests
             using (var sim = new Device("--rtu", line.DevPath))
             using (var host = new Form())
             {
-                var pnl = new PnlDevice(ConnectRtu(line)) { Dock = DockStyle.Fill };
-                host.Controls.Add(pnl);
-                host.Show();
+                var pnl = Show(host, ConnectRtu(line));
                 var rtu = Globals.cfg.configuration.modBusRTU;
                 string question = null;
                 WithDialogs(() =>
@@ -360,13 +355,13 @@ namespace Tests
             return dev;
         }
 
-        static IxrilorResult Poll(NordeTiaCfg.Device dev)
+        /// <summary>The device panel of dev, filling the host window that is then shown.</summary>
+        static PnlDevice Show(Form host, NordeTiaCfg.Device dev)
         {
-            var done = new ManualResetEvent(false);
-            var a = new Comm.ActionPoll(dev, x => done.Set());
-            Comm.Do(a, true);
-            Assert.True(done.WaitOne(15000));
-            return a.result;
+            var pnl = new PnlDevice(dev) { Dock = DockStyle.Fill };
+            host.Controls.Add(pnl);
+            host.Show();
+            return pnl;
         }
 
         /// <summary>Reads registers of the stand-in as another Modbus master would.</summary>
@@ -375,18 +370,6 @@ namespace Tests
             using (var tcp = new System.Net.Sockets.TcpClient("127.0.0.1", sim.Port))
             using (var m = Modbus.Device.ModbusIpMaster.CreateIp(tcp))
                 return m.ReadHoldingRegisters(slave, first, count);
-        }
-
-        static bool Pump(Func<bool> cond, int ms)
-        {
-            var end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end)
-            {
-                Application.DoEvents();
-                if (cond()) return true;
-                Thread.Sleep(20);
-            }
-            return cond();
         }
 
         /// <summary>
@@ -416,11 +399,6 @@ namespace Tests
                 foreach (var c in All(n.Nodes))
                     yield return c;
             }
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
         }
 
         static object Call(object o, string name, params object[] args)

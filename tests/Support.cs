@@ -6,8 +6,12 @@ using System.Diagnostics;
 using System.IO;
 using System.IO.Pipes;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
+using MibeNia;
 using Microsoft.Win32;
+using Xunit;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -52,6 +56,44 @@ namespace Tests
                 Thread.Sleep(50);
             }
             return cond();
+        }
+    }
+
+    /// <summary>Helpers for the app's forms, called on the thread that owns them.</summary>
+    static class Forms
+    {
+        /// <summary>Pumps the thread's messages until cond holds or ms pass.</summary>
+        public static bool Pump(Func<bool> cond, int ms)
+        {
+            var sw = Stopwatch.StartNew();
+            while (sw.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                if (cond()) return true;
+                Thread.Sleep(20);
+            }
+            return cond();
+        }
+
+        /// <summary>A poll through the Comm worker; the thread pumps while the forms' own polls call back.</summary>
+        public static IxrilorResult Poll(NordeTiaCfg.Device dev)
+        {
+            bool done = false;
+            var poll = new Comm.ActionPoll(dev, a => done = true);
+            Comm.Do(poll, true);
+            Assert.True(Pump(() => done, 15000));
+            return poll.result;
+        }
+
+        /// <summary>A field of o, private ones and those of its base classes included.</summary>
+        public static T Field<T>(object o, string name)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
         }
     }
 
