@@ -166,6 +166,9 @@ namespace MibeNia
             {
                 Hide();
                 MinimizeToTray();
+                // Application.Run shows the form again; Mono raises no Resize for the minimized
+                // state, so the first show moves it to the tray once more.
+                Shown += delegate { MinimizeToTray(); };
             }
             // if window is bigger than the screen it's displayed on, make it fit
             if (this.Width > System.Windows.Forms.Screen.FromControl(this).WorkingArea.Width)
@@ -178,7 +181,8 @@ namespace MibeNia
 
             // A ToolStripItem has one owner at a time, so adding the three add-device items to
             // cmsAdd right after tsmiAdd moves them there. btnAdd_MouseDown and ShowContextMenu
-            // take them back into whichever menu is about to open when its list is empty.
+            // take them back into whichever menu is about to open when it doesn't own them; Mono
+            // leaves them listed in both menus, so both lists are cleared first.
             tsmiAdd.DropDownItems.AddRange(new ToolStripItem[] { tsmiAddModBusRtu, tsmiModBusTcp, tsmiSnmp });
             cmsAdd.Items.AddRange(new ToolStripItem[] { tsmiAddModBusRtu, tsmiModBusTcp, tsmiSnmp });
             btnSettings.Image = Icons.ResizeImage(MibeNia.Properties.Resources.icon_settings_64x64_fs8, 16, 16);
@@ -502,8 +506,12 @@ namespace MibeNia
         /// </summary>
         private void btnAdd_MouseDown(object sender, MouseEventArgs e)
         {
-            if (cmsAdd.Items.Count == 0)
+            if (tsmiModBusTcp.Owner != cmsAdd)
+            {
+                tsmiAdd.DropDownItems.Clear();
+                cmsAdd.Items.Clear();
                 cmsAdd.Items.AddRange(new ToolStripItem[] { tsmiAddModBusRtu, tsmiModBusTcp, tsmiSnmp });
+            }
             cmsAdd.Show((Control)sender, e.Location);
         }
 
@@ -1215,8 +1223,12 @@ namespace MibeNia
             tsmiMoveDown.Enabled = !(tvDevices.SelectedNode == null);
             tsmiMoveUp.Enabled = !(tvDevices.SelectedNode == null);
             tsmiRemove.Enabled = !(tvDevices.SelectedNode == null);
-            if (tsmiAdd.DropDownItems.Count == 0)
+            if (tsmiModBusTcp.Owner != tsmiAdd.DropDown)
+            {
+                cmsAdd.Items.Clear();
+                tsmiAdd.DropDownItems.Clear();
                 tsmiAdd.DropDownItems.AddRange(new ToolStripItem[] { tsmiAddModBusRtu, tsmiModBusTcp, tsmiSnmp });
+            }
             cmsDevs.Tag = location;
             cmsDevs.Show(ctrl, location);
         }
@@ -1563,7 +1575,9 @@ namespace MibeNia
         private void tvDevices_AfterSelect(object sender, TreeViewEventArgs e)
         {
             tvDevices.SelectedNode = e.Node;
-            OpenDevicePanel();
+            // Opened once the tree has handled the click: the panel's opening pumps messages, and
+            // a first click would otherwise open the node that takes the selection with the focus.
+            BeginInvoke((MethodInvoker)OpenDevicePanel);
             tvDevices.HideSelection = false;
         }
 

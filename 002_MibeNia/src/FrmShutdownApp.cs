@@ -24,7 +24,15 @@ namespace MibeNia
 
         public int appdelay
         {
-            get { return (int)nudDelay.Value; }
+            get
+            {
+                // Mono leaves a first digit typed into a box out of Value: the typed text is taken,
+                // within the box's limits, as Windows takes it.
+                decimal typed;
+                if (decimal.TryParse(nudDelay.Text, out typed))
+                    nudDelay.Value = Math.Max(nudDelay.Minimum, Math.Min(nudDelay.Maximum, typed));
+                return (int)nudDelay.Value;
+            }
         }
 
         public FrmShutdownApp(int mode, string path, string args, int duration)

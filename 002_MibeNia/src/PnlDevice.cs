@@ -918,6 +918,7 @@ namespace MibeNia
                     }
                     catch (Exception ex)
                     {
+                        NordeTiaCfg.AppDevListClose();
                         MessageBox.Show("Could not load configuration from file!" + Environment.NewLine + ex.Message);
                     }
                 }

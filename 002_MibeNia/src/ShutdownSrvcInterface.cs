@@ -96,7 +96,7 @@ namespace MibeNia
                     key.SetValue(REG_ENTRY_SLAVEADDR, cfg.comSlave, RegistryValueKind.DWord);
                 key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_CONFIG);
                 if (key != null)
-                    key.SetValue(REG_ENTRY_INTERVAL, cfg.shutdownDelay, RegistryValueKind.DWord);
+                    key.SetValue(REG_ENTRY_INTERVAL, cfg.timeBuffering, RegistryValueKind.DWord);
                 key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_CONFIG);
                 if (key != null)
                     key.SetValue(REG_ENTRY_SHUTDOWNNOSTOP, cfg.shutdownNoStop, RegistryValueKind.DWord);
