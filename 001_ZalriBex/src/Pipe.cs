@@ -51,11 +51,11 @@ namespace ZalriBex
                     PipeSecurity ps = windows ? new PipeSecurity() : null;
                     if (windows)
                     {
-                    ps.AddAccessRule(new PipeAccessRule("Users",
-                        PipeAccessRights.ReadWrite | PipeAccessRights.CreateNewInstance,
-                        AccessControlType.Allow));
-                    ps.AddAccessRule(new PipeAccessRule("CREATOR OWNER", PipeAccessRights.FullControl, AccessControlType.Allow));
-                    ps.AddAccessRule(new PipeAccessRule("SYSTEM", PipeAccessRights.FullControl, AccessControlType.Allow));
+                        ps.AddAccessRule(new PipeAccessRule("Users",
+                            PipeAccessRights.ReadWrite | PipeAccessRights.CreateNewInstance,
+                            AccessControlType.Allow));
+                        ps.AddAccessRule(new PipeAccessRule("CREATOR OWNER", PipeAccessRights.FullControl, AccessControlType.Allow));
+                        ps.AddAccessRule(new PipeAccessRule("SYSTEM", PipeAccessRights.FullControl, AccessControlType.Allow));
                     }
 
                     /*              transmissionmode,

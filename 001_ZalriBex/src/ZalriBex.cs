@@ -1228,11 +1228,11 @@ namespace ZalriBex
             AppendToLogFile("ZalriBexBoot.log", text);
         }
 
+        private static readonly object logLock = new object();
         /// <summary>
         /// Appends the already formatted text to the named file beside the service executable;
         /// the timer, pipe and service threads all log, so writes are serialized.
         /// </summary>
-        private static readonly object logLock = new object();
         private static void AppendToLogFile(string fileName, string text)
         {
             lock (logLock)

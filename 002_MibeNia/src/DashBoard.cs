@@ -116,15 +116,13 @@ namespace MibeNia
         }
 
         /// <summary>
-        /// The kind of DC output the product has: none (CB 480 family without load output), the
-        /// auxiliary load output of the CB480W AUX, or a main load output.
+        /// The kind of DC output the product has: the auxiliary load output of the CB480W AUX, or
+        /// else a main load output.
         /// </summary>
         public static dashboardLoadType_e DevLoadType(ushort productName)
         {
             if (productName == Params.POWERDEVICE_CB480WAUX)
                 return dashboardLoadType_e.DASHBOARD_LOADTYPE_AUX;
-            if (!Params.DevHasLoad(productName))
-                return dashboardLoadType_e.DASHBOARD_LOADTYPE_NONE;
             return dashboardLoadType_e.DASHBOARD_LOADTYPE_MAIN;
         }
     }

@@ -17,27 +17,8 @@ namespace MibeNia
             get { return int.Parse(cbbBaudrate.SelectedItem.ToString()); }
         }
 
-        public Parity Parity
-        {
-            get
-            {
-                Parity parity;
-                StopBits stopbits;
-                NordeTiaCfg.ModBusRtuModeFromCbbItemIndex(cbbParity.SelectedIndex, out parity, out stopbits);
-                return parity;
-            }
-        }
-
-        public StopBits StopBits
-        {
-            get
-            {
-                Parity parity;
-                StopBits stopbits;
-                NordeTiaCfg.ModBusRtuModeFromCbbItemIndex(cbbParity.SelectedIndex, out parity, out stopbits);
-                return stopbits;
-            }
-        }
+        public Parity Parity;
+        public StopBits StopBits;
 
         public FrmCfgModBusRtu()
         {
@@ -53,6 +34,7 @@ namespace MibeNia
                 MessageBox.Show(this, "Please select the baud rate and the parity first");
                 return;
             }
+            NordeTiaCfg.ModBusRtuModeFromCbbItemIndex(cbbParity.SelectedIndex, out Parity, out StopBits);
             DialogResult = DialogResult.OK;
             Close();
         }

@@ -17,7 +17,6 @@ namespace MibeNia
         {
             this.lblPath = new System.Windows.Forms.Label();
             this.txtPath = new System.Windows.Forms.TextBox();
-            this.btnBrowse = new System.Windows.Forms.Button();
             this.lblArgs = new System.Windows.Forms.Label();
             this.txtArgs = new System.Windows.Forms.TextBox();
             this.lblDelay = new System.Windows.Forms.Label();
@@ -40,18 +39,8 @@ namespace MibeNia
             // 
             this.txtPath.Location = new System.Drawing.Point(12, 25);
             this.txtPath.Name = "txtPath";
-            this.txtPath.Size = new System.Drawing.Size(330, 20);
+            this.txtPath.Size = new System.Drawing.Size(400, 20);
             this.txtPath.TabIndex = 1;
-            // 
-            // btnBrowse
-            // 
-            this.btnBrowse.Location = new System.Drawing.Point(348, 23);
-            this.btnBrowse.Name = "btnBrowse";
-            this.btnBrowse.Size = new System.Drawing.Size(64, 23);
-            this.btnBrowse.TabIndex = 2;
-            this.btnBrowse.Text = "Browse...";
-            this.btnBrowse.UseVisualStyleBackColor = true;
-            this.btnBrowse.Click += new System.EventHandler(this.btnBrowse_Click);
             // 
             // lblArgs
             // 
@@ -119,7 +108,6 @@ namespace MibeNia
             this.ClientSize = new System.Drawing.Size(424, 185);
             this.Controls.Add(this.lblPath);
             this.Controls.Add(this.txtPath);
-            this.Controls.Add(this.btnBrowse);
             this.Controls.Add(this.lblArgs);
             this.Controls.Add(this.txtArgs);
             this.Controls.Add(this.lblDelay);
@@ -140,7 +128,6 @@ namespace MibeNia
 
         private System.Windows.Forms.Label lblPath;
         private System.Windows.Forms.TextBox txtPath;
-        private System.Windows.Forms.Button btnBrowse;
         private System.Windows.Forms.Label lblArgs;
         private System.Windows.Forms.TextBox txtArgs;
         private System.Windows.Forms.Label lblDelay;

@@ -1,9 +1,9 @@
 /*
  * Asks for the application the shutdown service launches when the device requests a shutdown:
- * its path (Browse picks a file), its arguments and, in the modes that turn the PC off after it,
- * the delay. Modes: 1 launch the application only; 2 launch it and turn the PC off appdelay
- * seconds later; 3 launch it and turn the PC off once it exits, waiting at most appdelay tenths of
- * a second. The caller reads apppath, appargs and appdelay after OK.
+ * its path, its arguments and, in the modes that turn the PC off after it, the delay. Modes:
+ * 1 launch the application only; 2 launch it and turn the PC off appdelay seconds later; 3 launch
+ * it and turn the PC off once it exits, waiting at most appdelay tenths of a second. The caller
+ * reads apppath, appargs and appdelay after OK.
  */
 using System;
 using System.Windows.Forms;
@@ -45,20 +45,6 @@ namespace MibeNia
             {
                 lblDelay.Visible = false;
                 nudDelay.Visible = false;
-            }
-        }
-
-        private void btnBrowse_Click(object sender, EventArgs e)
-        {
-            using (OpenFileDialog ofd = new OpenFileDialog())
-            {
-                ofd.Title = "Application to launch";
-                ofd.Filter = "Applications (*.exe)|*.exe|All files (*.*)|*.*";
-                ofd.FileName = txtPath.Text;
-                if (ofd.ShowDialog(this) == DialogResult.OK)
-                {
-                    txtPath.Text = ofd.FileName;
-                }
             }
         }
     }

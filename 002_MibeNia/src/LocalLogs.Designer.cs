@@ -17,7 +17,6 @@ namespace MibeNia
         {
             this.graph = new ZedGraph.ZedGraphControl();
             this.pnlActions = new System.Windows.Forms.Panel();
-            this.btnRefresh = new System.Windows.Forms.Button();
             this.lblStatus = new System.Windows.Forms.Label();
             this.pnlActions.SuspendLayout();
             this.SuspendLayout();
@@ -39,7 +38,6 @@ namespace MibeNia
             // 
             // pnlActions
             // 
-            this.pnlActions.Controls.Add(this.btnRefresh);
             this.pnlActions.Controls.Add(this.lblStatus);
             this.pnlActions.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlActions.Location = new System.Drawing.Point(0, 271);
@@ -47,25 +45,15 @@ namespace MibeNia
             this.pnlActions.Size = new System.Drawing.Size(450, 29);
             this.pnlActions.TabIndex = 1;
             // 
-            // btnRefresh
-            // 
-            this.btnRefresh.Location = new System.Drawing.Point(3, 3);
-            this.btnRefresh.Name = "btnRefresh";
-            this.btnRefresh.Size = new System.Drawing.Size(75, 23);
-            this.btnRefresh.TabIndex = 0;
-            this.btnRefresh.Text = "Refresh";
-            this.btnRefresh.UseVisualStyleBackColor = true;
-            this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
-            // 
             // lblStatus
             // 
             this.lblStatus.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
             this.lblStatus.AutoEllipsis = true;
-            this.lblStatus.Location = new System.Drawing.Point(84, 3);
+            this.lblStatus.Location = new System.Drawing.Point(3, 3);
             this.lblStatus.Name = "lblStatus";
-            this.lblStatus.Size = new System.Drawing.Size(363, 23);
-            this.lblStatus.TabIndex = 1;
+            this.lblStatus.Size = new System.Drawing.Size(444, 23);
+            this.lblStatus.TabIndex = 0;
             this.lblStatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // LocalLogs
@@ -83,7 +71,6 @@ namespace MibeNia
 
         private ZedGraph.ZedGraphControl graph;
         private System.Windows.Forms.Panel pnlActions;
-        private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.Label lblStatus;
     }
 }

@@ -4,7 +4,7 @@
  * table row has a dump function) and draws them as curves, sample by sample. Each log is read by
  * its row's dump function (the tables use PropTable.PWD_Logged250from41007, 250 values from
  * register 41007), which waits on the Comm queue, so the reads run on a worker thread.
- * The logs are read when the tab is first shown and again on Refresh.
+ * The logs are read when the tab is first shown and again from the device menu's internal-logs item.
  */
 using System;
 using System.Collections.Generic;
@@ -37,17 +37,11 @@ namespace MibeNia
             ReadLogs();
         }
 
-        private void btnRefresh_Click(object sender, EventArgs e)
-        {
-            ReadLogs();
-        }
-
         /// <summary>
         /// Starts reading every log from the device; the chart is redrawn once all have arrived.
         /// </summary>
         public void ReadLogs()
         {
-            btnRefresh.Enabled = false;
             lblStatus.Text = "Reading the logs from the device...";
             NordeTiaCfg.AppDevListOpen();
             parameters = dev.device.LocalLogParameters;
@@ -83,7 +77,6 @@ namespace MibeNia
 
         private void ReadCompleted(string error)
         {
-            btnRefresh.Enabled = true;
             if (error != null)
             {
                 lblStatus.Text = "Could not read the logs from the device";

@@ -379,10 +379,10 @@ namespace MibeNia
                 changeListeners.Add(new KeyValuePair<ChangeCallback_t, ISynchronizeInvoke>(callback, callcontext));
         }
 
-        public void StopNotifyingMeOnChange(ChangeCallback_t callback, ISynchronizeInvoke callcontext = null)
+        public void StopNotifyingMeOnChange(ChangeCallback_t callback, ISynchronizeInvoke callcontext)
         {
             lock (changeListeners)
-                changeListeners.RemoveAll(l => l.Key == callback && (callcontext == null || l.Value == callcontext));
+                changeListeners.RemoveAll(l => l.Key == callback && l.Value == callcontext);
         }
 
         public bool IsAdvancedOperationPasswordEnabled()

@@ -264,7 +264,7 @@ namespace MibeNia
             public ushort Max;
             public byte AdjStep;
 
-            public paramsvalueprop_entry_t(PropTable.paramsvalueprop_entry_t.ptrUsed_t Used, byte OrderInList, PropTable.paramsvalueprop_entry_t.ptrGetConfigDependentValueFunc_t ptrGetConfigDependentValueFunc, PropTable.params_management_t ptrParamManagement, byte HRNumber, PropTable.param_datatype_e DataType, ushort Default, ushort Min, ushort Max, byte AdjStep)
+            public paramsvalueprop_entry_t(PropTable.paramsvalueprop_entry_t.ptrUsed_t Used, byte OrderInList, PropTable.paramsvalueprop_entry_t.ptrGetConfigDependentValueFunc_t ptrGetConfigDependentValueFunc, PropTable.params_management_t ptrParamManagement, byte HRNumber, PropTable.param_datatype_e DataType, ushort Default, ushort Min, ushort Max, byte AdjStep, object unused = null)
             {
                 this.Used = Used;
                 this.OrderInList = OrderInList;
@@ -2204,7 +2204,7 @@ namespace MibeNia
             private ushort[] ptr;
 
             /// <summary>
-            /// A log buffer of maxLength values; a dump function fills at most that many.
+            /// A log buffer of maxLength values, filled by a dump function.
             /// </summary>
             public devlog_t(ushort maxLength)
             {
@@ -2238,23 +2238,18 @@ namespace MibeNia
             NordeTiaCfg.AppDevListOpen();
             NordeTiaCfg.Device dev = Globals.cfg.devices.Find(delegate (NordeTiaCfg.Device d) { return d.device == pDev; });
             NordeTiaCfg.AppDevListClose();
-            if (dev == null)
-            {
-                throw new Exception("Device not found");
-            }
 
-            ushort count = Math.Min(logLength, log.MaxLength);
-            for (ushort offset = 0; offset < count; offset += maxBlock)
+            for (ushort offset = 0; offset < logLength; offset += maxBlock)
             {
                 System.Threading.ManualResetEvent done = new System.Threading.ManualResetEvent(false);
-                Comm.ActionRead read = new Comm.ActionRead(dev, (ushort)(firstRegister + offset), Math.Min(maxBlock, (ushort)(count - offset)), delegate (Comm.Action a) { done.Set(); }, null);
+                Comm.ActionRead read = new Comm.ActionRead(dev, (ushort)(firstRegister + offset), Math.Min(maxBlock, (ushort)(logLength - offset)), delegate (Comm.Action a) { done.Set(); }, null);
                 Comm.Do(read, true);
                 done.WaitOne();
                 if (read.result != IxrilorResult.SUCCESS || read.values == null)
                 {
                     throw new Exception("Could not read the log from the device");
                 }
-                Array.Copy(read.values, 0, log.Values, offset, Math.Min(read.values.Length, read.count));
+                Array.Copy(read.values, 0, log.Values, offset, read.count);
             }
         }
 

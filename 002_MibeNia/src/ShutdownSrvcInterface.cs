@@ -407,9 +407,9 @@ namespace MibeNia
                         PipeSecurity security = windows ? new PipeSecurity() : null;
                         if (windows)
                         {
-                        security.AddAccessRule(new PipeAccessRule("Users", PipeAccessRights.ReadData | PipeAccessRights.WriteData | PipeAccessRights.ReadAttributes | PipeAccessRights.WriteAttributes | PipeAccessRights.ReadExtendedAttributes | PipeAccessRights.WriteExtendedAttributes | PipeAccessRights.CreateNewInstance | PipeAccessRights.ReadPermissions, AccessControlType.Allow));
-                        security.AddAccessRule(new PipeAccessRule("CREATOR OWNER", PipeAccessRights.FullControl, AccessControlType.Allow));
-                        security.AddAccessRule(new PipeAccessRule("SYSTEM", PipeAccessRights.FullControl, AccessControlType.Allow));
+                            security.AddAccessRule(new PipeAccessRule("Users", PipeAccessRights.ReadData | PipeAccessRights.WriteData | PipeAccessRights.ReadAttributes | PipeAccessRights.WriteAttributes | PipeAccessRights.ReadExtendedAttributes | PipeAccessRights.WriteExtendedAttributes | PipeAccessRights.CreateNewInstance | PipeAccessRights.ReadPermissions, AccessControlType.Allow));
+                            security.AddAccessRule(new PipeAccessRule("CREATOR OWNER", PipeAccessRights.FullControl, AccessControlType.Allow));
+                            security.AddAccessRule(new PipeAccessRule("SYSTEM", PipeAccessRights.FullControl, AccessControlType.Allow));
                         }
                         pipeIn = new NamedPipeServerStream("IxrilorShutdownPipeS2A", PipeDirection.In, 1, windows ? PipeTransmissionMode.Message : PipeTransmissionMode.Byte, PipeOptions.WriteThrough, 64, 64, security);
                     }

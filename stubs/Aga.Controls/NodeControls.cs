@@ -18,7 +18,7 @@ namespace Aga.Controls.Tree.NodeControls
 
         public TreeColumn ParentColumn { get; set; }
 
-        // Reads the field or property named DataPropertyName from the node's model object.
+        // Reads the field named DataPropertyName from the node's model object.
         public object GetValue(TreeNodeAdv node)
         {
             if (node == null || node.Tag == null || string.IsNullOrEmpty(DataPropertyName)) return null;
@@ -26,8 +26,6 @@ namespace Aga.Controls.Tree.NodeControls
             const BindingFlags flags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
             FieldInfo fi = type.GetField(DataPropertyName, flags);
             if (fi != null) return fi.GetValue(node.Tag);
-            PropertyInfo pi = type.GetProperty(DataPropertyName, flags);
-            if (pi != null && pi.CanRead) return pi.GetValue(node.Tag, null);
             return null;
         }
 

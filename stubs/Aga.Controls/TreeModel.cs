@@ -41,13 +41,6 @@ namespace Aga.Controls.Tree
         public object Tag { get; private set; }
 
         internal int Level { get; set; }
-
-        internal bool IsExpanded { get; set; }
-
-        internal bool HasChildren
-        {
-            get { return ((Node)Tag).Nodes.Count > 0; }
-        }
     }
 
     // A column of the view: header text, width and header alignment.

@@ -4,15 +4,14 @@
 //   DeviceSim --regs FILE [--tcp PORT] [--rtu DEVICEPATH] [--slaves 1,2,...]
 //
 // Register file: one "INDEX VALUE" pair per line (decimal, INDEX = 400xx - 40001), '#' starts a
-// comment; the table is at least 1300 registers long, unlisted registers are 0. The file is read
-// again when its modification time changes. Each unit id in --slaves (default 1) is one device
-// with its own copy of the table; register 0 holds its address, and a write to it moves the
-// device to the new address. FC03, FC06 and FC16 are served; a request past the end of the table
-// gets exception 02, a bad count exception 03, any other function code exception 01; unknown unit
-// ids get no reply.
+// comment; the table is at least 1300 registers long, unlisted registers are 0. Each unit id in
+// --slaves (default 1) is one device with its own copy of the table; register 0 holds its
+// address, and a write to it moves the device to the new address. FC03, FC06 and FC16 are served;
+// a request past the end of the table gets exception 02, a bad count exception 03, any other
+// function code exception 01; unknown unit ids get no reply.
 // Standard input, one command a line: "set INDEX VALUE", "get INDEX", "dump", "quit".
 // Standard output: "listening tcp PORT" / "listening rtu PATH" once ready, "write INDEX VALUE"
-// for every register written by a master, "reloaded FILE" after a re-read.
+// for every register written by a master.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -38,7 +37,6 @@ namespace DeviceSim
         private static readonly object sync = new object();
         private static readonly List<Slave> slaves = new List<Slave>();
         private static string regsPath;
-        private static DateTime regsTime;
 
         public static int Main(string[] args)
         {
@@ -69,7 +67,6 @@ namespace DeviceSim
             if (addresses.Count == 0)
                 addresses.Add(1);
 
-            regsTime = File.GetLastWriteTimeUtc(regsPath);
             ushort[] table = LoadRegs(regsPath);
             foreach (byte address in addresses)
                 slaves.Add(new Slave { Address = address, Regs = WithAddress(table, address) });
@@ -88,7 +85,6 @@ namespace DeviceSim
                 StartThread(() => RtuLoop(port));
                 Print("listening rtu " + rtuPath);
             }
-            StartThread(WatchFile);
 
             // Without a standard input (EOF) the device keeps serving until it is killed.
             string line;
@@ -145,33 +141,6 @@ namespace DeviceSim
             ushort[] regs = (ushort[])table.Clone();
             regs[0] = address;
             return regs;
-        }
-
-        private static void WatchFile()
-        {
-            while (true)
-            {
-                Thread.Sleep(300);
-                try
-                {
-                    DateTime time = File.GetLastWriteTimeUtc(regsPath);
-                    if (time == regsTime)
-                        continue;
-                    regsTime = time;
-                    ushort[] table = LoadRegs(regsPath);
-                    lock (sync)
-                    {
-                        foreach (Slave slave in slaves)
-                            slave.Regs = WithAddress(table, slave.Address);
-                    }
-                    Print("reloaded " + regsPath);
-                }
-                catch (Exception ex)
-                {
-                    // A file caught half-written is read again on the next change.
-                    Console.Error.WriteLine("reload failed: " + ex.Message);
-                }
-            }
         }
 
         private static bool Command(string line)

@@ -9,33 +9,9 @@ namespace Modbus
     /// </summary>
     public class SlaveException : Exception
     {
-        public byte SlaveAddress { get; private set; }
-        public byte FunctionCode { get; private set; }
-        public byte SlaveExceptionCode { get; private set; }
-
         public SlaveException(byte slaveAddress, byte functionCode, byte exceptionCode)
-            : base(BuildMessage(slaveAddress, functionCode, exceptionCode))
+            : base(string.Format("Slave {0}: function code {1} returned exception code {2}", slaveAddress, functionCode, exceptionCode))
         {
-            SlaveAddress = slaveAddress;
-            FunctionCode = functionCode;
-            SlaveExceptionCode = exceptionCode;
-        }
-
-        private static string BuildMessage(byte slaveAddress, byte functionCode, byte exceptionCode)
-        {
-            string text;
-            switch (exceptionCode)
-            {
-                case 1: text = "Illegal function"; break;
-                case 2: text = "Illegal data address"; break;
-                case 3: text = "Illegal data value"; break;
-                case 4: text = "Slave device failure"; break;
-                case 5: text = "Acknowledge"; break;
-                case 6: text = "Slave device busy"; break;
-                default: text = "Unknown exception"; break;
-            }
-            return string.Format("Slave {0}: function code {1} returned exception code {2} ({3})",
-                slaveAddress, functionCode, exceptionCode, text);
         }
     }
 }

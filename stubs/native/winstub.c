@@ -1,8 +1,8 @@
 /*
- * Stand-in for the two Windows API entries the programs call through DllImport:
+ * Stand-in for the three Windows API entries the programs call through DllImport:
  * advapi32 SetServiceStatus (the service reports its state to the Windows service
- * manager; under mono-service there is none to tell) and user32 SetForegroundWindow
- * (the app brings its window to the front; the window manager does that here), and
+ * manager; under mono-service there is none to tell), user32 SetForegroundWindow
+ * (the app brings its window to the front; the window manager does that here) and
  * user32 SendMessage (EM_SETMARGINS on an edit box; Mono's controls take no Win32
  * messages, so nothing is sent and 0 comes back, as for an unhandled message).
  * The programs' .config files map the DLL names onto this library with <dllmap>.
