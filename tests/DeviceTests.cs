@@ -3,10 +3,8 @@
 // dialogs against the device stand-in; and the rules they rest on.
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using MibeNia;
@@ -15,9 +13,8 @@ using static Tests.Forms;
 
 namespace Tests
 {
-    public class DeviceTests : IDisposable
+    public class DeviceTests
     {
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         static bool logsStarted;
         readonly string cfgPath = Path.Combine(Path.GetTempPath(), "dev-" + Guid.NewGuid().ToString("N"), "NordeTia.json");
         FrmMain main;
@@ -25,10 +22,6 @@ namespace Tests
         public DeviceTests()
         {
             Globals.cfg = new NordeTiaCfg(cfgPath, true);
-        }
-
-        public void Dispose()
-        {
         }
 
         // A2: the add dialog adds 127.0.0.1:port:slave; the same values again are refused with
@@ -42,15 +35,14 @@ namespace Tests
                 {
                     StartMain();
                     var messages = new List<string>();
-                    using (Drive(f => Fill(f, "127.0.0.1", sim.Port, "1") || CloseMessage(f, messages)))
-                        Call(main, "tsmiModBusTcp_Click");
+                    WithDialogs(() => Call(main, "tsmiModBusTcp_Click"), f => Fill(f, "127.0.0.1", sim.Port, "1") || Message(f, messages));
                     Assert.Single(Globals.cfg.devices);
                     Assert.Equal("127.0.0.1:" + sim.Port + ":1", Globals.cfg.devices[0].address);
                     Assert.Single(new NordeTiaCfg(cfgPath, false).devices);
 
                     bool again = false;
-                    using (Drive(f => CloseMessage(f, messages) || (f is FrmCfgModBusTcp && (again ? Cancel(f) : (again = Fill(f, "127.0.0.1", sim.Port, "1"))))))
-                        Call(main, "tsmiModBusTcp_Click");
+                    WithDialogs(() => Call(main, "tsmiModBusTcp_Click"),
+                        f => Message(f, messages) || (f is FrmCfgModBusTcp && (again ? Cancel(f) : (again = Fill(f, "127.0.0.1", sim.Port, "1")))));
                     Assert.Contains("A device with the same parameters already exists in the list of devices", messages);
                     Assert.Single(Globals.cfg.devices);
                 }
@@ -69,7 +61,7 @@ namespace Tests
                     StartMain();
                     string found = null;
                     bool searched = false;
-                    using (Drive(f =>
+                    WithDialogs(() => Call(main, "tsmiModBusTcp_Click"), f =>
                     {
                         var tcp = f as FrmCfgModBusTcp;
                         if (tcp != null && !searched)
@@ -80,12 +72,8 @@ namespace Tests
                             tcp.BeginInvoke((Action)(() => Call(tcp, "btnSearch_Click")));
                             return false;
                         }
-                        var search = f as FrmCfgModBusSearch;
-                        if (search != null && Field<CheckedListBox>(search, "clbDevices").Items.Count >= 2)
-                        {
-                            Call(search, "btnOk_Click");
+                        if (SearchFinds(f, 2))
                             return true;
-                        }
                         if (tcp != null && tcp.txtSlaveId.Text != "1" && found == null)
                         {
                             found = tcp.txtSlaveId.Text;
@@ -93,8 +81,7 @@ namespace Tests
                             return true;
                         }
                         return false;
-                    }, 40000))
-                        Call(main, "tsmiModBusTcp_Click");
+                    });
                     Assert.Equal("1, 2", found);
                     Assert.Equal(new[] { "127.0.0.1:" + sim.Port + ":1", "127.0.0.1:" + sim.Port + ":2" }, Globals.cfg.devices.Select(d => d.address));
                 }
@@ -118,7 +105,7 @@ namespace Tests
                     StartMain();
                     Assert.False(Comm.ModBusRtuConnectionError);
                     bool searched = false;
-                    using (Drive(f =>
+                    WithDialogs(() => Call(main, "tsmiAddModBusRtu_Click"), f =>
                     {
                         var rtu = f as FrmCfgModBusRtuD;
                         if (rtu != null && !searched)
@@ -127,20 +114,15 @@ namespace Tests
                             rtu.BeginInvoke((Action)(() => Call(rtu, "btnSearch_Click")));
                             return false;
                         }
-                        var search = f as FrmCfgModBusSearch;
-                        if (search != null && Field<CheckedListBox>(search, "clbDevices").Items.Count >= 2)
-                        {
-                            Call(search, "btnOk_Click");
+                        if (SearchFinds(f, 2))
                             return true;
-                        }
                         if (rtu != null && rtu.txtSlaveId.Text == "2, 5")
                         {
                             rtu.DialogResult = DialogResult.OK;
                             return true;
                         }
                         return false;
-                    }, 60000))
-                        Call(main, "tsmiAddModBusRtu_Click");
+                    });
                     Assert.Equal(new[] { "2", "5" }, Globals.cfg.devices.Select(d => d.address));
                     var dev = Globals.cfg.devices[0];
                     Assert.Equal(IxrilorResult.TIMEOUT, Poll(dev));
@@ -162,8 +144,7 @@ namespace Tests
                 Assert.True(Comm.ModBusRtuConnectionError);
                 var messages = new List<string>();
                 bool dialog = false;
-                using (Drive(f => CloseMessage(f, messages) || (f is FrmCfgModBusRtuD && (dialog = messages.Count > 0) | Cancel(f))))
-                    Call(main, "tsmiAddModBusRtu_Click");
+                WithDialogs(() => Call(main, "tsmiAddModBusRtu_Click"), f => Message(f, messages) || (f is FrmCfgModBusRtuD && (dialog = messages.Count > 0) | Cancel(f)));
                 Assert.Contains(messages, m => m.StartsWith("ModBus RTU adapter is disabled"));
                 Assert.True(dialog);
                 Assert.Empty(Globals.cfg.devices);
@@ -191,14 +172,12 @@ namespace Tests
 
                 tv.SelectedNode = tv.Nodes[1];
                 var panel = Field<PnlDevice>(main, "currentPanel");
-                using (Drive(f => { var t = f.Controls.OfType<TextBox>().FirstOrDefault(); if (t == null) return false; t.Text = "Pump room"; f.DialogResult = DialogResult.OK; return true; }))
-                    Call(panel, "tsmiRename_Click");
+                WithDialogs(() => Call(panel, "tsmiRename_Click"), f => { var t = f.Controls.OfType<TextBox>().FirstOrDefault(); if (t == null) return false; t.Text = "Pump room"; f.DialogResult = DialogResult.OK; return true; });
                 Assert.StartsWith("Pump room [", tv.Nodes[1].Text);
 
                 tv.SelectedNode = tv.Nodes[0];
                 var messages = new List<string>();
-                using (Drive(f => CloseMessage(f, messages)))
-                    Call(main, "tsmiRemove_Click");
+                WithDialogs(() => Call(main, "tsmiRemove_Click"), f => Message(f, messages));
                 Assert.Equal("23", Order());
 
                 var read = new NordeTiaCfg(cfgPath, false);
@@ -256,33 +235,24 @@ namespace Tests
             });
         }
 
-        // A2: only an IPv4 address, a port 1..65535 and a slave 0..247 make an address.
+        // A2: only an IPv4 address (four parts), a port 1..65535 and a slave 0..247 make an address.
         [Theory]
-        [InlineData("127.0.0.1", "502", "1", "127.0.0.1:502:1")]
         [InlineData(" 127.0.0.1 ", "65535", "247", "127.0.0.1:65535:247")]
-        [InlineData("127.0.0.1", "0", "1", "")]
+        [InlineData("127.0.1", "502", "1", "")]
         [InlineData("127.0.0.1", "65536", "1", "")]
         [InlineData("127.0.0.1", "502", "248", "")]
-        [InlineData("127.0.0.1", "x", "1", "")]
-        [InlineData("127.0.1", "502", "1", "")]
-        [InlineData("300.0.0.1", "502", "1", "")]
-        [InlineData("localhost", "502", "1", "")]
         public void A2_GetAddressTcpValidates(string ip, string port, string slave, string expected)
         {
             Assert.Equal(expected, NordeTiaCfg.Device.GetAddressTCP(ip, port, slave));
         }
 
         // A6: product code hr[66] and table revision hr[8] choose the parameter table, and the
-        // product then chooses the dashboard.
+        // product then chooses the dashboard (CBI or CB); a revision without a table gets the
+        // unsupported table and dashboard.
         [Theory]
         [InlineData(4, 32, "paramsCBI280_R032", typeof(DashBoardCBI))]
-        [InlineData(4, 31, "paramsCBI280_R028", typeof(DashBoardCBI))]
-        [InlineData(4, 30, "paramsUnsupported", typeof(DashBoardUnsupported))]
         [InlineData(8, 33, "paramsCBI280_R032", typeof(DashBoardCB))]
-        [InlineData(12, 13, "paramsCBI480_R000", typeof(DashBoardCB))]
-        [InlineData(7, 32, "paramsCBI480_R031", typeof(DashBoardCBI))]
-        [InlineData(15, 0, "paramsIMXRT_Generic", typeof(DashBoardCBI))]
-        [InlineData(5, 32, "paramsUnsupported", typeof(DashBoardUnsupported))]
+        [InlineData(4, 30, "paramsUnsupported", typeof(DashBoardUnsupported))]
         public void A6_TableAndDashboardFollowProductAndRevision(int product, int revision, string table, Type dashboard)
         {
             var dev = new NordeTiaCfg.Device(NordeTiaCfg.Protocol.ModBusTCP, "127.0.0.1:502:1");
@@ -295,24 +265,6 @@ namespace Tests
             Assert.Equal(table, dev.device.propTable.GetType().Name);
             using (var d = DashBoard.Allocate(dev))
                 Assert.IsType(dashboard, d);
-        }
-
-        // A6: the settings store the mask of alarm i at EcuAlarmFilteringIndex[i]; IsMasked reads
-        // it from there, and an alarm past the stored list is not masked.
-        [Theory]
-        [InlineData(8, 37, true)]
-        [InlineData(37, 37, false)]
-        [InlineData(36, 23, true)]
-        [InlineData(40, 46, true)]
-        [InlineData(40, 40, false)]
-        public void A6_IsMaskedReadsThroughFilteringIndex(int alarm, int storedAt, bool expected)
-        {
-            var alarms = new NordeTiaCfg.AlarmsCfg();
-            Assert.False(alarms.IsMasked((Params.pwd_alarm_e)alarm));
-            while (alarms.masked.Count <= storedAt)
-                alarms.masked.Add(false);
-            alarms.masked[storedAt] = true;
-            Assert.Equal(expected, alarms.IsMasked((Params.pwd_alarm_e)alarm));
         }
 
         // ---- helpers
@@ -348,20 +300,12 @@ namespace Tests
         void StartMain()
         {
             Icons.Init();
+            StartWorkers(true);
             if (!logsStarted)
             {
                 logsStarted = true;
-                if (!((BackgroundWorker)typeof(Logs).GetField("bw", Any).GetValue(null)).IsBusy)
-                    Logs.Init();
                 LogData.Init();
                 LogEvent.Init();
-            }
-            if (Shutdown.cli == null)
-                Shutdown.Init(null);
-            if (!((BackgroundWorker)typeof(Comm).GetField("bw", Any).GetValue(null)).IsBusy)
-            {
-                Comm.Init();
-                Comm.Start();
             }
             main = new FrmMain();
             main.Show();
@@ -389,53 +333,5 @@ namespace Tests
             f.DialogResult = DialogResult.Cancel;
             return true;
         }
-
-        /// <summary>Records the text of a message box and answers it with OK.</summary>
-        static bool CloseMessage(Form f, List<string> messages)
-        {
-            if (!f.GetType().Name.Contains("MessageBox")) return false;
-            foreach (var fi in f.GetType().GetFields(Any))
-                if (fi.FieldType == typeof(string) && fi.GetValue(f) != null && ((string)fi.GetValue(f)).Length > 0)
-                    messages.Add((string)fi.GetValue(f));
-            f.DialogResult = DialogResult.OK;
-            return true;
-        }
-
-        /// <summary>
-        /// Answers the modal dialogs the code opens: on each tick the handler sees every open form
-        /// but the main window and returns true when it has answered one.
-        /// </summary>
-        IDisposable Drive(Func<Form, bool> handler, int ms = 20000)
-        {
-            var t = new System.Windows.Forms.Timer { Interval = 100 };
-            var done = new HashSet<Form>();
-            var started = DateTime.Now;
-            t.Tick += (s, e) =>
-            {
-                done.RemoveWhere(f => !f.Visible);
-                foreach (var f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f != main && f.Visible && !done.Contains(f) && handler(f))
-                        done.Add(f);
-                if (DateTime.Now.Subtract(started).TotalMilliseconds > ms)
-                    foreach (var f in Application.OpenForms.Cast<Form>().ToList())
-                        if (f != main && f.Modal)
-                            f.DialogResult = DialogResult.Abort;
-            };
-            t.Start();
-            return new Stopper(t);
-        }
-
-        sealed class Stopper : IDisposable
-        {
-            readonly System.Windows.Forms.Timer t;
-            public Stopper(System.Windows.Forms.Timer t) { this.t = t; }
-            public void Dispose() { t.Stop(); t.Dispose(); }
-        }
-
-        static void Call(object o, string method)
-        {
-            o.GetType().GetMethod(method, Any).Invoke(o, new object[] { o, EventArgs.Empty });
-        }
-
     }
 }

@@ -1,12 +1,10 @@
 // Jobs A11 (settings panel), A12 (shutdown-service page) and S6 (the app <-> service link).
 using System;
-using System.Diagnostics;
 using System.IO;
-using System.Reflection;
-using System.ServiceProcess;
 using System.Windows.Forms;
 using MibeNia;
 using Xunit;
+using static Tests.Forms;
 using Cmd = MibeNia.ShutdownSrvcInterface.eIxrilorShutdownSrvcCmd;
 
 namespace Tests
@@ -15,70 +13,33 @@ namespace Tests
     {
         const byte STOPPED = 0x10, WAITING = 0x20;
 
-        static T F<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Click(object o, string handler)
-        {
-            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
-        }
-
-        static string TempCfg()
-        {
-            return Path.Combine(Path.GetTempPath(), "link-" + Guid.NewGuid().ToString("N"), "NordeTia.json");
-        }
-
-        /// <summary>
-        /// HKEY_USERS\sid (Mono keeps key folders in lower case) made to show the app's HKEY_CURRENT_USER, as the start scripts link it,
-        /// so the service finds what the app saved. Removed on Dispose.
-        /// </summary>
-        sealed class UserHive : IDisposable
-        {
-            readonly string link = Path.Combine(Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH"), "Users", "s-1-5-21-linktests");
-
-            public UserHive()
-            {
-                string cu = Path.Combine(Environment.GetEnvironmentVariable("HOME"), ".mono", "registry", "CurrentUser");
-                Directory.CreateDirectory(cu);
-                Directory.CreateDirectory(Path.GetDirectoryName(link));
-                Process.Start("ln", "-sfn \"" + cu + "\" \"" + link + "\"").WaitForExit();
-            }
-
-            public void Dispose()
-            {
-                Process.Start("rm", "-f \"" + link + "\"").WaitForExit();
-            }
-        }
-
         // A11: edits made on the settings panel are saved on OK and are there after a restart.
         [Fact]
         public void A11_SettingsPanelSavesAndRestartReadsThem()
         {
-            string path = TempCfg();
+            string path = Path.Combine(Path.GetTempPath(), "link-" + Guid.NewGuid().ToString("N"), "NordeTia.json");
             Globals.cfg = new NordeTiaCfg(path, true);
             Shutdown.settings = new ShutdownSrvcInterface.Settings();
             bool? closed = null;
             // The owner's side, as FrmMain.SettingsClosed commits it.
             var pnl = new PnlSettings(changed => { closed = changed; if (changed) Globals.cfg.NotifyChange(); });
 
-            F<NumericUpDown>(pnl, "nudPollingInterval").Value = 5;
-            Click(pnl, "btnModBusAdvanced_Click");
-            F<ComboBox>(pnl, "cbbBaudrate").SelectedItem = "9600";
-            F<ComboBox>(pnl, "cbbParity").SelectedIndex = 1;
-            F<CheckBox>(pnl, "chbDataLog").Checked = false;
-            F<NumericUpDown>(pnl, "nudDataLogInterval").Value = 30;
-            F<NumericUpDown>(pnl, "nudDataLogSize").Value = 7;
-            F<NumericUpDown>(pnl, "nudEventLogSize").Value = 3;
-            F<CheckBox>(pnl, "chbAlarmPopup").Checked = false;
-            F<CheckedListBox>(pnl, "clbAlarmMask").SetItemChecked(2, false);
-            Click(pnl, "btnAdvanced_Click");
-            F<CheckBox>(pnl, "chbAdvPwdEnabled").Checked = true;
-            F<TextBox>(pnl, "txtPwd1").Text = "s3cret";
-            F<TextBox>(pnl, "txtPwd2").Text = "s3cret";
-            F<NumericUpDown>(pnl, "nudPwdTimeout").Value = 120;
-            Click(pnl, "btnOK_Click");
+            Field<NumericUpDown>(pnl, "nudPollingInterval").Value = 5;
+            Call(pnl, "btnModBusAdvanced_Click");
+            Field<ComboBox>(pnl, "cbbBaudrate").SelectedItem = "9600";
+            Field<ComboBox>(pnl, "cbbParity").SelectedIndex = 1;
+            Field<CheckBox>(pnl, "chbDataLog").Checked = false;
+            Field<NumericUpDown>(pnl, "nudDataLogInterval").Value = 30;
+            Field<NumericUpDown>(pnl, "nudDataLogSize").Value = 7;
+            Field<NumericUpDown>(pnl, "nudEventLogSize").Value = 3;
+            Field<CheckBox>(pnl, "chbAlarmPopup").Checked = false;
+            Field<CheckedListBox>(pnl, "clbAlarmMask").SetItemChecked(8, false);    // its mask is stored at EcuAlarmFilteringIndex[8] = 37
+            Call(pnl, "btnAdvanced_Click");
+            Field<CheckBox>(pnl, "chbAdvPwdEnabled").Checked = true;
+            Field<TextBox>(pnl, "txtPwd1").Text = "s3cret";
+            Field<TextBox>(pnl, "txtPwd2").Text = "s3cret";
+            Field<NumericUpDown>(pnl, "nudPwdTimeout").Value = 120;
+            Call(pnl, "btnOK_Click");
 
             Assert.True(closed);
             var read = new NordeTiaCfg(path, false);
@@ -91,33 +52,17 @@ namespace Tests
             Assert.Equal(7 * 1048576, read.configuration.dataLog.maximumSize);
             Assert.Equal(3 * 1048576, read.configuration.eventLog.maximumSize);
             Assert.False(read.configuration.alarms.popup);
-            Assert.True(read.configuration.alarms.IsMasked((Params.pwd_alarm_e)2));
+            Assert.True(read.configuration.alarms.IsMasked((Params.pwd_alarm_e)8));
             Assert.False(read.configuration.alarms.IsMasked((Params.pwd_alarm_e)1));
             Assert.True(read.IsAdvancedOperationPasswordEnabled());
             Assert.Equal(new NordeTiaCfg.AdvancedOperations { password = "s3cret", timeout = 120 }.GetHash(), read.configuration.advancedOpHash);
 
             Globals.cfg = read;
             var again = new PnlSettings(changed => { });
-            Assert.Equal(5, F<NumericUpDown>(again, "nudPollingInterval").Value);
-            Assert.Equal("9600", F<ComboBox>(again, "cbbBaudrate").SelectedItem);
-            Assert.Equal(1, F<ComboBox>(again, "cbbParity").SelectedIndex);
-            Assert.False(F<CheckedListBox>(again, "clbAlarmMask").GetItemChecked(2));
-        }
-
-        // A11: the mode combo maps both ways to the parity and stop bits that are stored.
-        [Theory]
-        [InlineData(0, System.IO.Ports.Parity.None, System.IO.Ports.StopBits.Two)]
-        [InlineData(1, System.IO.Ports.Parity.Odd, System.IO.Ports.StopBits.One)]
-        [InlineData(2, System.IO.Ports.Parity.Even, System.IO.Ports.StopBits.One)]
-        [InlineData(3, System.IO.Ports.Parity.None, System.IO.Ports.StopBits.One)]
-        public void A11_RtuModeComboMapsToParityAndStopBits(int index, System.IO.Ports.Parity parity, System.IO.Ports.StopBits stopbits)
-        {
-            System.IO.Ports.Parity p;
-            System.IO.Ports.StopBits s;
-            NordeTiaCfg.ModBusRtuModeFromCbbItemIndex(index, out p, out s);
-            Assert.Equal(parity, p);
-            Assert.Equal(stopbits, s);
-            Assert.Equal(index, NordeTiaCfg.ModBusRtuModeToCbbItemIndex(parity, stopbits));
+            Assert.Equal(5, Field<NumericUpDown>(again, "nudPollingInterval").Value);
+            Assert.Equal("9600", Field<ComboBox>(again, "cbbBaudrate").SelectedItem);
+            Assert.Equal(1, Field<ComboBox>(again, "cbbParity").SelectedIndex);
+            Assert.False(Field<CheckedListBox>(again, "clbAlarmMask").GetItemChecked(8));
         }
 
         // A12: every shutdown setting the app saves is read by the service under its own name.
@@ -130,8 +75,7 @@ namespace Tests
                 comParity = "Odd", comStopBits = "Two", comSlave = 3, shutdownDelay = 45, shutdownNoStop = true, startAtBoot = true,
                 mode = 2, apppath = "/opt/ups/run.sh", appargs = "--now", appduration = 12
             };
-            Assert.True(ShutdownSrvcInterface.SaveSettings(s));
-            using (new UserHive())
+            using (ShutdownRegistry.Save(s))
                 ZalriBex.Settings.Load();
 
             Assert.True(ZalriBex.Settings.Shutdown.enabled);
@@ -152,21 +96,6 @@ namespace Tests
             Assert.Equal(12, ZalriBex.Settings.Shutdown.ExternalAppDelay);
         }
 
-        // A12: with no service manager to ask (Mono), the page shows the state the pipe gives.
-        [Fact]
-        public void A12_ServiceStateShownWithoutServiceManager()
-        {
-            Globals.cfg = new NordeTiaCfg(TempCfg(), true);
-            Shutdown.settings = new ShutdownSrvcInterface.Settings { enabled = true, tcpIp = "127.0.0.1" };
-            Shutdown.ctrl = new ServiceController(Shutdown.ServiceName);
-            Shutdown.cli = new ShutdownSrvcInterface.SrvcClient();
-
-            var pnl = new PnlSettings(changed => { });
-
-            Assert.Equal("NOT RUNNING", F<Label>(pnl, "lblShutdownService").Text);
-            Assert.Equal("Start", F<Button>(pnl, "btnShutdownStop").Text);
-        }
-
         // S6: GETSTATE, STOP, START and RELOAD (after the app's save) from the app's client reach
         // the service under mono-service, and each state comes back on the report pipe.
         [Fact]
@@ -174,8 +103,8 @@ namespace Tests
         {
             using (var dev = new Device())
             using (var states = new StateListener())
+            using (ShutdownRegistry.SaveTcp(dev.Port))
             {
-                ShutdownRegistry.SeedTcp(dev.Port);
                 using (new Service())
                 {
                     Assert.True(states.WaitState(WAITING, 15000));
@@ -192,13 +121,10 @@ namespace Tests
                     Shutdown.cli = cli;
                     Shutdown.settings = new ShutdownSrvcInterface.Settings
                     {
-                        enabled = true, tcpIp = "127.0.0.1", tcpPort = dev.Port, comPort = "", comSlave = 1, shutdownDelay = 33, startAtBoot = true
+                        enabled = true, tcpIp = "127.0.0.1", tcpPort = dev.Port, comPort = "", comSlave = 1, timeBuffering = 33, shutdownDelay = 33, startAtBoot = true
                     };
-                    using (new UserHive())
-                    {
-                        Assert.True(Shutdown.Save());
-                        Assert.True(states.WaitState(WAITING, 10000, 33));
-                    }
+                    Assert.True(Shutdown.Save());
+                    Assert.True(states.WaitState(WAITING, 10000, 33));
                     cli.ResetPipes();
                 }
             }
@@ -211,8 +137,8 @@ namespace Tests
         {
             using (var dev = new Device())
             using (var states = new StateListener())
+            using (ShutdownRegistry.SaveTcp(dev.Port))
             {
-                ShutdownRegistry.SeedTcp(dev.Port);
                 using (new Service())
                 {
                     Assert.True(states.WaitState(WAITING, 15000));

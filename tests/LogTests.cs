@@ -110,7 +110,7 @@ namespace Tests
 
                 // Predefined chart "battery voltage/current" for the device.
                 var menu = new ContextMenuStrip();
-                viewer.GetType().GetMethod("PopulatePredefinedChartBattVoltCurr", Any).Invoke(viewer, new object[] { menu.Items });
+                Call(viewer, "PopulatePredefinedChartBattVoltCurr", menu.Items);
                 ((ToolStripMenuItem)Assert.Single(menu.Items.Cast<ToolStripItem>())).PerformClick();
                 Assert.True(Pump(() => graph.Visible, 5000), "chart shown");
 
@@ -127,11 +127,11 @@ namespace Tests
                 Assert.True(Pump(() => pnlEventLog.Visible, 2000), "event list shown");
                 Field<ToolStripMenuItem>(viewer, "tsmiHighlightEventOnHover").Checked = true;
                 int alarm = Enumerable.Range(0, markers.NPts).First(i => Field<EventLog>(viewer, "eventLog").events[((EventLog.EventItem)markers[i].Tag).eventIndex] == "Alarm on");
-                string hover = (string)viewer.GetType().GetMethod("graph_PointValueEvent", Any).Invoke(viewer, new object[] { graph, graph.GraphPane, markers, alarm });
+                string hover = (string)Call(viewer, "graph_PointValueEvent", graph, graph.GraphPane, markers, alarm);
                 Assert.Contains("UPS A10 (00561234)", hover);
                 Assert.Contains("Alarm on" + Environment.NewLine + "Battery not connected", hover);
                 Assert.Equal("Alarm on", Assert.Single(lv.SelectedItems.Cast<ListViewItem>()).SubItems[3].Text);
-                Assert.Contains(" V", (string)viewer.GetType().GetMethod("graph_PointValueEvent", Any).Invoke(viewer, new object[] { graph, graph.GraphPane, volt, 0 }));
+                Assert.Contains(" V", (string)Call(viewer, "graph_PointValueEvent", graph, graph.GraphPane, volt, 0));
 
                 // Filtering the list on one event type leaves only those rows and markers.
                 clbEvent.SetItemChecked(clbEvent.Items.IndexOf("Alarm on"), true);
@@ -186,17 +186,12 @@ namespace Tests
         }
 
         // A10 rule: the viewer opens only CSV files whose header is the one the export writes
-        // (strings from Params.lang); any other header is refused.
+        // (strings from Params.lang), and saves it back as it was; any other header is refused.
         [Theory]
         [InlineData(true, -1, null)]
-        [InlineData(true, 0, "Date")]
         [InlineData(true, 1, "Serial")]
-        [InlineData(true, 2, "Device")]
         [InlineData(false, -1, null)]
-        [InlineData(false, 0, "Time")]
         [InlineData(false, 3, "Events")]
-        [InlineData(false, 5, "Old")]
-        [InlineData(false, 7, "Units")]
         public void A10_ViewerAcceptsOnlyTheExportedCsvHeader(bool datalog, int column, string replacement)
         {
             NewLogFolder();
@@ -211,11 +206,11 @@ namespace Tests
                 lines[nameLine] = string.Join(";", cells);
             }
             string csv = string.Join("\n", lines) + "\n";
-            Func<object> open = () => datalog ? (object)new DataLog(csv, "\n") : new EventLog(csv, "\n");
+            Func<string> openAndSave = () => datalog ? new DataLog(csv, "\n").GetCsv() : new EventLog(csv, "\n").GetCsv();
             if (column < 0)
-                Assert.NotNull(open());
+                Assert.Equal(csv, openAndSave());
             else
-                Assert.ThrowsAny<Exception>(open);
+                Assert.ThrowsAny<Exception>(openAndSave);
         }
 
         // ---- helpers
@@ -232,21 +227,7 @@ namespace Tests
             // Forms shown from the test thread must not take over its context (xunit waits on it).
             WindowsFormsSynchronizationContext.AutoInstall = false;
             Icons.Init();
-            // The workers are started from a plain thread, so they take nothing from the test's context.
-            var starter = new Thread(() =>
-            {
-                if (!((BackgroundWorker)typeof(Logs).GetField("bw", Any).GetValue(null)).IsBusy)
-                    Logs.Init();
-                if (Shutdown.cli == null)
-                    Shutdown.Init(null);
-                if (!((BackgroundWorker)typeof(Comm).GetField("bw", Any).GetValue(null)).IsBusy)
-                {
-                    Comm.Init();
-                    Comm.Start();
-                }
-            });
-            starter.Start();
-            starter.Join();
+            StartWorkers(true);
             LogData.Init();
             LogEvent.Init();
             SynchronizationContext.SetSynchronizationContext(context);

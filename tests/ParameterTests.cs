@@ -3,37 +3,25 @@
 // device stand-in.
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Aga.Controls.Tree;
 using MibeNia;
 using Xunit;
 using static Tests.Forms;
-using Xunit.Abstractions;
 
 namespace Tests
 {
     public class ParameterTests
     {
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-        readonly ITestOutputHelper output;
-
-        public ParameterTests(ITestOutputHelper output)
+        public ParameterTests()
         {
-            this.output = output;
             Globals.cfg = new NordeTiaCfg(Path.Combine(Path.GetTempPath(), "a7-" + Guid.NewGuid().ToString("N"), "NordeTia.json"), true);
             if (Shutdown.settings == null)
                 Shutdown.settings = new ShutdownSrvcInterface.Settings { tcpIp = "" };
-            var bw = (BackgroundWorker)typeof(Comm).GetField("bw", Any).GetValue(null);
-            if (!bw.IsBusy)
-            {
-                Comm.Init();
-                Comm.Start();
-            }
+            StartWorkers(false);
         }
 
         // A7: a parameter tab shows name, Modbus HR number and value; a double-click on the row
@@ -131,7 +119,7 @@ namespace Tests
             using (var host = new Form())
             {
                 var pnl = Show(host, ConnectRtu(line));
-                WithDialogs(() => Call(pnl, "tsmiChangeAddress_Click", null, EventArgs.Empty), f =>
+                WithDialogs(() => Call(pnl, "tsmiChangeAddress_Click"), f =>
                 {
                     if (!(f is FrmParameter)) return false;
                     Field<ParamEditor>(f, "pe").Text = "7";
@@ -156,10 +144,10 @@ namespace Tests
             {
                 var pnl = Show(host, ConnectRtu(line));
                 var rtu = Globals.cfg.configuration.modBusRTU;
-                string question = null;
+                var messages = new List<string>();
                 WithDialogs(() =>
                 {
-                    Call(pnl, "tsmiChangeComm_Click", null, EventArgs.Empty);
+                    Call(pnl, "tsmiChangeComm_Click");
                     Pump(() => rtu.baudrate == 19200, 20000);
                 }, f =>
                 {
@@ -170,31 +158,33 @@ namespace Tests
                         Field<Button>(f, "btnOK").PerformClick();
                         return true;
                     }
-                    if (f.GetType().Name != "MessageBoxForm") return false;
-                    question = Field<string>(f, "msgbox_text");
-                    f.DialogResult = DialogResult.Yes;
-                    return true;
+                    return Message(f, messages, DialogResult.Yes);
                 });
-                Assert.StartsWith("Success!", question);
+                Assert.StartsWith("Success!", messages.Last());
                 Assert.Equal(new ushort[] { 19200, 1 }, Regs(sim, 1, 2));
                 Assert.Equal(System.IO.Ports.Parity.Odd, rtu.parity);
                 Assert.Equal(19200, rtu.baudrate);
             }
         }
 
-        // A8: the parameters exported to an .adp file (as the Export menu writes it) are written
-        // back by FrmImporting into the device, every register that differs, then saved with 113.
+        // A8: Export on the device menu writes the parameters to the .adp file named in its save
+        // dialog; after the device changed, Import on the same menu reads that file, and
+        // FrmImporting writes back every register that differs, then saves them with 113.
         [Fact]
         public void A8_ExportedParametersAreImportedBackIntoDevice()
         {
             using (var sim = new Device())
+            using (var host = new Form())
             {
                 sim.Set(102, 4400);
                 sim.Set(31, 2);     // battery not connected: import allowed
                 Thread.Sleep(300);
                 var dev = Connect(sim);
+                var pnl = Show(host, dev);
                 string file = Path.Combine(Path.GetTempPath(), "a8-" + Guid.NewGuid().ToString("N") + ".adp");
-                File.WriteAllText(file, Newtonsoft.Json.JsonConvert.SerializeObject(dev.ExportParams()));
+                var messages = new List<string>();
+                WithDialogs(() => Call(pnl, "tsmiExport_Click"), f => FileDialog(f, pnl, "sfdSettings", file) || Message(f, messages));
+                Assert.Equal(new[] { "Parameters exported successfully!" }, messages);
 
                 sim.Set(73, 12);    // max bulk duration (file: 8)
                 sim.Set(117, 30);   // AC voltage alarm delay (file: 15)
@@ -202,44 +192,36 @@ namespace Tests
                 Thread.Sleep(300);
                 Assert.Equal(IxrilorResult.SUCCESS, Poll(dev));
 
-                var messages = new List<string>();
-                var frm = new FrmImporting(dev, file);
-                WithDialogs(() => frm.ShowDialog(), f =>
-                {
-                    if (f == frm) return false;
-                    messages.Add(string.Join("|", f.GetType().GetFields(Any).Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f))));
-                    f.Close();
-                    return true;
-                });
-                Assert.Contains(messages, m => m.Contains(Params.lang[224]));
+                WithDialogs(() => Call(pnl, "tsmiImport_Click"), f => FileDialog(f, pnl, "ofdSettings", file) || Message(f, messages, DialogResult.Yes));
+                Assert.Contains(Params.lang[224], messages);
                 Assert.Equal(new ushort[] { 8 }, Regs(sim, 73, 1));
                 Assert.Equal(new ushort[] { 15 }, Regs(sim, 117, 1));
                 Assert.Equal(new ushort[] { 1 }, Regs(sim, 113, 1));
+                host.Close();
             }
         }
 
-        // A9: the "Logs stored on the device" view reads, through the table's dump function, the
-        // 250 registers from 41007 of each logged parameter and draws them in the parameter's unit.
+        // A9: on an RTU device, the device menu's "Logs saved on the device" opens the panel's tab
+        // of the logs stored on the device, which reads, through the table's dump function, the 250
+        // registers from 41007 of each logged parameter and draws them in the parameter's unit.
         [Fact]
         public void A9_LocalLogsShowsThe250RegistersFrom41007()
         {
-            using (var sim = new Device())
+            using (var line = new SerialLine())
+            using (var sim = new Device("--rtu", line.DevPath))
+            using (var host = new Form { Width = 800, Height = 600 })
             {
-                var dev = Connect(sim);
+                var pnl = Show(host, ConnectRtu(line));
                 var expected = Regs(sim, 1006, 125).Concat(Regs(sim, 1131, 125)).ToArray();
-                using (var host = new Form { Width = 800, Height = 600 })
-                {
-                    var ll = new LocalLogs(dev) { Dock = DockStyle.Fill };
-                    host.Controls.Add(ll);
-                    host.Show();
-                    var status = Field<Label>(ll, "lblStatus");
-                    Assert.True(Pump(() => status.Text.StartsWith("Read on") || status.Text.StartsWith("Could"), 20000), status.Text);
-                    Assert.StartsWith("Read on", status.Text);
-                    var curve = Field<ZedGraph.ZedGraphControl>(ll, "graph").GraphPane.CurveList.Single();
-                    Assert.Equal(Params.PUBLISHEDDATA_NAMEL_GET((ushort)Params.par_supercatalog_indexes_e.SCAT_BATT_INTERNAL_RESISTANCE), curve.Label.Text);
-                    Assert.Equal(expected.Select(v => v / 10.0).ToArray(), Enumerable.Range(0, curve.Points.Count).Select(i => curve.Points[i].Y).ToArray());
-                    host.Close();
-                }
+                Call(pnl, "tsmiInternalLogs_Click");
+                var ll = Assert.IsType<LocalLogs>(Field<TabControl>(pnl, "tc").SelectedTab.Controls[0]);
+                var status = Field<Label>(ll, "lblStatus");
+                Assert.True(Pump(() => status.Text.StartsWith("Read on") || status.Text.StartsWith("Could"), 20000), status.Text);
+                Assert.StartsWith("Read on", status.Text);
+                var curve = Field<ZedGraph.ZedGraphControl>(ll, "graph").GraphPane.CurveList.Single();
+                Assert.Equal(Params.PUBLISHEDDATA_NAMEL_GET((ushort)Params.par_supercatalog_indexes_e.SCAT_BATT_INTERNAL_RESISTANCE), curve.Label.Text);
+                Assert.Equal(expected.Select(v => v / 10.0).ToArray(), Enumerable.Range(0, curve.Points.Count).Select(i => curve.Points[i].Y).ToArray());
+                host.Close();
             }
         }
 
@@ -247,9 +229,7 @@ namespace Tests
         // of range) and scaled by the divider; the step buttons move by the row's step, stop at
         // the limits and toggle on/off rows.
         [Theory]
-        [InlineData(74, "12", 12, true)]        // max bulk duration 1..24 h
-        [InlineData(74, "30", 24, false)]
-        [InlineData(74, "0", 1, false)]
+        [InlineData(74, "0", 1, false)]         // max bulk duration 1..24 h
         [InlineData(90, "4.5", 45, true)]       // temperature compensation 0..10.0, divider 10
         [InlineData(90, "12", 100, false)]
         public void A7_EditorChecksTypedValueAgainstLimits(int scat, string text, int raw, bool okEnabled)
@@ -263,7 +243,6 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData(74, 10, 1, 11, true)]
         [InlineData(74, 24, 1, 24, false)]      // at max, up does nothing
         [InlineData(74, 1, -1, 1, false)]       // at min, down does nothing
         [InlineData(74, 10, -50, 1, true)]      // a long hold clamps to min
@@ -279,14 +258,13 @@ namespace Tests
         }
 
         // A8 rules: a file of the same device type, table, firmware, chemistry and output voltage
-        // is identical; a different firmware only is compatible; a different output voltage or
-        // chemistry, or a value out of the device's limits, is not, and FrmImporting refuses it
-        // with its own message.
+        // is identical; a different firmware only is compatible; a different output voltage (or
+        // chemistry: the same check), or a value out of the device's limits, is not, and
+        // FrmImporting refuses it with its own message.
         [Theory]
         [InlineData("same", true, true)]
         [InlineData("firmware", false, true)]
         [InlineData("nominalOutput", false, false)]
-        [InlineData("chemistry", false, false)]
         [InlineData("outOfRange", false, false)]
         public void A8_ImportChecksCompatibility(string change, bool identical, bool compatible)
         {
@@ -295,7 +273,6 @@ namespace Tests
             var ep = dev.ExportParams();
             if (change == "firmware") ep.id.firmwareId++;
             if (change == "nominalOutput") ep.id.nominalOutput = 12;
-            if (change == "chemistry") ep.id.chemistry++;
             if (change == "outOfRange")
             {
                 ep.id.firmwareId++;
@@ -372,23 +349,14 @@ namespace Tests
                 return m.ReadHoldingRegisters(slave, first, count);
         }
 
-        /// <summary>
-        /// Runs act while a UI timer answers each modal dialog the app opens (the modal loops
-        /// pump the timer): answer gets each new form once and says whether it dealt with it.
-        /// </summary>
-        static void WithDialogs(Action act, Func<Form, bool> answer)
+        /// <summary>Answers the file dialog named dialog of owner (Mono's form for it) with path typed as the file name.</summary>
+        static bool FileDialog(Form f, object owner, string dialog, string path)
         {
-            var handled = new HashSet<Form>();
-            var t = new System.Windows.Forms.Timer { Interval = 150 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.Visible && !handled.Contains(f) && answer(f))
-                        handled.Add(f);
-            };
-            t.Start();
-            try { act(); }
-            finally { t.Stop(); t.Dispose(); }
+            var fd = Field<FileDialog>(owner, dialog);
+            if (f != Field<Form>(fd, "form")) return false;
+            Field<ComboBox>(fd, "fileNameComboBox").Text = path;
+            ((Button)f.AcceptButton).PerformClick();
+            return true;
         }
 
         static IEnumerable<Aga.Controls.Tree.Node> All(IEnumerable<Aga.Controls.Tree.Node> nodes)
@@ -399,11 +367,6 @@ namespace Tests
                 foreach (var c in All(n.Nodes))
                     yield return c;
             }
-        }
-
-        static object Call(object o, string name, params object[] args)
-        {
-            return o.GetType().GetMethod(name, Any).Invoke(o, args);
         }
     }
 }

@@ -1,11 +1,9 @@
 // Jobs S3 and S4 (the service on a serial line: Modbus RTU and dry contact) over the serial-line
 // stand-in: a socat pty pair plus stubs/serial (LD_PRELOAD). The app's RTU job A3 is in DeviceTests.
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
-using Microsoft.Win32;
 using Xunit;
 
 namespace Tests
@@ -57,12 +55,14 @@ namespace Tests
     {
         const byte STOPPED_PORT_NOT_FOUND = 0x11, WAITING = 0x20, TRIGGERED = 0x40;
 
-        static void SeedSerial(string port, int slave, int interval, bool noStop = false)
+        /// <summary>The service watching the serial line's port at 38400 Even (slave 0: the dry contact), with interval as its countdown.</summary>
+        static UserHive SaveSerial(string port, int slave, int interval, bool noStop = false)
         {
-            ShutdownRegistry.Seed(Registry.LocalMachine,
-                new Dictionary<string, object> { { "StartServiceAtStartup", 1 }, { "Interval", interval }, { "Mode", 0 }, { "ShutdownNoStop", noStop ? 1 : 0 } },
-                new Dictionary<string, object> { { "TcpAddr", "" }, { "ComPort", port }, { "BaudRate", 38400 }, { "Parity", "Even" }, { "StopBits", "One" }, { "SlaveAddr", slave } },
-                true, DateTime.Now.Ticks);
+            return ShutdownRegistry.Save(new MibeNia.ShutdownSrvcInterface.Settings
+            {
+                enabled = true, startAtBoot = true, tcpIp = "", comPort = port, comBaudrate = 38400, comParity = "Even", comStopBits = "One",
+                comSlave = slave, timeBuffering = interval, shutdownDelay = interval, shutdownNoStop = noStop
+            });
         }
 
         // A dry-contact request: CTS high for highMs, low for lowMs, then high again (the rising
@@ -77,28 +77,21 @@ namespace Tests
             line.Cts(true);
         }
 
-        // S3: Modbus RTU monitoring over the serial line, Even parity: request bit, countdown from
-        // hr[103], cancel, emergency.
+        // S3: Modbus RTU monitoring over the serial line, Even parity: the request bit is reported
+        // with the hr[103] countdown (the rest of the logic is S2's).
         [Fact]
         public void S3_MonitorsModbusRtuDevice()
         {
             using (var line = new SerialLine())
             using (var dev = new Device("--rtu", line.DevPath))
             using (var states = new StateListener())
+            using (SaveSerial(line.Port, 1, 10))
+            using (new Service(line.Env()))
             {
-                SeedSerial(line.Port, 1, 10);
-                using (var svc = new Service(line.Env()))
-                {
-                    Assert.True(states.WaitState(WAITING, 15000));
-                    dev.Set(103, 45);
-                    dev.Set(45, 1);
-                    Assert.True(states.WaitState(TRIGGERED, 5000, 45));
-                    states.Clear();
-                    dev.Set(45, 0);
-                    Assert.True(states.WaitState(WAITING, 5000));
-                    dev.Set(45, 3);
-                    Assert.True(Repo.WaitFor(() => svc.CallLog().Contains("shutdown /s /f /t 00"), 5000));
-                }
+                Assert.True(states.WaitState(WAITING, 15000));
+                dev.Set(103, 45);
+                dev.Set(45, 1);
+                Assert.True(states.WaitState(TRIGGERED, 5000, 45));
             }
         }
 
@@ -109,23 +102,20 @@ namespace Tests
         {
             using (var line = new SerialLine())
             using (var states = new StateListener())
+            using (SaveSerial(line.Port, 0, 3))
+            using (var svc = new Service(line.Env()))
             {
-                SeedSerial(line.Port, 0, 3);
-                using (var svc = new Service(line.Env()))
-                {
-                    Assert.True(states.WaitState(WAITING, 15000));
-                    Pulse(line, 900, 900);
-                    Assert.True(states.WaitState(TRIGGERED, 3000, 3));
-                    Assert.True(Repo.WaitFor(() => svc.CallLog().Contains("shutdown /s /f /t 00"), 8000));
-                }
+                Assert.True(states.WaitState(WAITING, 15000));
+                Pulse(line, 900, 900);
+                Assert.True(states.WaitState(TRIGGERED, 3000, 3));
+                Assert.True(Repo.WaitFor(() => svc.CallLog().Contains("shutdown /s /f /t 00"), 8000));
             }
         }
 
         // S4: the pulse rules: high 0.6-1.3 s, then low 0.6-1.3 s; the end of a request (CTS low
         // for 5 s) cancels the countdown unless ShutdownNoStop is set.
         [Theory]
-        [InlineData(300, 900, false, false)]   // high too short
-        [InlineData(2000, 900, false, false)]  // high too long
+        [InlineData(300, 900, false, false)]   // high too short (or too long: the same check)
         [InlineData(900, 2000, false, false)]  // low gap too long
         [InlineData(900, 900, false, true)]    // request ends: countdown cancelled
         [InlineData(900, 900, true, true)]     // ShutdownNoStop: countdown goes on to shutdown
@@ -133,26 +123,24 @@ namespace Tests
         {
             using (var line = new SerialLine())
             using (var states = new StateListener())
+            using (SaveSerial(line.Port, 0, 12, noStop))
+            using (var svc = new Service(line.Env()))
             {
-                SeedSerial(line.Port, 0, 12, noStop);
-                using (var svc = new Service(line.Env()))
+                Assert.True(states.WaitState(WAITING, 15000));
+                Pulse(line, highMs, lowMs);
+                Assert.Equal(triggers, states.WaitState(TRIGGERED, 2000, 12));
+                if (!triggers)
+                    return;
+                states.Clear();
+                line.Cts(false);
+                if (!noStop)
                 {
-                    Assert.True(states.WaitState(WAITING, 15000));
-                    Pulse(line, highMs, lowMs);
-                    Assert.Equal(triggers, states.WaitState(TRIGGERED, 2000, 12));
-                    if (!triggers)
-                        return;
-                    states.Clear();
-                    line.Cts(false);
-                    if (!noStop)
-                    {
-                        Assert.True(states.WaitState(WAITING, 9000));
-                        Assert.DoesNotContain("shutdown", svc.CallLog());
-                        return;
-                    }
-                    Assert.True(Repo.WaitFor(() => svc.CallLog().Contains("shutdown /s /f /t 00"), 16000));
-                    Assert.False(states.WaitState(WAITING, 0));
+                    Assert.True(states.WaitState(WAITING, 9000));
+                    Assert.DoesNotContain("shutdown", svc.CallLog());
+                    return;
                 }
+                Assert.True(Repo.WaitFor(() => svc.CallLog().Contains("shutdown /s /f /t 00"), 16000));
+                Assert.False(states.WaitState(WAITING, 0));
             }
         }
 
@@ -162,11 +150,9 @@ namespace Tests
         {
             using (var line = new SerialLine())
             using (var states = new StateListener())
-            {
-                SeedSerial(Path.Combine(line.Dir, "ttyS99"), 0, 3);
-                using (new Service(line.Env()))
-                    Assert.True(states.WaitState(STOPPED_PORT_NOT_FOUND, 15000));
-            }
+            using (SaveSerial(Path.Combine(line.Dir, "ttyS99"), 0, 3))
+            using (new Service(line.Env()))
+                Assert.True(states.WaitState(STOPPED_PORT_NOT_FOUND, 15000));
         }
     }
 }

@@ -1,7 +1,9 @@
-// Test support: locating the build, the device stand-in process, the state reports the
-// service sends to the app's pipe, and the service run as users run it (mono-service).
+// Test support: locating the build, driving the app's forms and starting its workers, the device
+// stand-in process, the state reports the service sends to the app's pipe, the service run as users
+// run it (mono-service), and the shutdown settings saved by the app where the service reads them.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Pipes;
@@ -10,7 +12,6 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using MibeNia;
-using Microsoft.Win32;
 using Xunit;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -62,6 +63,8 @@ namespace Tests
     /// <summary>Helpers for the app's forms, called on the thread that owns them.</summary>
     static class Forms
     {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
         /// <summary>Pumps the thread's messages until cond holds or ms pass.</summary>
         public static bool Pump(Func<bool> cond, int ms)
         {
@@ -90,10 +93,86 @@ namespace Tests
         {
             for (var t = o.GetType(); t != null; t = t.BaseType)
             {
-                var f = t.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static);
+                var f = t.GetField(name, Any);
                 if (f != null) return (T)f.GetValue(o);
             }
             throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        /// <summary>Calls a method of o, private ones included; with no arguments, an event handler as a click raises it.</summary>
+        public static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, Any).Invoke(o, args.Length > 0 ? args : new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs act while a UI timer answers the modal dialogs the code opens (the modal loops pump
+        /// the timer): on each tick answer sees each shown dialog it has not dealt with (again once
+        /// the dialog was hidden) and says whether it did. Dialogs still open after ms are aborted.
+        /// </summary>
+        public static void WithDialogs(Action act, Func<Form, bool> answer, int ms = 60000)
+        {
+            var handled = new HashSet<Form>();
+            var started = Stopwatch.StartNew();
+            var t = new System.Windows.Forms.Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                handled.RemoveWhere(f => !f.Visible);
+                foreach (var f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && f.Visible && !handled.Contains(f) && (started.ElapsedMilliseconds > ms ? Abort(f) : answer(f)))
+                        handled.Add(f);
+            };
+            t.Start();
+            try { act(); }
+            finally { t.Stop(); t.Dispose(); }
+        }
+
+        static bool Abort(Form f)
+        {
+            f.DialogResult = DialogResult.Abort;
+            return true;
+        }
+
+        /// <summary>Records the text of a message box and answers it.</summary>
+        public static bool Message(Form f, List<string> texts, DialogResult answer = DialogResult.OK)
+        {
+            if (f.GetType().Name != "MessageBoxForm") return false;
+            texts.Add(Field<string>(f, "msgbox_text"));
+            f.DialogResult = answer;
+            return true;
+        }
+
+        /// <summary>Answers the slave search (opened by Search in an add dialog) with OK once it lists count slaves.</summary>
+        public static bool SearchFinds(Form f, int count)
+        {
+            var search = f as FrmCfgModBusSearch;
+            if (search == null || Field<CheckedListBox>(search, "clbDevices").Items.Count < count) return false;
+            Call(search, "btnOk_Click");
+            return true;
+        }
+
+        /// <summary>
+        /// Starts the app's workers as Program.Main does, once per runner process: the Comm worker,
+        /// and with logs the log worker and the service client. They start on a plain thread, so
+        /// they take nothing from the caller's synchronization context.
+        /// </summary>
+        public static void StartWorkers(bool logs)
+        {
+            Func<Type, bool> busy = t => ((BackgroundWorker)t.GetField("bw", Any).GetValue(null)).IsBusy;
+            var starter = new Thread(() =>
+            {
+                if (logs && !busy(typeof(Logs)))
+                    Logs.Init();
+                if (logs && Shutdown.cli == null)
+                    Shutdown.Init(null);
+                if (!busy(typeof(Comm)))
+                {
+                    Comm.Init();
+                    Comm.Start();
+                }
+            });
+            starter.Start();
+            starter.Join();
         }
     }
 
@@ -214,37 +293,46 @@ namespace Tests
         }
     }
 
-    /// <summary>Writes the shutdown settings where the app saves them and the service reads them.</summary>
+    /// <summary>
+    /// HKEY_USERS\sid (Mono keeps key folders in lower case) made to show the app's HKEY_CURRENT_USER, as the start scripts link it,
+    /// so the service finds what the app saved. Removed on Dispose.
+    /// </summary>
+    sealed class UserHive : IDisposable
+    {
+        readonly string link = Path.Combine(Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH"), "Users", "s-1-5-21-tests");
+
+        public UserHive()
+        {
+            string cu = Path.Combine(Environment.GetEnvironmentVariable("HOME"), ".mono", "registry", "CurrentUser");
+            Directory.CreateDirectory(cu);
+            Directory.CreateDirectory(Path.GetDirectoryName(link));
+            Process.Start("ln", "-sfn \"" + cu + "\" \"" + link + "\"").WaitForExit();
+        }
+
+        public void Dispose()
+        {
+            Process.Start("rm", "-f \"" + link + "\"").WaitForExit();
+        }
+    }
+
+    /// <summary>The shutdown settings saved by the app's own code, where the service reads them.</summary>
     static class ShutdownRegistry
     {
-        public const string Key = @"Software\RenmeVan\RenmeVan Toolset\RenmeVan Shutdown Utility";
-
-        public static void Seed(RegistryKey hive, Dictionary<string, object> config, Dictionary<string, object> comm, bool enabled, long ticks)
+        /// <summary>Saves s as the app's shutdown page does; the service sees it while the returned link lives.</summary>
+        public static UserHive Save(ShutdownSrvcInterface.Settings s)
         {
-            Write(hive, @"\App", new Dictionary<string, object> { { "Status", enabled ? 1 : 0 } });
-            config["DateTime"] = ticks;
-            Write(hive, @"\Config", config);
-            Write(hive, @"\Comm", comm);
+            Assert.True(ShutdownSrvcInterface.SaveSettings(s));
+            return new UserHive();
         }
 
-        // Mono keeps the registry in files and writes them only on Flush or exit; the
-        // service reads them from another process.
-        static void Write(RegistryKey hive, string sub, Dictionary<string, object> values)
+        /// <summary>The device stand-in on 127.0.0.1:port, slave 1, watched from the start with a 10 s interval.</summary>
+        public static UserHive SaveTcp(int port, int mode = 0, string appPath = "", string appArgs = "", int appDuration = 0)
         {
-            using (var k = hive.CreateSubKey(Key + sub))
+            return Save(new ShutdownSrvcInterface.Settings
             {
-                foreach (var v in values)
-                    k.SetValue(v.Key, v.Value, v.Value is long ? RegistryValueKind.QWord : v.Value is int ? RegistryValueKind.DWord : RegistryValueKind.String);
-                k.Flush();
-            }
-        }
-
-        public static void SeedTcp(int port, int mode = 0, string appPath = "", string appArgs = "", int appDuration = 0)
-        {
-            Seed(Registry.LocalMachine,
-                new Dictionary<string, object> { { "StartServiceAtStartup", 1 }, { "Interval", 10 }, { "Mode", mode }, { "AppPath", appPath }, { "AppArgs", appArgs }, { "AppDuration", appDuration } },
-                new Dictionary<string, object> { { "TcpAddr", "127.0.0.1" }, { "TcpPort", port }, { "SlaveAddr", 1 }, { "ComPort", "" } },
-                true, DateTime.Now.Ticks);
+                enabled = true, startAtBoot = true, tcpIp = "127.0.0.1", tcpPort = port, comPort = "", comSlave = 1,
+                timeBuffering = 10, shutdownDelay = 10, mode = mode, apppath = appPath, appargs = appArgs, appduration = appDuration
+            });
         }
     }
 }
