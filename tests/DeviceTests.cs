@@ -24,8 +24,9 @@ namespace Tests
             Globals.cfg = new NordeTiaCfg(cfgPath, true);
         }
 
-        // A2: the add dialog adds 127.0.0.1:port:slave; the same values again are refused with
-        // the code's message and nothing is added.
+        // A2: "ModBus TCP" on the menu of the "+" button opens the add dialog, which adds
+        // 127.0.0.1:port:slave; the same values again are refused with the code's message and
+        // nothing is added.
         [Fact]
         public void A2_AddModbusTcpDeviceFromDialog_DuplicateRefused()
         {
@@ -35,7 +36,7 @@ namespace Tests
                 {
                     StartMain();
                     var messages = new List<string>();
-                    WithDialogs(() => Call(main, "tsmiModBusTcp_Click"), f => Fill(f, "127.0.0.1", sim.Port, "1") || Message(f, messages));
+                    WithDialogs(ClickAddTcp, f => Fill(f, "127.0.0.1", sim.Port, "1") || Message(f, messages));
                     Assert.Single(Globals.cfg.devices);
                     Assert.Equal("127.0.0.1:" + sim.Port + ":1", Globals.cfg.devices[0].address);
                     Assert.Single(new NordeTiaCfg(cfgPath, false).devices);
@@ -171,7 +172,7 @@ namespace Tests
                 Assert.Equal("123", Order());
 
                 tv.SelectedNode = tv.Nodes[1];
-                var panel = Field<PnlDevice>(main, "currentPanel");
+                var panel = OpenedPanel(Globals.cfg.devices[1]);
                 WithDialogs(() => Call(panel, "tsmiRename_Click"), f => { var t = f.Controls.OfType<TextBox>().FirstOrDefault(); if (t == null) return false; t.Text = "Pump room"; f.DialogResult = DialogResult.OK; return true; });
                 Assert.StartsWith("Pump room [", tv.Nodes[1].Text);
 
@@ -210,7 +211,7 @@ namespace Tests
                     Assert.Equal("ModBus RTU adapter is disabled", Field<ToolStripStatusLabel>(main, "tssComm").Text);
 
                     tv.SelectedNode = tv.Nodes[0];
-                    var panel = Field<PnlDevice>(main, "currentPanel");
+                    var panel = OpenedPanel(dev);
                     var dashboard = Field<object>(panel, "dashboard");
                     Assert.IsType<DashBoardCBI>(dashboard);
                     var loadV = Field<Label>(dashboard, "lblLoadVoltage");
@@ -232,6 +233,23 @@ namespace Tests
                 {
                     sim.Dispose();
                 }
+            });
+        }
+
+        // A6: the first click in the device list after start opens the clicked device's panel.
+        [Fact]
+        public void A6_FirstClickInListOpensClickedDevice()
+        {
+            Ui(() =>
+            {
+                foreach (var slave in new[] { "1", "2" })
+                    Globals.cfg.devices.Add(new NordeTiaCfg.Device(NordeTiaCfg.Protocol.ModBusTCP, NordeTiaCfg.Device.GetAddressTCP("127.0.0.1", "15619", slave)));
+                StartMain();
+                var tv = Field<TreeView>(main, "tvDevices");
+                var at = tv.PointToScreen(new System.Drawing.Point(tv.Nodes[1].Bounds.X + 5, tv.Nodes[1].Bounds.Y + tv.Nodes[1].Bounds.Height / 2));
+                var click = System.Diagnostics.Process.Start("xdotool", "mousemove " + at.X + " " + at.Y + " click 1");
+                Assert.True(Pump(() => click.HasExited, 5000));
+                OpenedPanel(Globals.cfg.devices[1]);
             });
         }
 
@@ -310,6 +328,25 @@ namespace Tests
             main = new FrmMain();
             main.Show();
             Pump(() => false, 300);
+        }
+
+        /// <summary>Opens the add menu as a press on the "+" button does and clicks its "ModBus TCP" item.</summary>
+        void ClickAddTcp()
+        {
+            var btnAdd = Field<Button>(main, "btnAdd");
+            Call(main, "btnAdd_MouseDown", btnAdd, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            var menu = Field<ContextMenuStrip>(main, "cmsAdd");
+            var item = menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "ModBus TCP");
+            Assert.Same(menu, item.Owner);
+            item.PerformClick();
+        }
+
+        /// <summary>The panel of dev, which a selection in the tree opens once the tree has handled it.</summary>
+        PnlDevice OpenedPanel(NordeTiaCfg.Device dev)
+        {
+            Func<PnlDevice> panel = () => Field<object>(main, "currentPanel") as PnlDevice;
+            Assert.True(Pump(() => panel() != null && Field<NordeTiaCfg.Device>(panel(), "dev") == dev, 5000), "the panel of " + dev.name + " is not open");
+            return panel();
         }
 
         string Order()

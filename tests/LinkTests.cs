@@ -1,6 +1,7 @@
 // Jobs A11 (settings panel), A12 (shutdown-service page) and S6 (the app <-> service link).
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using MibeNia;
 using Xunit;
@@ -65,7 +66,29 @@ namespace Tests
             Assert.False(Field<CheckedListBox>(again, "clbAlarmMask").GetItemChecked(8));
         }
 
-        // A12: every shutdown setting the app saves is read by the service under its own name.
+        // A12: the application dialog of the shutdown page keeps a delay typed into its empty box.
+        [Fact]
+        public void A12_ShutdownAppDialogKeepsTypedDelay()
+        {
+            Globals.cfg = new NordeTiaCfg(Path.Combine(Path.GetTempPath(), "link-" + Guid.NewGuid().ToString("N"), "NordeTia.json"), true);
+            Shutdown.settings = new ShutdownSrvcInterface.Settings();
+            var pnl = new PnlSettings(changed => { });
+            WithDialogs(() => Assert.True((bool)Call(pnl, "OpenShutdownAppSettings", 2)), f =>
+            {
+                var app = f as FrmShutdownApp;
+                if (app == null) return false;
+                Field<TextBox>(app, "txtPath").Text = "/opt/ups/run.sh";
+                Field<NumericUpDown>(app, "nudDelay").Controls.OfType<TextBox>().Single().Text = "7";
+                app.DialogResult = DialogResult.OK;
+                return true;
+            });
+            var saved = Field<ShutdownSrvcInterface.Settings>(pnl, "shutdownSettings");
+            Assert.Equal("/opt/ups/run.sh", saved.apppath);
+            Assert.Equal(7, saved.appduration);
+        }
+
+        // A12: every shutdown setting the app saves is read by the service under its own name;
+        // the countdown (Interval) is the time buffering, which a dry contact counts down from.
         [Fact]
         public void A12_ShutdownSettingsSavedByAppAreLoadedByService()
         {
@@ -87,7 +110,7 @@ namespace Tests
             Assert.Equal("Odd", ZalriBex.Settings.Com.parity);
             Assert.Equal("Two", ZalriBex.Settings.Com.stopBits);
             Assert.Equal(3, ZalriBex.Settings.Shutdown.slaveAddress);
-            Assert.Equal(45, ZalriBex.Settings.Shutdown.timeout);
+            Assert.Equal(330, ZalriBex.Settings.Shutdown.timeout);
             Assert.True(ZalriBex.Settings.Shutdown.unstoppable);
             Assert.True(ZalriBex.Settings.Shutdown.startOnBoot);
             Assert.Equal(ZalriBex.Settings.ShutdownMode.LaunchAppAndShutdown, ZalriBex.Settings.Shutdown.Mode);

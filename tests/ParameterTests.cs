@@ -169,7 +169,8 @@ namespace Tests
 
         // A8: Export on the device menu writes the parameters to the .adp file named in its save
         // dialog; after the device changed, Import on the same menu reads that file, and
-        // FrmImporting writes back every register that differs, then saves them with 113.
+        // FrmImporting writes back every register that differs, then saves them with 113. An
+        // import refused while the battery is connected leaves polling going.
         [Fact]
         public void A8_ExportedParametersAreImportedBackIntoDevice()
         {
@@ -177,7 +178,6 @@ namespace Tests
             using (var host = new Form())
             {
                 sim.Set(102, 4400);
-                sim.Set(31, 2);     // battery not connected: import allowed
                 Thread.Sleep(300);
                 var dev = Connect(sim);
                 var pnl = Show(host, dev);
@@ -189,6 +189,13 @@ namespace Tests
                 sim.Set(73, 12);    // max bulk duration (file: 8)
                 sim.Set(117, 30);   // AC voltage alarm delay (file: 15)
                 sim.Set(113, 0);
+                Thread.Sleep(300);
+                Assert.Equal(IxrilorResult.SUCCESS, Poll(dev));
+
+                WithDialogs(() => Call(pnl, "tsmiImport_Click"), f => FileDialog(f, pnl, "ofdSettings", file) || Message(f, messages, DialogResult.Yes));
+                Assert.Contains(messages, m => m.Contains("Battery must be disconnected"));
+                Assert.Equal(IxrilorResult.SUCCESS, Poll(dev));
+                sim.Set(31, 2);     // battery not connected: import allowed
                 Thread.Sleep(300);
                 Assert.Equal(IxrilorResult.SUCCESS, Poll(dev));
 
