@@ -64,6 +64,20 @@ namespace Tests
             Assert.Equal("9600", Field<ComboBox>(again, "cbbBaudrate").SelectedItem);
             Assert.Equal(1, Field<ComboBox>(again, "cbbParity").SelectedIndex);
             Assert.False(Field<CheckedListBox>(again, "clbAlarmMask").GetItemChecked(8));
+
+            // Shown, the reopened panel draws the saved value's digits beside the spin arrows.
+            using (var form = new Form { ClientSize = again.Size })
+            {
+                form.Controls.Add(again);
+                form.Show();
+                Pump(() => false, 500);
+                var nud = Field<NumericUpDown>(again, "nudPollingInterval");
+                var box = nud.RectangleToScreen(new System.Drawing.Rectangle(2, 2, nud.Width - 22, nud.Height - 4));
+                var shot = new System.Drawing.Bitmap(box.Width, box.Height);
+                using (var g = System.Drawing.Graphics.FromImage(shot))
+                    g.CopyFromScreen(box.Location, System.Drawing.Point.Empty, box.Size);
+                Assert.True(Enumerable.Range(0, box.Width * box.Height).Any(i => shot.GetPixel(i % box.Width, i / box.Width).GetBrightness() < 0.4), "digits drawn");
+            }
         }
 
         // A12: the application dialog of the shutdown page keeps a delay typed into its empty box.

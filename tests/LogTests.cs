@@ -40,6 +40,7 @@ namespace Tests
             Assert.Contains(events, l => l.EndsWith(";00561234;UPS A10;Alarm off;Battery not connected;;;"));
             Assert.Contains(events, l => l.Contains(";00561234;UPS A10;Register changed;Battery inhibit persistent configuration;"));
             Assert.Contains(events, l => l.EndsWith(";00561234;UPS A10;Device connected;;;;"));
+            Assert.EndsWith(";00561234;UPS A10;Device disconnected;;;;", events[2]);
             Assert.EndsWith(";;;NordeTia started;;;;", events.Last());
 
             using (new KeepContext())
@@ -237,7 +238,8 @@ namespace Tests
         /// <summary>
         /// Two polls one data-log interval apart, as FrmMain's timer makes them: between them the
         /// battery voltage drops, the "battery not connected" alarm goes on and the backup inhibit
-        /// register changes; a third poll clears the alarm; then the app turns off.
+        /// register changes; a third poll clears the alarm; the device then stops and four polls
+        /// go unanswered; then the app turns off.
         /// </summary>
         static void RecordSession(Device sim)
         {
@@ -256,6 +258,9 @@ namespace Tests
             sim.Set(31, 0);
             Thread.Sleep(300);
             Poll(dev);
+            sim.Dispose();
+            for (int i = 0; i < 4; i++) Forms.Poll(dev);
+            Assert.False(dev.device.connected, "device lost");
             LogAct(cb => new Logs.ActionLogTurnOff(cb, null));
         }
 

@@ -354,6 +354,7 @@ namespace MibeNia
                                 {
                                     actionPoll.device.device.noReplyCount = 4;  // Eviti di andar fuori scala come byte
                                     actionPoll.device.device.connected = false;
+                                    Logs.Act(new Logs.ActionLogDevUpdate(null, null, actionPoll.device));
                                 }
                             }
                             lastModBusOperationDT = DateTime.Now;
@@ -423,6 +424,7 @@ namespace MibeNia
                                         {
                                             actionPoll.device.device.noReplyCount = 4;  // Eviti di andar fuori scala come byte
                                             actionPoll.device.device.connected = false;
+                                            Logs.Act(new Logs.ActionLogDevUpdate(null, null, actionPoll.device));
                                         }                                    
                                     }
                                     catch (Exception)
@@ -433,6 +435,7 @@ namespace MibeNia
                                         {
                                             actionPoll.device.device.noReplyCount = 4; // Eviti di andar fuori scala come byte
                                             actionPoll.device.device.connected = false;
+                                            Logs.Act(new Logs.ActionLogDevUpdate(null, null, actionPoll.device));
                                         }  
                                     }
                                 }

@@ -102,6 +102,11 @@ namespace MibeNia
             shutdownSettings = new ShutdownSrvcInterface.Settings(Shutdown.settings);
 
             InitializeComponent();
+
+            // Mono draws no text in a right-aligned NumericUpDown, so there these are left-aligned.
+            if (Type.GetType("Mono.Runtime") != null)
+                foreach (NumericUpDown nud in new[] { nudPollingInterval, nudDataLogInterval, nudDataLogSize, nudEventLogSize, nudPwdTimeout })
+                    nud.TextAlign = HorizontalAlignment.Left;
             
             LoadUIFromSettings();
 
