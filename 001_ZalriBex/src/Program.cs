@@ -45,9 +45,14 @@ namespace ZalriBex
             }
             public void Reconnect()
             {
-                if (client != null && client.Connected)
+                if (client != null)
                 {
                     client.Close();
+                }
+                if (mm != null)
+                {
+                    mm.Dispose();
+                    mm = null;
                 }
                 client = new TcpClient();
 
@@ -68,6 +73,15 @@ namespace ZalriBex
                 }
                 else
                 {
+                    try
+                    {
+                        client.EndConnect(ar);
+                    }
+                    catch
+                    {
+                        client.Close();
+                        throw;
+                    }
                     mm = ModbusIpMaster.CreateIp(client);
                     mm.Transport.Retries = 0;   //don't have to do retries
                     mm.Transport.ReadTimeout = 3000;
@@ -104,6 +118,11 @@ namespace ZalriBex
                 if (!h.client.Connected)
                 {
                     ModBusTcpHandle new_h = new ModBusTcpHandle(ip, port);
+                    h.client.Close();
+                    if (h.mm != null)
+                    {
+                        h.mm.Dispose();
+                    }
                     mh.Remove(h);
                     mh.Add(new_h);
                     h = new_h;
