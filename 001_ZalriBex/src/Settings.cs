@@ -121,7 +121,7 @@ namespace ZalriBex
                 ZalriBex.AddToLogBoot(DateTime.Now.ToString() + " - Loading timestamp from HKEY_USERS/" + UserKey + "..." + Environment.NewLine, System.Diagnostics.TraceEventType.Information, 0);
                 if (LoadItem(@"HKEY_USERS\" + UserKey + @"\" + Settings.REG_KEY_APP + Settings.REG_KEY_SEPARATOR + Settings.REG_SUBKEY_CONFIG, Settings.REG_ENTRY_DATETIME, ref RegDate))
                 {
-                    if (RegDate > BestTime.Ticks)
+                    if (RegDate > BestTime.Ticks && RegDate < DateTime.Now.AddYears(3).Ticks)
                     {
                         BestPath = @"HKEY_USERS\" + UserKey;
                         BestTime = new DateTime(RegDate);
