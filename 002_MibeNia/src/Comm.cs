@@ -489,7 +489,7 @@ namespace MibeNia
                                             }
                                             catch (Exception ex)
                                             {
-                                                if (retries == 0) { NordeTiaCfg.AppDevListClose(); throw ex; }
+                                                if (retries == 0) { throw ex; }
 
                                                 retries--;
                                             }
@@ -552,7 +552,8 @@ namespace MibeNia
                                             if (readValue == actionWrite.value)
                                             {
                                                 //Aggiorno array di holging register in caso di match della lettura
-                                                actionWrite.device.device.holdingRegisters[actionWrite.address] = readValue;
+                                                if (actionWrite.address < actionWrite.device.device.holdingRegisters.Length)
+                                                    actionWrite.device.device.holdingRegisters[actionWrite.address] = readValue;
                                                 actionWrite.result = IxrilorResult.SUCCESS;
                                                 break;
                                             }
@@ -563,7 +564,7 @@ namespace MibeNia
                                         }
                                         catch (Exception ex)
                                         {
-                                            if (retries == 0) { NordeTiaCfg.AppDevListClose(); throw ex; }
+                                            if (retries == 0) { throw ex; }
 
                                             retries--;
                                         }
@@ -656,7 +657,10 @@ namespace MibeNia
     		                actionsHigh.TryTake(out nextAction, elapsed);
 
     		                if (!actionWait.abortOnHighPriorityActionQueued && nextAction != null && !(nextAction is ActionAbortWaits))
+    		                {
     						    actionsMedium.Add(new ActionWait(actionWait.callback, actionWait.callcontext, actionWait.timestamp, true));
+    						    continue;
+    		                }
     					}
                     }
 
@@ -723,11 +727,13 @@ namespace MibeNia
                             var actionChangeParams = (ActionChangeParams)action;
 
 							drvModBusRTU.Change(actionChangeParams.port == null ? drvModBusRTU.Port : actionChangeParams.port, actionChangeParams.baudrate, actionChangeParams.parity, actionChangeParams.stopbits);
+							actionChangeParams.result = IxrilorResult.SUCCESS;
 						}
                         else if (action is ActionReleaseSerial)
                         {
                             
                             drvModBusRTU.Close();
+                            ((ActionReleaseSerial)action).result = IxrilorResult.SUCCESS;
                         }
 
                     }
@@ -762,6 +768,8 @@ namespace MibeNia
             if (e.Cancelled) return;
 
             if (e.Error == null) return;
+
+            bw.RunWorkerAsync();
 
         }
 

@@ -301,8 +301,7 @@ namespace MibeNia
         }
 
         /// <summary>
-        /// Does nothing when this thread doesn't hold the list, as after Comm's early close on a
-        /// failed read-back.
+        /// Does nothing when this thread doesn't hold the list.
         /// </summary>
         public static void AppDevListClose()
         {
