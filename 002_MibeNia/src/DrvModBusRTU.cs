@@ -132,6 +132,8 @@ namespace MibeNia {
         }
 
         public UInt16 ReadHoldingRegister( byte slaveAddress, UInt16 address ) {
+            EnsureOpened();
+
             UInt16[] readData = mm.ReadHoldingRegisters( slaveAddress, address, 1 );
 
             return readData[0];
