@@ -25,12 +25,19 @@ namespace MibeNia
 
             public void Reconnect()
             {
+                if (mm != null)
+                {
+                    if (mm.Transport != null)
+                    {
+                        mm.Transport.Dispose();
+                    }
+                    mm.Dispose();
+                    mm = null;
+                }
+
                 if (client != null)
                 {
-                    if (client.Connected)
-                    {
-                        client.Close();
-                    }
+                    client.Close();
                 }
 
                 client = new TcpClient();
@@ -49,6 +56,16 @@ namespace MibeNia
                     }
                     client.Close();
                     throw new SocketException();
+                }
+
+                try
+                {
+                    client.EndConnect(ar);
+                }
+                catch
+                {
+                    client.Close();
+                    throw;
                 }
 
                 mm = ModbusIpMaster.CreateIp(client);
@@ -92,6 +109,15 @@ namespace MibeNia
                 {
                     // Let's replace this guy
                     ModBusTcpHandle newMbh = new ModBusTcpHandle(ip, port);
+                    if (mbh.mm != null)
+                    {
+                        if (mbh.mm.Transport != null)
+                        {
+                            mbh.mm.Transport.Dispose();
+                        }
+                        mbh.mm.Dispose();
+                    }
+                    mbh.client.Close();
                     mh.Remove(mbh);
                     mh.Add(newMbh);
                     mbh = newMbh;
