@@ -54,8 +54,7 @@ namespace MibeNia
         {
             if (e.KeyCode == Keys.Return)
             {
-                DialogResult = DialogResult.OK;
-                Close();
+                btnOk_Click(sender, EventArgs.Empty);
             }
         }
 
