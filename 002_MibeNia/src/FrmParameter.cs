@@ -459,6 +459,12 @@ namespace MibeNia {
                     return;
                 }
 
+                if (pte == null)
+                {
+                    SaveCallback(false);
+                    return;
+                }
+
                 ushort ValueToBeWritten;
                 device_entry_t dev_entry;
 
@@ -865,7 +871,7 @@ namespace MibeNia {
                             {
                                 transferObject = new TagValueUInt16String(tagValueU.tag, dev.address);
 
-                                dev.address = tagValueU.value.ToString();
+                                dev.address = (dev.protocol == NordeTiaCfg.Protocol.ModBusTCP) ? NordeTiaCfg.Device.GetAddressTCP(dev.GetIpModBusTCP(), dev.GetPortModBusTCP().ToString(), tagValueU.value.ToString()) : tagValueU.value.ToString();
                             }
                         }
                     }
@@ -965,6 +971,12 @@ namespace MibeNia {
                 {
                     e.Cancel = true;
                 }          
+            }
+
+            if (!e.Cancel && wizardTimer != null)
+            {
+                wizardTimer.Elapsed -= wizardTimerEvent;
+                wizardTimer.Stop();
             }
         }
     }
