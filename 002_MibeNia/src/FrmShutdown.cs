@@ -432,6 +432,7 @@ namespace MibeNia
                             NordeTiaCfg.AppDevListClose();
                             cbbDevice_SelectedIndexChanged(cbbDevice, null);
                         }
+                        frmParam.Dispose();
                     }
                     else
                     {

@@ -695,6 +695,7 @@ namespace MibeNia
                                         }
                                         DataUpdated();
                                     }
+                                    frm.Dispose();
                                 }
 
                                 NordeTiaCfg.AppDevListClose();
@@ -740,6 +741,7 @@ namespace MibeNia
                             DataUpdated();
                             NordeTiaCfg.AppDevListClose();
                         }
+                        frm.Dispose();
                     }
                     else
                     {
