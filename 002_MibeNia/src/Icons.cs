@@ -131,6 +131,8 @@ namespace MibeNia
           g.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.None;
 
           g.DrawImage(myimage, Point.Empty);
+          g.Dispose();
+          myimage.Dispose();
 
           return bmp;
       }
@@ -178,6 +180,8 @@ namespace MibeNia
 
           G.Clear(Color.FromKnownColor(KnownColor.ButtonFace));
           G.DrawImage(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height), 0, 0, bmp.Width, bmp.Height, GraphicsUnit.Pixel, a);
+          G.Dispose();
+          a.Dispose();
           return UseThis;
       }
 
@@ -187,6 +191,7 @@ namespace MibeNia
           Graphics G = Graphics.FromImage(UseThis);
 
           G.DrawImage(Alarm, new Rectangle(bmp.Width / 2, bmp.Height / 2, bmp.Width / 2, bmp.Height / 2), 0, 0, Alarm.Width, Alarm.Height, GraphicsUnit.Pixel);
+          G.Dispose();
           return UseThis;
       }
 
@@ -219,6 +224,7 @@ namespace MibeNia
       {
           Graphics g = Graphics.FromImage(img);
           PaintString(g, text, font, brush, img.Width, img.Height, x, y);
+          g.Dispose();
 
       }
     }
