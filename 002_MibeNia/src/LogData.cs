@@ -557,6 +557,8 @@ namespace MibeNia
             for (int r = 0; r < logEntryDataCfg.registerCount; r++)
             {
                 paramscatalog_entry_t pScat = Params.ParametersSuperCatalogTable[logEntryDataCfg.scatIndexes[r]];
+                if (pScat.mqttTagOid.Length == 0)
+                    continue;
                 if (pScat.Unit.Length != 0)
                 {
                     string lStrUnit = Encoding.ASCII.GetString(Encoding.Convert(Encoding.UTF8,
@@ -571,6 +573,8 @@ namespace MibeNia
             sb.Append(";;;");
             for (int r = 0; r < logEntryDataCfg.registerCount; r++)
             {
+                if (Params.ParametersSuperCatalogTable[logEntryDataCfg.scatIndexes[r]].mqttTagOid.Length == 0)
+                    continue;
                 sb.Append(Params.ParametersSuperCatalogTable[logEntryDataCfg.scatIndexes[r]].mqttTagOid);
                 sb.Append(";");
             }
