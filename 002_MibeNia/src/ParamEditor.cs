@@ -52,7 +52,7 @@ namespace MibeNia {
         }
         /// <summary>
         /// Raw, unscaled parameter value as the device stores it; the displayed number is this
-        /// value divided by divider.
+        /// value minus offset, divided by divider.
         /// </summary>
         private ushort value;
         private NordeTiaCfg.Device dev;
@@ -232,7 +232,7 @@ namespace MibeNia {
             previousText = "";
             previousSelStart = 0;
             previousSelLength = 0;
-            ttReadOnly = new ToolTip();
+            ttReadOnly = new ToolTip(components);
         }
         /// <summary>
         /// In read-only mode, focus goes to the plus button with the text selection hidden, so
@@ -352,15 +352,15 @@ namespace MibeNia {
                 // The data type can depend on the device configuration, so it is asked for again
                 // on every redraw rather than taken from dataType.
                 PropTable.param_datatype_e localDataType = pe.DataType;
-                if (pe.ptrGetConfigDependentValueFunc != null) {
+                if (pe.ptrGetConfigDependentValueFunc != null && dev != null && dev.device != null) {
                     localDataType = (PropTable.param_datatype_e)pe.ptrGetConfigDependentValueFunc(dev.device, PropTable.requestedvalue_t.RETURN_HR_DATATYPE_VALUE);
                 }
                 // Plain number path: for example with divider 10, value 235 and GetDecimal
                 // returning 1, the format is "{0:0.0}" and the text becomes "23.5", followed by
                 // the unit.
-                if (localDataType == PropTable.param_datatype_e.PAR_DATATYPE_SCALAR && pe.ptrParamManagement.ptrGetLabelFunction == null && ScatGetLabelFunction == null) {
+                if (localDataType == PropTable.param_datatype_e.PAR_DATATYPE_SCALAR && (pe.ptrParamManagement == null || pe.ptrParamManagement.ptrGetLabelFunction == null) && ScatGetLabelFunction == null) {
                     byte c = UiGraphics.GetDecimal(divider);
-                    Text = string.Format("{0:0." + new string('0', c) + "}", (decimal)value / (decimal)divider);
+                    Text = string.Format("{0:0." + new string('0', c) + "}", ((decimal)value - (decimal)offset) / (decimal)divider);
                     // The label is only rewritten when the unit differs, to avoid redoing the
                     // layout on every step.
                     if (!Label.Equals(unit)) {
@@ -378,7 +378,7 @@ namespace MibeNia {
                     if (Label.Length != 0) {
                         Label = "";
                     }
-                    if (pe.ptrParamManagement.ptrGetLabelFunction != null) {
+                    if (pe.ptrParamManagement != null && pe.ptrParamManagement.ptrGetLabelFunction != null) {
                         string parLabel = "";
                         parLabel = pe.ptrParamManagement.ptrGetLabelFunction(dev.device, value, ref parLabel);
                         Text = parLabel;
