@@ -198,7 +198,7 @@ namespace MibeNia
         private void tvKeyDown_Handler(object sender, KeyEventArgs tag)
         {
             var tv = (TreeViewAdv)sender;
-            if (tv.SelectedNode != null && tv.SelectedNode.Tag != null && ((Node)tv.SelectedNode.Tag).Tag != null)
+            if (tag.KeyCode == Keys.Enter && tv.SelectedNode != null && tv.SelectedNode.Tag != null && ((Node)tv.SelectedNode.Tag).Tag != null)
             {
                 EditNode((int)((Node)tv.SelectedNode.Tag).Tag);
             }
@@ -694,11 +694,14 @@ namespace MibeNia
                                             }
                                         }
                                         DataUpdated();
+                                        NordeTiaCfg.AppDevListClose();
                                     }
                                     frm.Dispose();
                                 }
-
-                                NordeTiaCfg.AppDevListClose();
+                                else
+                                {
+                                    NordeTiaCfg.AppDevListClose();
+                                }
                             }
                         }
                     }
@@ -1023,7 +1026,6 @@ namespace MibeNia
             ushort cb = BaudRateCBFromParams(info.parity, info.stopbits);
             if (cb == 0xFFFF)
             {
-                ChangeModBusRtuParametersFailed();
                 return false;
             }
             if (info.baudrate != Globals.cfg.configuration.modBusRTU.baudrate)
