@@ -89,7 +89,7 @@ namespace MibeNia
             // Places the scrolling panel 5 pixels below the title when the title is shown, or at
             // the top when it is hidden.
             p.Top = show ? lblTitle.Height + 5 : 0;
-            p.Height = ClientSize.Height;
+            p.Height = ClientSize.Height - p.Top;
         }
 
         /// <summary>
