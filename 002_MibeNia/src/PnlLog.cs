@@ -370,6 +370,7 @@ namespace MibeNia
 
 			zgc.GraphPane.CurveList.Clear();
 
+			zgc.PointValueEvent -= (graph_PointValueEvent);
 			zgc.PointValueEvent += (graph_PointValueEvent);
 
 			// Passed by ref to both CreateCurve calls so the start/stop span and the device list
@@ -406,6 +407,7 @@ namespace MibeNia
 			}
 			else
 			{
+				pnlWait.Visible = false;
 				pnlEmpty.Visible = true;
 			}
 		}
@@ -894,6 +896,8 @@ namespace MibeNia
 		{
 			axisLeft.ClearData();
 			axisRight.ClearData();
+			axisLeft.unit = null;
+			axisRight.unit = null;
 
 			ThreeObjectsAtOnce toao = (ThreeObjectsAtOnce)((ToolStripMenuItem)sender).Tag;
 
