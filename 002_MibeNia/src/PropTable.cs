@@ -116,7 +116,7 @@ namespace MibeNia
 
         public static byte OK_TO_CHANGE_VAC_THRESHOLD_VOLTAGE = 0x00;
         public static byte NOT_POSSIBLE_TO_CHANGE_VAC_THRESHOLD_VOLTAGE_LOW = 0x01;
-        public static byte NOT_POSSIBLE_TO_CHANGE_VAC_THRESHOLD_VOLTAGE_HIGH = 0x01;
+        public static byte NOT_POSSIBLE_TO_CHANGE_VAC_THRESHOLD_VOLTAGE_HIGH = 0x02;
 
         public static byte OK_TO_CLEAR_ALL_HISTORY = 0x00;
         public static byte NOT_CLEARABLE_HISTORY_PARAMETER = 0x01;
