@@ -106,6 +106,7 @@ namespace MibeNia
             {
                 try
                 {
+                    ctrl.Refresh();
                     return ctrl.Status == ServiceControllerStatus.Running;
                 }
                 catch (InvalidOperationException)
@@ -129,6 +130,7 @@ namespace MibeNia
             {
                 try
                 {
+                    ctrl.Refresh();
                     ServiceControllerStatus status = ctrl.Status;
                     return true;
                 }
