@@ -70,56 +70,56 @@ namespace MibeNia
             try
             {
 
-                key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_CONFIG);
+                using (key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_CONFIG))
                 if (key != null)
                     key.SetValue(REG_ENTRY_TIMEBUFFERING, cfg.timeBuffering, RegistryValueKind.DWord);
-                key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_COMM);
+                using (key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_COMM))
                 if (key != null)
                     key.SetValue(REG_ENTRY_TCPADDR, cfg.tcpIp, RegistryValueKind.String);
-                key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_COMM);
+                using (key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_COMM))
                 if (key != null)
                     key.SetValue(REG_ENTRY_TCPPORT, cfg.tcpPort, RegistryValueKind.DWord);
-                key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_COMM);
+                using (key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_COMM))
                 if (key != null)
                     key.SetValue( REG_ENTRY_COMPORT, cfg.comPort, RegistryValueKind.String);
-                key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_COMM);
+                using (key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_COMM))
                 if (key != null)
                     key.SetValue(REG_ENTRY_BAUDRATE, cfg.comBaudrate, RegistryValueKind.DWord);
-                key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_COMM);
+                using (key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_COMM))
                 if (key != null)
                     key.SetValue(REG_ENTRY_PARITY, cfg.comParity, RegistryValueKind.String);
-                key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_COMM);
+                using (key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_COMM))
                 if (key != null)
                     key.SetValue(REG_ENTRY_STOPBITS, cfg.comStopBits, RegistryValueKind.String);
-                key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_COMM);
+                using (key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_COMM))
                 if (key != null)
                     key.SetValue(REG_ENTRY_SLAVEADDR, cfg.comSlave, RegistryValueKind.DWord);
-                key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_CONFIG);
+                using (key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_CONFIG))
                 if (key != null)
                     key.SetValue(REG_ENTRY_INTERVAL, cfg.timeBuffering, RegistryValueKind.DWord);
-                key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_CONFIG);
+                using (key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_CONFIG))
                 if (key != null)
                     key.SetValue(REG_ENTRY_SHUTDOWNNOSTOP, cfg.shutdownNoStop, RegistryValueKind.DWord);
-                key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_CONFIG);
+                using (key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_CONFIG))
                 if (key != null)
                     key.SetValue(REG_ENTRY_STARTSERVICEATSTARTUP, cfg.startAtBoot, RegistryValueKind.DWord);
-                key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_APP);
+                using (key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_APP))
                 if (key != null)
                     key.SetValue(REG_ENTRY_STATUS, cfg.enabled, RegistryValueKind.DWord);
-                key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_CONFIG);
+                using (key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_CONFIG))
                 if (key != null)
                     key.SetValue(REG_ENTRY_DATETIME, DateTime.Now.Ticks, RegistryValueKind.QWord);
-                key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_CONFIG);
+                using (key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_CONFIG))
                 if (key != null)
                     key.SetValue(REG_ENTRY_MODE, cfg.mode, RegistryValueKind.DWord);
 
-                key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_CONFIG);
+                using (key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_CONFIG))
                 if (key != null)
                     key.SetValue(REG_ENTRY_APPPATH, cfg.apppath, RegistryValueKind.String);
-                key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_CONFIG);
+                using (key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_CONFIG))
                 if (key != null)
                     key.SetValue(REG_ENTRY_APPARGS, cfg.appargs, RegistryValueKind.String);
-                key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_CONFIG);
+                using (key = Registry.CurrentUser.CreateSubKey(REG_KEY_IXRILOR_SHUTDOWN_APP + REG_KEY_SEPARATOR + REG_SUBKEY_CONFIG))
                 if (key != null)
                     key.SetValue(REG_ENTRY_APPDURATION, cfg.appduration, RegistryValueKind.DWord);
                 key.Close();
@@ -351,6 +351,7 @@ namespace MibeNia
             /// data to make it visible to the parent application by the input pipe
             /// </summary>
             private NamedPipeClientStream pipeOut;
+            private readonly object pipeOutLock = new object();
             /// <summary>
             /// ipc input pipe
             /// with the simple token message exchange only
@@ -548,6 +549,7 @@ namespace MibeNia
                 int retries;
                 bool sent = false;
 
+                lock (pipeOutLock)
                 for (retries = 2; retries > 0; retries--)
                 {
                     if (pipeOut == null)
@@ -611,7 +613,7 @@ namespace MibeNia
             /// </summary>
             public void ResetPipes()
             {
-                ResetPipeOut();
+                lock (pipeOutLock) ResetPipeOut();
                 ResetPipeIn();
             }
         }
