@@ -233,7 +233,8 @@ namespace MibeNia
 
                 try
                 {
-                    UInt16.Parse(portSplit[1]);
+                    if (portSplit.Length == 2)
+                        UInt16.Parse(portSplit[1]);
                 }
                 catch (Exception)
                 {
@@ -296,6 +297,7 @@ namespace MibeNia
 
 
             value = textBox.Text;
+            form.Dispose();
             return res;
         }
 
