@@ -444,6 +444,8 @@ namespace MibeNia
                 }
                 catch (Exception) { }
                 startNextFile(ref pTrkInfo);
+                pTrkInfo.entryNumber--;
+                AppLogAppend(pTrkInfo, led);
                 return;
             }
             long fileLength = -1;
