@@ -60,6 +60,11 @@ namespace Tests
                     var rows = Field<System.Collections.IList>(tv, "rows");
                     int idx = rows.Cast<TreeNodeAdv>().ToList().FindIndex(r => r.Tag == row);
                     int y = (int)Call(tv, "RowTop", idx) + 3;
+                    // An arrow key only moves through the rows; no dialog opens.
+                    tv.SelectedNode = rows.Cast<TreeNodeAdv>().ElementAt(idx);
+                    var opened = new List<Form>();
+                    WithDialogs(() => Call(tv, "OnKeyDown", new KeyEventArgs(Keys.Down)), f => { opened.Add(f); f.DialogResult = DialogResult.Cancel; return true; });
+                    Assert.Empty(opened);
                     WithDialogs(() => Call(tv, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 60, y, 0)), f =>
                     {
                         var pwd = f.Controls.OfType<TextBox>().FirstOrDefault(t => t.UseSystemPasswordChar);
@@ -230,6 +235,26 @@ namespace Tests
                 Assert.Equal(expected.Select(v => v / 10.0).ToArray(), Enumerable.Range(0, curve.Points.Count).Select(i => curve.Points[i].Y).ToArray());
                 host.Close();
             }
+        }
+
+        // A7 rule: a mains high threshold not above the low one is refused with the high
+        // threshold's own reason.
+        [Fact]
+        public void A7_HighMainsThresholdNotAboveLowIsRefusedWithItsOwnReason()
+        {
+            var dev = Offline();
+            var frm = new FrmParameter(dev, Params.par_supercatalog_indexes_e.SCAT_HIGH_AC_V_ALARM_THRESH);
+            var texts = new List<string>();
+            WithDialogs(() => frm.ShowDialog(), f =>
+            {
+                if (f != frm) return Message(f, texts);
+                var pe = Field<ParamEditor>(f, "pe");
+                for (int i = 0; i < 300 && pe.Value > PwdHoldingRegs_defs.PWD_HR40036_VacLowThreshold(dev.device); i++)
+                    Call(pe, "ScrollValue", -1);   // the minus button, down to the low threshold
+                f.BeginInvoke((Action)(() => Field<Button>(f, "btnOK").PerformClick()));   // its message box then opens outside this tick
+                return true;
+            });
+            Assert.Equal(new[] { Params.lang[1043] }, texts);
         }
 
         // A7 rules: typed values are checked against the row's limits (clamped, OK disabled out
