@@ -1,5 +1,5 @@
 // Stands in for the Aga.Controls tree library (node controls: NodeTextBox, NodeIcon);
-// written from the calls 002_MibeNia/src/PnlDevice.cs makes.
+// written from the calls MibeNia/src/PnlDevice.cs makes.
 using System;
 using System.Drawing;
 using System.Reflection;

@@ -1,5 +1,5 @@
 // Stands in for the Aga.Controls tree library (model side: Node, TreeModel, TreeNodeAdv, TreeColumn,
-// TreeNodeAdvMouseEventArgs); written from the calls 002_MibeNia/src/PnlDevice.cs makes.
+// TreeNodeAdvMouseEventArgs); written from the calls MibeNia/src/PnlDevice.cs makes.
 using System.Collections.ObjectModel;
 using System.Windows.Forms;
 using Aga.Controls.Tree.NodeControls;

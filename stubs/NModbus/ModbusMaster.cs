@@ -1,5 +1,5 @@
 // Stand-in for the NModbus 1.x API (Modbus.Device masters), written from the callers in
-// 001_ZalriBex and 002_MibeNia: CreateIp, CreateRtu, FC03, FC06, FC16, Transport, Dispose.
+// ZalriBex and MibeNia: CreateIp, CreateRtu, FC03, FC06, FC16, Transport, Dispose.
 using System;
 using System.IO;
 using System.IO.Ports;

@@ -1,5 +1,5 @@
 // Stand-in for the NModbus 1.x API (Modbus.IO transports), written from the callers in
-// 001_ZalriBex and 002_MibeNia: Retries, ReadTimeout, WriteTimeout (ms) and Dispose.
+// ZalriBex and MibeNia: Retries, ReadTimeout, WriteTimeout (ms) and Dispose.
 using System;
 using System.IO;
 using System.IO.Ports;

@@ -1,5 +1,5 @@
 // Stand-in for the NModbus 1.x API (Modbus.SlaveException), written from the callers in
-// 001_ZalriBex and 002_MibeNia: only the members they use.
+// ZalriBex and MibeNia: only the members they use.
 using System;
 
 namespace Modbus
