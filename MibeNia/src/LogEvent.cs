@@ -366,7 +366,7 @@ namespace MibeNia
                             {
                                 var data = new logEntryEventAlarmOff_t((byte)i, pDev);
                                 Logs.AppLogAppend(logEventTrk, data);
-                                pDev.device.eventlog.previousregs[hrNumber] &= (UInt16)~(UInt16)Params.AlarmsCatalogTable[i].mask;
+                                pDev.device.eventlog.previousregs[hrNumber] &= (UInt16)~Params.AlarmsCatalogTable[i].mask;
                                 Logs.AlarmChangeNotify(new Logs.AlarmChange(pDev, (Params.pwd_alarm_e)i, false));
                             }
                         }

@@ -195,10 +195,10 @@ namespace MibeNia
             return false;
         }
 
-        private void tvKeyDown_Handler(object sender, KeyEventArgs tag)
+        private void tvKeyDown_Handler(object sender, KeyEventArgs e)
         {
             var tv = (TreeViewAdv)sender;
-            if (tag.KeyCode == Keys.Enter && tv.SelectedNode != null && tv.SelectedNode.Tag != null && ((Node)tv.SelectedNode.Tag).Tag != null)
+            if (e.KeyCode == Keys.Enter && tv.SelectedNode != null && tv.SelectedNode.Tag != null && ((Node)tv.SelectedNode.Tag).Tag != null)
             {
                 EditNode((int)((Node)tv.SelectedNode.Tag).Tag);
             }
