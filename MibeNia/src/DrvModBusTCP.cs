@@ -23,7 +23,7 @@ namespace MibeNia
                 Reconnect();
             }
 
-            public void Reconnect()
+            public void Close()
             {
                 if (mm != null)
                 {
@@ -39,6 +39,11 @@ namespace MibeNia
                 {
                     client.Close();
                 }
+            }
+
+            public void Reconnect()
+            {
+                Close();
 
                 client = new TcpClient();
 
@@ -109,15 +114,7 @@ namespace MibeNia
                 {
                     // Let's replace this guy
                     ModBusTcpHandle newMbh = new ModBusTcpHandle(ip, port);
-                    if (mbh.mm != null)
-                    {
-                        if (mbh.mm.Transport != null)
-                        {
-                            mbh.mm.Transport.Dispose();
-                        }
-                        mbh.mm.Dispose();
-                    }
-                    mbh.client.Close();
+                    mbh.Close();
                     mh.Remove(mbh);
                     mh.Add(newMbh);
                     mbh = newMbh;

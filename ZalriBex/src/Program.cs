@@ -43,7 +43,7 @@ namespace ZalriBex
                 this.port = port;
                 Reconnect();
             }
-            public void Reconnect()
+            public void Close()
             {
                 if (client != null)
                 {
@@ -54,6 +54,10 @@ namespace ZalriBex
                     mm.Dispose();
                     mm = null;
                 }
+            }
+            public void Reconnect()
+            {
+                Close();
                 client = new TcpClient();
 
                 IAsyncResult ar = client.BeginConnect(ip, port, null, null);
@@ -118,11 +122,7 @@ namespace ZalriBex
                 if (!h.client.Connected)
                 {
                     ModBusTcpHandle new_h = new ModBusTcpHandle(ip, port);
-                    h.client.Close();
-                    if (h.mm != null)
-                    {
-                        h.mm.Dispose();
-                    }
+                    h.Close();
                     mh.Remove(h);
                     mh.Add(new_h);
                     h = new_h;
