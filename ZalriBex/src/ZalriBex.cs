@@ -212,13 +212,13 @@ namespace ZalriBex
         [StructLayout(LayoutKind.Sequential)]
         public struct SERVICE_STATUS
         {
-            public long serviceType;
+            public int serviceType;
             public State currentState;
-            public long controlsAccepted;
-            public long win32ExitCode;
-            public long serviceSpecificExitCode;
-            public long checkPoint;
-            public long waitHint;
+            public int controlsAccepted;
+            public int win32ExitCode;
+            public int serviceSpecificExitCode;
+            public int checkPoint;
+            public int waitHint;
         };
         private SERVICE_STATUS srvState;
         /// <summary>
