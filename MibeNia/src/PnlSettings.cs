@@ -742,12 +742,12 @@ namespace MibeNia
             }
             // Builds the whole CSV in memory from the data or event log, chosen by the datalog
             // flag, and writes it in one call.
-            if (arg.datalog)
-                csv = LogData.CreateCsv();
-            else
-                csv = LogEvent.CreateCsv();
             try
             {
+                if (arg.datalog)
+                    csv = LogData.CreateCsv();
+                else
+                    csv = LogEvent.CreateCsv();
                 File.WriteAllText(arg.filename, csv);
                 arg.ex = null;
             }
