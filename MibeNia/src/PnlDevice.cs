@@ -660,8 +660,8 @@ namespace MibeNia
             {
                 var nicon = (NodeIcon)e.Control;
                 var value = nicon.GetValue(e.Node);
-                var isReset = value.Equals(resetIcon);
-                var isConfig = value.Equals(configIcon);
+                var isReset = resetIcon.Equals(value);
+                var isConfig = configIcon.Equals(value);
                 if (isReset || isConfig)
                 {
                     // To understand if it is a history reset/custom operation
