@@ -94,7 +94,7 @@ namespace MibeNia
             Items[79] = new paramsvalueprop_entry_t(ParamUsed, 8, null, Default_Config_HoldingRegister_Management, 78, param_datatype_e.PAR_DATATYPE_SCALAR, 15, 1, 240, 1);
             Items[80] = new paramsvalueprop_entry_t(ParamUsed, 9, null, Default_Config_HoldingRegister_Management, 79, param_datatype_e.PAR_DATATYPE_SCALAR, 6, 1, 100, 1);
             Items[81] = new paramsvalueprop_entry_t(ParamUsed, 10, null, PWD_ReturnAmpsDelayManagement, 80, param_datatype_e.PAR_DATATYPE_CUSTOM, 30, 1, 240, 1);
-            Items[82] = new paramsvalueprop_entry_t(ParamUsed, 11, PWD_HR40082_FloatVoltage_GetConfigDependentValueFunc, PWD_HR_FloatVoltageManagement, 81, param_datatype_e.PAR_DATATYPE_SCALAR, 2230, 1300, 1550, 5);
+            Items[82] = new paramsvalueprop_entry_t(ParamUsed, 11, PWD_HR40082_FloatVoltage_GetConfigDependentValueFunc, PWD_HR_FloatVoltageManagement, 81, param_datatype_e.PAR_DATATYPE_SCALAR, 2230, 1300, 2450, 5);
             Items[83] = new paramsvalueprop_entry_t(ParamUsed, 20, null, PWD_ForceBulkChargeManagement, 82, param_datatype_e.PAR_DATATYPE_SETTING, 0, 0, 1, 1);
             Items[84] = new paramsvalueprop_entry_t(ParamUsed, 12, PWD_HR40084_ReturnToBulk_GetConfigDependentValueFunc, PWD_HR_ReturnVoltageToBulkManagement, 83, param_datatype_e.PAR_DATATYPE_SCALAR, 2130, 0, 2200, 5);
             Items[85] = new paramsvalueprop_entry_t(ParamUsed, 13, null, PWD_ReturnToBulkDelayManagement, 84, param_datatype_e.PAR_DATATYPE_CUSTOM, 30, 1, 240, 1);

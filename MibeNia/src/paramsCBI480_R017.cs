@@ -840,7 +840,7 @@ namespace MibeNia {
 				, PWD_HR_FloatVoltageManagement
 				, 81
 				, param_datatype_e.PAR_DATATYPE_SCALAR
-				, 2230, 1300, 1550, 5
+				, 2230, 1300, 2450, 5
 				);
 			
 			Items[83] = new paramsvalueprop_entry_t(
